@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class CFX_AutoRotate : MonoBehaviour
+{
+    public Vector3 rotation;
+    public Space space = Space.Self;
+
+	void Update ()
+    {
+        // Scaled by deltaTime, so rotation is in degrees per second.
+        transform.Rotate(rotation * Time.deltaTime, space);
+	}
+}

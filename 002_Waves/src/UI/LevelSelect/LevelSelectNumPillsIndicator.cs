@@ -1,0 +1,19 @@
+using UnityEngine;
+using Soomla;
+
+namespace UI.LevelSelect
+{
+    public class LevelSelectNumPillsIndicator : UIButtonWithCountBase
+    {
+        public override int count { get { return 0; } }
+
+        /// <summary>
+        /// The label is built from the count property, not from the value passed in.
+        /// </summary>
+        protected override void OnCountChanged(int _numPills)
+        {
+            numberText.text = count + "/" + 45;
+        }
+
+    }
+}

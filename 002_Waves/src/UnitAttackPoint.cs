@@ -1,0 +1,6 @@
+using UnityEngine;
+
+/// <summary>
+/// Declares no members; all its behaviour comes from MonoBehaviourAG.
+/// </summary>
+public class UnitAttackPoint : MonoBehaviourAG { }
