@@ -1,0 +1,139 @@
+// Stand-in for the Unity engine's Application, QualitySettings, Screen and SystemInfo (UnityEngine): scenes are only names.
+using System;
+
+namespace UnityEngine
+{
+	public enum RuntimePlatform
+	{
+		LinuxPlayer = 13,
+		Android = 11,
+		IPhonePlayer = 8,
+		WP8Player = 26
+	}
+
+	public static class Application
+	{
+		public static int targetFrameRate { get; set; } = -1;
+
+		public static string loadedLevelName { get; internal set; } = "";
+
+		public static int loadedLevel { get; internal set; }
+
+		public static bool isLoadingLevel
+		{
+			get { return EngineHost.LoadPending; }
+		}
+
+		public static bool isPlaying
+		{
+			get { return true; }
+		}
+
+		public static bool isEditor
+		{
+			get { return false; }
+		}
+
+		public static RuntimePlatform platform
+		{
+			get { return RuntimePlatform.LinuxPlayer; }
+		}
+
+		public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
+
+		public static string persistentDataPath
+		{
+			get { return System.IO.Path.GetDirectoryName(EngineHost.PrefsPath); }
+		}
+
+		public static string version
+		{
+			get { return "1.0"; }
+		}
+
+		public static bool CanStreamedLevelBeLoaded(string levelName)
+		{
+			return EngineHost.SceneIndex(levelName) >= 0;
+		}
+
+		public static bool CanStreamedLevelBeLoaded(int levelIndex)
+		{
+			return levelIndex >= 0 && levelIndex < EngineHost.Scenes.Count;
+		}
+
+		public static void LoadLevel(string name)
+		{
+			EngineHost.RequestLoad(name, false, 0);
+		}
+
+		public static void LoadLevelAdditive(string name)
+		{
+			EngineHost.RequestLoad(name, true, 0);
+		}
+
+		public static AsyncOperation LoadLevelAsync(string name)
+		{
+			return EngineHost.RequestLoad(name, false, 2);
+		}
+
+		public static AsyncOperation LoadLevelAdditiveAsync(string name)
+		{
+			return EngineHost.RequestLoad(name, true, 2);
+		}
+
+		public static void Quit()
+		{
+			EngineHost.quitRequested = true;
+			Debug.Log("Application.Quit");
+		}
+
+		public static void OpenURL(string url)
+		{
+			Debug.Log("Application.OpenURL " + url);
+		}
+	}
+
+	public static class QualitySettings
+	{
+		public static int vSyncCount { get; set; } = 1;
+	}
+
+	public static class Screen
+	{
+		public static int width { get; set; } = 1024;
+
+		public static int height { get; set; } = 768;
+
+		public static float dpi { get; set; } = 160f;
+
+		public static bool fullScreen { get; set; } = true;
+
+		public static int sleepTimeout { get; set; }
+	}
+
+	public static class SystemInfo
+	{
+		public static string operatingSystem
+		{
+			get { return Environment.OSVersion.ToString(); }
+		}
+
+		public static int systemMemorySize { get; set; } = 2048;
+
+		public static string deviceModel
+		{
+			get { return "PC"; }
+		}
+
+		public static string deviceUniqueIdentifier
+		{
+			get { return Environment.MachineName; }
+		}
+	}
+
+	public static class SleepTimeout
+	{
+		public const int NeverSleep = -1;
+		public const int SystemSetting = -2;
+	}
+}

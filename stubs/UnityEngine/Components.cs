@@ -1,0 +1,450 @@
+// Stand-in for the Unity engine's built-in components and assets (UnityEngine): cameras, renderers, colliders, animation,
+// particles and sound as plain state; nothing is drawn or heard.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+	public class Camera : Behaviour
+	{
+		public bool orthographic = true;
+		public float orthographicSize = 5f;
+		public float fieldOfView = 60f;
+		public float nearClipPlane = 0.3f;
+		public float farClipPlane = 1000f;
+		public float depth;
+		public int cullingMask = -1;
+		public int eventMask = -1;
+		public Color backgroundColor = Color.black;
+
+		public static Camera main
+		{
+			get { return allCameras.FirstOrDefault(c => c.CompareTag("MainCamera")) ?? allCameras.FirstOrDefault(); }
+		}
+
+		public static Camera current
+		{
+			get { return main; }
+		}
+
+		public static Camera[] allCameras
+		{
+			get { return Object.FindObjectsOfType<Camera>().Where(c => c.enabled).OrderBy(c => c.depth).ToArray(); }
+		}
+
+		public float aspect
+		{
+			get { return (float)Screen.width / Screen.height; }
+		}
+
+		public Rect pixelRect
+		{
+			get { return new Rect(0, 0, Screen.width, Screen.height); }
+		}
+
+		public float pixelWidth
+		{
+			get { return Screen.width; }
+		}
+
+		public float pixelHeight
+		{
+			get { return Screen.height; }
+		}
+
+		// An orthographic view looking down +z from the camera's position.
+		public Vector3 ViewportToWorldPoint(Vector3 position)
+		{
+			var center = transform.position;
+			float halfHeight = orthographicSize;
+			float halfWidth = halfHeight * aspect;
+			return new Vector3(center.x + (position.x - 0.5f) * 2f * halfWidth, center.y + (position.y - 0.5f) * 2f * halfHeight, center.z + position.z);
+		}
+
+		public Vector3 WorldToViewportPoint(Vector3 position)
+		{
+			var center = transform.position;
+			float halfHeight = orthographicSize;
+			float halfWidth = halfHeight * aspect;
+			return new Vector3((position.x - center.x) / (2f * halfWidth) + 0.5f, (position.y - center.y) / (2f * halfHeight) + 0.5f, position.z - center.z);
+		}
+
+		public Vector3 ScreenToViewportPoint(Vector3 position)
+		{
+			return new Vector3(position.x / Screen.width, position.y / Screen.height, position.z);
+		}
+
+		public Vector3 ViewportToScreenPoint(Vector3 position)
+		{
+			return new Vector3(position.x * Screen.width, position.y * Screen.height, position.z);
+		}
+
+		public Vector3 ScreenToWorldPoint(Vector3 position)
+		{
+			return ViewportToWorldPoint(ScreenToViewportPoint(position));
+		}
+
+		public Vector3 WorldToScreenPoint(Vector3 position)
+		{
+			return ViewportToScreenPoint(WorldToViewportPoint(position));
+		}
+
+		public Ray ScreenPointToRay(Vector3 position)
+		{
+			var origin = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
+			return new Ray(origin, Vector3.forward);
+		}
+
+		public Ray ViewportPointToRay(Vector3 position)
+		{
+			return ScreenPointToRay(ViewportToScreenPoint(position));
+		}
+	}
+
+	public class Material : Object
+	{
+		private readonly Dictionary<string, float> _floats = new Dictionary<string, float>();
+
+		public Color color = Color.white;
+		public Texture mainTexture;
+
+		public Material()
+		{
+		}
+
+		public Material(Material source)
+		{
+			name = source.name;
+			color = source.color;
+			mainTexture = source.mainTexture;
+			foreach (var pair in source._floats)
+				_floats[pair.Key] = pair.Value;
+		}
+
+		public void SetFloat(string propertyName, float value)
+		{
+			_floats[propertyName] = value;
+		}
+
+		public float GetFloat(string propertyName)
+		{
+			return _floats.TryGetValue(propertyName, out var v) ? v : 0f;
+		}
+
+		public void SetColor(string propertyName, Color value)
+		{
+			if (propertyName == "_Color")
+				color = value;
+		}
+	}
+
+	public class Texture : Object
+	{
+		public int width;
+		public int height;
+	}
+
+	public class Texture2D : Texture
+	{
+	}
+
+	public class Mesh : Object
+	{
+		public Bounds bounds;
+	}
+
+	public class Renderer : Component
+	{
+		public bool enabled = true;
+		public Material material = new Material();
+		public int sortingOrder;
+		public string sortingLayerName = "Default";
+
+		public Material sharedMaterial
+		{
+			get { return material; }
+			set { material = value; }
+		}
+
+		public Bounds bounds
+		{
+			get
+			{
+				var filter = GetComponent<MeshFilter>();
+				var local = filter != null && filter.sharedMesh != null ? filter.sharedMesh.bounds : new Bounds(Vector3.zero, Vector3.zero);
+				var scale = transform.lossyScale;
+				return new Bounds(transform.TransformPoint(local.center), Vector3.Scale(local.size, new Vector3(Mathf.Abs(scale.x), Mathf.Abs(scale.y), Mathf.Abs(scale.z))));
+			}
+		}
+
+		public bool isVisible
+		{
+			get { return enabled && gameObject.activeInHierarchy; }
+		}
+	}
+
+	public class MeshRenderer : Renderer
+	{
+	}
+
+	public class MeshFilter : Component
+	{
+		public Mesh sharedMesh;
+
+		public Mesh mesh
+		{
+			get { return sharedMesh ?? (sharedMesh = new Mesh()); }
+			set { sharedMesh = value; }
+		}
+	}
+
+	public class Collider : Component
+	{
+		public bool enabled = true;
+		public bool isTrigger;
+
+		public virtual Bounds bounds
+		{
+			get { return new Bounds(transform.position, Vector3.zero); }
+		}
+	}
+
+	public class BoxCollider : Collider
+	{
+		public Vector3 center = Vector3.zero;
+		public Vector3 size = Vector3.one;
+
+		public override Bounds bounds
+		{
+			get
+			{
+				var scale = transform.lossyScale;
+				return new Bounds(transform.TransformPoint(center), Vector3.Scale(size, new Vector3(Mathf.Abs(scale.x), Mathf.Abs(scale.y), Mathf.Abs(scale.z))));
+			}
+		}
+	}
+
+	public class SphereCollider : Collider
+	{
+		public Vector3 center = Vector3.zero;
+		public float radius = 0.5f;
+
+		public override Bounds bounds
+		{
+			get { return new Bounds(transform.TransformPoint(center), Vector3.one * radius * 2f * transform.lossyScale.x); }
+		}
+	}
+
+	public class MeshCollider : Collider
+	{
+		public Mesh sharedMesh;
+	}
+
+	public static class Physics
+	{
+		public static Vector3 gravity = new Vector3(0f, -9.81f, 0f);
+
+		public static Collider[] OverlapSphere(Vector3 position, float radius)
+		{
+			return Object.FindObjectsOfType<Collider>().Where(c => c.enabled && Touches(c.bounds, position, radius)).ToArray();
+		}
+
+		public static bool CheckSphere(Vector3 position, float radius)
+		{
+			return OverlapSphere(position, radius).Length > 0;
+		}
+
+		private static bool Touches(Bounds b, Vector3 p, float radius)
+		{
+			var min = b.min;
+			var max = b.max;
+			var closest = new Vector3(Mathf.Clamp(p.x, min.x, max.x), Mathf.Clamp(p.y, min.y, max.y), Mathf.Clamp(p.z, min.z, max.z));
+			return (closest - p).sqrMagnitude <= radius * radius;
+		}
+	}
+
+	public static class Gizmos
+	{
+		public static Color color { get; set; } = Color.white;
+
+		public static void DrawWireCube(Vector3 center, Vector3 size)
+		{
+		}
+
+		public static void DrawCube(Vector3 center, Vector3 size)
+		{
+		}
+
+		public static void DrawWireSphere(Vector3 center, float radius)
+		{
+		}
+
+		public static void DrawLine(Vector3 from, Vector3 to)
+		{
+		}
+	}
+
+	public class AnimationClip : Object
+	{
+		public float length = 1f;
+	}
+
+	// Plays a clip for its length in game time; there is nothing to show.
+	public class Animation : Behaviour
+	{
+		public AnimationClip clip;
+		public bool playAutomatically = true;
+		private float _playingUntil = -1f;
+
+		public bool isPlaying
+		{
+			get { return Time.time < _playingUntil; }
+		}
+
+		public bool Play()
+		{
+			_playingUntil = Time.time + (clip != null ? clip.length : 0f);
+			return true;
+		}
+
+		public bool Play(string animation)
+		{
+			return Play();
+		}
+
+		public bool IsPlaying(string name)
+		{
+			return isPlaying;
+		}
+
+		public void Stop()
+		{
+			_playingUntil = -1f;
+		}
+	}
+
+	// Emits nothing: it keeps whether it plays, and for how long a non-looping system lives.
+	public class ParticleSystem : Component
+	{
+		public float duration = 1f;
+		public bool loop;
+		public bool enableEmission = true;
+		public bool playOnAwake = true;
+		private float _startedAt = -1f;
+		private bool _playing;
+
+		public bool isPlaying
+		{
+			get { return _playing && (loop || Time.time - _startedAt < duration); }
+		}
+
+		public bool isStopped
+		{
+			get { return !isPlaying; }
+		}
+
+		public float time
+		{
+			get { return _playing ? Mathf.Min(Time.time - _startedAt, duration) : 0f; }
+		}
+
+		public void Play()
+		{
+			Play(true);
+		}
+
+		public void Play(bool withChildren)
+		{
+			_startedAt = Time.time;
+			_playing = true;
+		}
+
+		public void Stop()
+		{
+			Stop(true);
+		}
+
+		public void Stop(bool withChildren)
+		{
+			_playing = false;
+		}
+
+		public void Clear()
+		{
+		}
+
+		public bool IsAlive()
+		{
+			return IsAlive(true);
+		}
+
+		public bool IsAlive(bool withChildren)
+		{
+			return isPlaying;
+		}
+	}
+
+	public class AudioClip : Object
+	{
+		public float length;
+	}
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public float volume = 1f;
+		public float pitch = 1f;
+		public bool loop;
+		public bool mute;
+		public bool playOnAwake = true;
+
+		public bool isPlaying { get; private set; }
+
+		public void Play()
+		{
+			isPlaying = true;
+		}
+
+		public void PlayOneShot(AudioClip clip)
+		{
+		}
+
+		public void PlayOneShot(AudioClip clip, float volumeScale)
+		{
+		}
+
+		public void Stop()
+		{
+			isPlaying = false;
+		}
+
+		public void Pause()
+		{
+			isPlaying = false;
+		}
+	}
+
+	public static class WWW
+	{
+		public static string EscapeURL(string s)
+		{
+			return Uri.EscapeDataString(s);
+		}
+	}
+
+	public class ScriptableObject : Object
+	{
+		public static T CreateInstance<T>() where T : ScriptableObject
+		{
+			return (T)CreateInstance(typeof(T));
+		}
+
+		public static ScriptableObject CreateInstance(Type type)
+		{
+			var so = (ScriptableObject)Activator.CreateInstance(type, true);
+			so.name = type.Name;
+			return so;
+		}
+	}
+}

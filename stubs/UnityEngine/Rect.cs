@@ -1,0 +1,206 @@
+// Stand-in for the Unity engine's Rect (UnityEngine): a 2D rectangle from its corner, width and height, written from Unity's API.
+using System;
+using System.Globalization;
+
+namespace UnityEngine
+{
+	public struct Rect : IEquatable<Rect>
+	{
+		private float _xMin;
+		private float _yMin;
+		private float _width;
+		private float _height;
+
+		public Rect(float x, float y, float width, float height)
+		{
+			_xMin = x;
+			_yMin = y;
+			_width = width;
+			_height = height;
+		}
+
+		public Rect(Vector2 position, Vector2 size)
+		{
+			_xMin = position.x;
+			_yMin = position.y;
+			_width = size.x;
+			_height = size.y;
+		}
+
+		public Rect(Rect source)
+		{
+			_xMin = source._xMin;
+			_yMin = source._yMin;
+			_width = source._width;
+			_height = source._height;
+		}
+
+		public static Rect zero { get { return new Rect(0f, 0f, 0f, 0f); } }
+
+		public static Rect MinMaxRect(float xmin, float ymin, float xmax, float ymax)
+		{
+			return new Rect(xmin, ymin, xmax - xmin, ymax - ymin);
+		}
+
+		public float x
+		{
+			get { return _xMin; }
+			set { _xMin = value; }
+		}
+
+		public float y
+		{
+			get { return _yMin; }
+			set { _yMin = value; }
+		}
+
+		public float width
+		{
+			get { return _width; }
+			set { _width = value; }
+		}
+
+		public float height
+		{
+			get { return _height; }
+			set { _height = value; }
+		}
+
+		public Vector2 position
+		{
+			get { return new Vector2(_xMin, _yMin); }
+			set
+			{
+				_xMin = value.x;
+				_yMin = value.y;
+			}
+		}
+
+		public Vector2 size
+		{
+			get { return new Vector2(_width, _height); }
+			set
+			{
+				_width = value.x;
+				_height = value.y;
+			}
+		}
+
+		public Vector2 center
+		{
+			get { return new Vector2(_xMin + _width * 0.5f, _yMin + _height * 0.5f); }
+			set
+			{
+				_xMin = value.x - _width * 0.5f;
+				_yMin = value.y - _height * 0.5f;
+			}
+		}
+
+		public Vector2 min
+		{
+			get { return new Vector2(xMin, yMin); }
+			set
+			{
+				xMin = value.x;
+				yMin = value.y;
+			}
+		}
+
+		public Vector2 max
+		{
+			get { return new Vector2(xMax, yMax); }
+			set
+			{
+				xMax = value.x;
+				yMax = value.y;
+			}
+		}
+
+		public float xMin
+		{
+			get { return _xMin; }
+			set
+			{
+				float oldXMax = xMax;
+				_xMin = value;
+				_width = oldXMax - _xMin;
+			}
+		}
+
+		public float yMin
+		{
+			get { return _yMin; }
+			set
+			{
+				float oldYMax = yMax;
+				_yMin = value;
+				_height = oldYMax - _yMin;
+			}
+		}
+
+		public float xMax
+		{
+			get { return _xMin + _width; }
+			set { _width = value - _xMin; }
+		}
+
+		public float yMax
+		{
+			get { return _yMin + _height; }
+			set { _height = value - _yMin; }
+		}
+
+		public void Set(float x, float y, float width, float height)
+		{
+			_xMin = x;
+			_yMin = y;
+			_width = width;
+			_height = height;
+		}
+
+		public bool Contains(Vector2 point)
+		{
+			return point.x >= xMin && point.x < xMax && point.y >= yMin && point.y < yMax;
+		}
+
+		public bool Contains(Vector3 point)
+		{
+			return Contains(new Vector2(point.x, point.y));
+		}
+
+		public bool Overlaps(Rect other)
+		{
+			return other.xMax > xMin && other.xMin < xMax && other.yMax > yMin && other.yMin < yMax;
+		}
+
+		public static bool operator ==(Rect lhs, Rect rhs)
+		{
+			return lhs._xMin == rhs._xMin && lhs._yMin == rhs._yMin && lhs._width == rhs._width && lhs._height == rhs._height;
+		}
+
+		public static bool operator !=(Rect lhs, Rect rhs)
+		{
+			return !(lhs == rhs);
+		}
+
+		public bool Equals(Rect other)
+		{
+			return _xMin.Equals(other._xMin) && _yMin.Equals(other._yMin) && _width.Equals(other._width) && _height.Equals(other._height);
+		}
+
+		public override bool Equals(object other)
+		{
+			return other is Rect && Equals((Rect)other);
+		}
+
+		public override int GetHashCode()
+		{
+			return _xMin.GetHashCode() ^ (_width.GetHashCode() << 2) ^ (_yMin.GetHashCode() >> 2) ^ (_height.GetHashCode() >> 1);
+		}
+
+		public override string ToString()
+		{
+			return string.Format(CultureInfo.InvariantCulture, "(x:{0:F2}, y:{1:F2}, width:{2:F2}, height:{3:F2})", _xMin, _yMin, _width, _height);
+		}
+	}
+}
