@@ -116,7 +116,7 @@ public class BELRIVEXCloudSave : MonoSingletonPersistent<BELRIVEXCloudSave>
 
 		try
 		{
-			cloudSave.SaveData( SerializeData() );
+			cloudSave.SaveData( System.Text.Encoding.UTF8.GetBytes(SerializeData()) );
 		}
 		catch(Exception e)
 		{
@@ -173,6 +173,8 @@ public class BELRIVEXCloudSave : MonoSingletonPersistent<BELRIVEXCloudSave>
 
 	void OnReceivedValidCloudData()
 	{
+		if (actualCloudData)
+			BELRIVEXCloudPlayerPrefs.Deserialize(receivedData["prefs"] as Dictionary<string, object>);
 	}
 
 

@@ -1,4 +1,4 @@
-using DYLLocalization;
+using static DYLLocalization;
 
 /// <summary>
 ///   Container for debug parameters.

@@ -65,7 +65,7 @@ public class DYLLocalization : Localization
 		string localizationToLoad = "Localizations/" + LangID;
 		// The debug config language, when set, replaces both the device and the custom language,
 		// and LangID is updated to match.
-		if (AutoSerializedAsset<ConfigDebug>.Asset.localization != ConfigDebug.Localization.None)
+		if (AutoSerializedAsset<ConfigDebug>.Asset.localization != Localizations.None)
 		{
 			localizationToLoad = "Localizations/" + AutoSerializedAsset<ConfigDebug>.Asset.localization;
 			LangID = AutoSerializedAsset<ConfigDebug>.Asset.localization.ToString().Replace("Localizations.", string.Empty);
@@ -75,7 +75,9 @@ public class DYLLocalization : Localization
 
 	public JSONObject GetJSONObject(string _key)
 	{
-		if (defaultLocalization == null || localization == null)
+		if (defaultLocalization == null)
+			LoadLocalizations();
+		if (localization == null)
 			return null;
 
 		// If use english language.
@@ -110,10 +112,7 @@ public class DYLLocalization : Localization
 		// First load language data.
 		if (defaultLocalization == null)
 		{
-			// The first call only triggers loading and returns null. Text appears from the next
-			// call onwards.
 			LoadLocalizations();
-			return null;
 		}
 
 		if (localization == null)
@@ -147,6 +146,8 @@ public class DYLLocalization : Localization
 	/// </summary>
 	public string GetValueANSIOnly(string _key, object _param = null)
 	{
+		if (defaultLocalization == null)
+			LoadLocalizations();
 		if (IsANSILang)
 			return GetValue(_key, _param);
 		// For languages other than en and cs, only the English file is used.

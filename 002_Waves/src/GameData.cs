@@ -40,7 +40,7 @@ public class GameData : Singleton<GameData>
 		}
 		else
 		{
-			if(!string.IsNullOrEmpty(DYLCloudPlayerPrefs.GetString (id, string.Empty)))
+			if(!string.IsNullOrEmpty(BELRIVEXCloudPlayerPrefs.GetString (id, string.Empty)))
 			   rows[id] = data = new Data(id);
 		}
 		return data;
@@ -104,7 +104,7 @@ public class GameData : Singleton<GameData>
 	public bool LevelCompleted(string _levelID)
 	{
 		// Completed means any non-empty string is stored under this ID.
-		return DYLCloudPlayerPrefs.GetString(_levelID, string.Empty) != string.Empty;
+		return BELRIVEXCloudPlayerPrefs.GetString(_levelID, string.Empty) != string.Empty;
 	}
 
 	public int GetLevelCompletedDifficultyInt(string _levelID)
@@ -136,7 +136,7 @@ public class GameData : Singleton<GameData>
 
 		public Data(string levelID)
 		{
-			var rawData = DYLCloudPlayerPrefs.GetString(levelID, string.Empty);
+			var rawData = BELRIVEXCloudPlayerPrefs.GetString(levelID, string.Empty);
 			// Setting levelID below also saves, so building Data for a new level writes its record
 			// at once.
 			if(string.IsNullOrEmpty(rawData))
@@ -200,8 +200,8 @@ public class GameData : Singleton<GameData>
 			// Nothing is written unless the JSON holds a levelID, since it is the prefs key.
 			if(string.IsNullOrEmpty(levelID) || data == null) return;
 			
-			DYLCloudPlayerPrefs.SetString(levelID, data.ToString());
-			DYLCloudPlayerPrefs.Save();
+			BELRIVEXCloudPlayerPrefs.SetString(levelID, data.ToString());
+			BELRIVEXCloudPlayerPrefs.Save();
 		}
 
 		public override string ToString()

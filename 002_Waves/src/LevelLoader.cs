@@ -69,7 +69,7 @@ public class LevelLoader : LevelLoaderBase<LevelLoader>
 		LoadScene(
             () =>
             {
-                DYLCloudSave.Instance.Synchronize();
+                BELRIVEXCloudSave.Instance.Synchronize();
                 if(loadingController != null)
                 {
                     loadingController.HideTips();

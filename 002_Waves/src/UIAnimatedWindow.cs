@@ -35,11 +35,11 @@ public partial class UIAnimatedWindow<T> : MonoSingletonFromScene<T>, IUIWindow 
 		}
 	}
 
-	protected BELRIVEXLocalization localization
+	protected DYLLocalization localization
 	{
 		get
 		{
-			return MonoSingletonPersistent<Localization>.GetInstance();
+			return MonoSingletonPersistent<DYLLocalization>.GetInstance();
 		}
 	}
 

@@ -1,9 +1,12 @@
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Tests;
+
 using System;
 using System.IO;
 using UnityEngine;
 using Xunit;
 
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 // The engine is static: each test starts from a fresh engine with prefs of its own.
 public abstract class EngineTest : IDisposable

@@ -1,3 +1,5 @@
+namespace Tests;
+
 using System;
 using System.Collections.Generic;
 using System.Linq;

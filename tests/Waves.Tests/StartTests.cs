@@ -1,3 +1,5 @@
+namespace Tests;
+
 using UnityEngine;
 using Xunit;
 

@@ -5,7 +5,7 @@ namespace Bonuses
 	/// <summary>
 	/// Owns the HUD bonus slots and applies per-level unlocks in Start.
 	/// </summary>
-	public class BonusController : GaldaLin.MonoSingleton<BonusController>
+	public class BonusController : MonoSingleton<BonusController>
 	{
 		public const int numBonuses = 3;
 		public Bonus[] bonuses;
@@ -30,17 +30,17 @@ namespace Bonuses
 		}
 
 		/// <summary>
-		/// Saved in DYLCloudPlayerPrefs as 1 or 0. Any stored value other than 1 reads as false.
+		/// Saved in BELRIVEXCloudPlayerPrefs as 1 or 0. Any stored value other than 1 reads as false.
 		/// </summary>
 		public static bool shouldActivateShopForMediumHard
 		{
 			get
 			{
-				return DYLCloudPlayerPrefs.GetInt(_activateShopForMediumHardKey, 0) == 1;
+				return BELRIVEXCloudPlayerPrefs.GetInt(_activateShopForMediumHardKey, 0) == 1;
 			}
 			set
 			{
-				DYLCloudPlayerPrefs.SetInt(_activateShopForMediumHardKey, value ? 1 : 0);
+				BELRIVEXCloudPlayerPrefs.SetInt(_activateShopForMediumHardKey, value ? 1 : 0);
 			}
 		}
 
@@ -64,7 +64,7 @@ namespace Bonuses
 		public Bonus SetBonusActive(int _id, bool _active)
 		{
 			// An id outside the checked range or an empty slot returns null and changes nothing.
-			if (this.bonuses == null || _id < 0 || _id > numBonuses)
+			if (this.bonuses == null || _id < 0 || _id >= this.bonuses.Length)
 				return null;
 
 			Bonus _bonus = this.bonuses[_id];

@@ -8,7 +8,6 @@ using MoreLinq;
 using NewUnits;
 using UnityEngine;
 using WayPointPathNavigation;
-using TutorialsLib;
 
 namespace Buildings
 {
@@ -857,11 +856,11 @@ namespace Buildings
 					for (var i = 0; i < unitsInRadius.Count; ++i)
 					{
 						var _unit = unitsInRadius[i];
-						if (_unit != null && _unit.state != UnitState.Dead && _unit.visibility == Visibility.Eye)
+						if (_unit != null && _unit.state != UnitState.Dead && _unit.visibility == Visibility.VisibleAll)
 						{
 							// The strict comparison means that, on equal priority, the unit
 							// earliest in the list wins. Units that are dead or whose visibility
-							// is not Eye are never picked.
+							// is not VisibleAll are never picked.
 							if (_unit.attackPriority > unitPriority)
 							{
 								_prioritizedUnit = _unit;
@@ -906,7 +905,7 @@ namespace Buildings
 			{
 				var _unit = _units[i];
 			    if (_unit == null)
-					return;
+					continue;
 
 				var dist = Vector2.Distance(_unit.position.ToVector2(), _projectile.position.ToVector2());
 				if (dist <= _projectile.hitRadius)
@@ -927,11 +926,11 @@ namespace Buildings
 
 		private void SetCannonShootRate(float _rate)
 		{
-			cannon.shootRate = _rate + speedBonusPercentsClamped;
+			cannon.shootRate = _rate;
 		}
 		private void SetCannonDamage(float _damage)
 		{
-			cannon.shootDamage = _damage + damageBonusPercentsClamped;
+			cannon.shootDamage = _damage;
 		}
 		private void SetSwampDamage(float _damage)
 		{

@@ -569,12 +569,11 @@ namespace Buildings
 			placeController.SetAdrenalineGlowActive(false);
 			
 			var _sellPS = placeController.sellBuildingParticleSystem;
-			if(_sellPS == null)
-				yield break;
-			_sellPS.Play();
+			if(_sellPS != null)
+				_sellPS.Play();
 			// Removal happens at 90% of the particle duration. For example, a 2 s effect removes
-			// the tower at 1.8 s.
-			while(_sellPS.time < _sellPS.duration - _sellPS.duration * 0.1f)
+			// the tower at 1.8 s; without particles, at once.
+			while(_sellPS != null && _sellPS.time < _sellPS.duration - _sellPS.duration * 0.1f)
 				yield return null;
 			
 			// Handlers are detached before removal so the controls no longer call into this

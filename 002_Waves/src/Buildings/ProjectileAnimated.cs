@@ -1,6 +1,5 @@
 using UnityEngine;
 using NewUnits;
-using Common.Singletons;
 using SoundEffects;
 
 namespace Buildings {

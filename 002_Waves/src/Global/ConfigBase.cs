@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Core;
-using GameLogic;
 using UI;
 using UnityEngine;
 using Global;

@@ -6,8 +6,8 @@ using Buildings;
 namespace HUD
 {
 	/// <summary>
-	/// Adds 0.5 adrenaline to buildings for adrenalineBonus.activeTime, then removes it from every
-	/// building.
+	/// Adds 0.5 adrenaline to buildings for adrenalineBonus.activeTime, then removes it from the
+	/// buildings it was added to.
 	/// </summary>
 	public class Adrenaline : HUDShopIcon
 	{
@@ -50,9 +50,8 @@ namespace HUD
 				{
 					this._activationTimer.Delay(this.adrenalineBonus.activeTime, () =>
 					{
-						for (int i = 0; i < allBuildings.Count; i++)
+						foreach (Buildings.Building _building in this._buildingsWithAppliedAdrenaline)
 						{
-							Buildings.Building _building = allBuildings[i];
 							if (_building == null)
 								continue;
 

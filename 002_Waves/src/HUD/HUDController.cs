@@ -32,7 +32,7 @@ namespace HUD
         /// </summary>
         public static void LoadScene()
         {
-            LoadScene(sceneName);
+            LoadScene(sceneName, true);
             UI.EnemyTips.LoadScene();
 
             if (GameStateController.hasMoreThan512MBRAM)
@@ -56,13 +56,14 @@ namespace HUD
             }
 
             LevelStateController.GetInstance().ResetVariables();
+            SpeedMultiplier.GetInstance().ResetMultiplier();
 
             if (GamePaused.IsNull)
             {
                 GamePaused.LoadScene();
             }
             
-            LevelCamera.GetInstance().controlsCamera = controlsCamera;
+            MonoSingleton<LevelCamera>.GetInstance().controlsCamera = controlsCamera;
             loaded = true;
 
             // Subscribers run once. Every handler is removed straight after the call, so a later

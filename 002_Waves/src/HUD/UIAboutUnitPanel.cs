@@ -89,6 +89,7 @@ namespace HUD
             SetActive(false);
             // Resetting the caches makes the next Show redraw, even if the stats are unchanged.
             _lastLives = _lastAttack = _lastSpeed = -1;
+            base.Hide();
         }
 
         protected override void UpdateProperties()

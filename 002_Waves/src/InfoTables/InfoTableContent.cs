@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DarkTonic.MasterAudio;
 using UnityEngine;
 using Libs;
 
@@ -13,7 +12,7 @@ namespace InfoTables
     {
         #region Getters
         // Get Localization Manager
-        protected BELRIVEXLocalization localization { get { return (BELRIVEXLocalization)MonoSingletonPersistent<Localization>.GetInstance(); } }
+        protected DYLLocalization localization { get { return (DYLLocalization)MonoSingletonPersistent<DYLLocalization>.GetInstance(); } }
 
         public string localizationID { get; private set; }
 
@@ -93,7 +92,7 @@ namespace InfoTables
         // Set Column with percent - key is used for localization
         public InfoTableItem SetColumnWithPercents(string _key, float _value)
         {
-            var finalValue = BelrivexConfigHelper.ToPercents(_value).ToString();
+            var finalValue = DylConfigHelper.ToPercents(_value).ToString();
 
             // Mathf.Sign returns 1 for zero, so 0 is shown as "+0"; negative values keep their own
             // minus sign from the conversion.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using DarkTonic.MasterAudio;
 using UnityEngine;
 using Libs;
 
@@ -41,7 +40,7 @@ namespace InfoTables
         {
             // The localization singleton must exist before any item is built, since the label is
             // translated right away.
-            var localization = (BELRIVEXLocalization)MonoSingletonPersistent<Localization>.GetInstance();
+            var localization = (DYLLocalization)MonoSingletonPersistent<DYLLocalization>.GetInstance();
 
             key = _key;
             // localizedKey holds the translated label, while key keeps the raw key used in the

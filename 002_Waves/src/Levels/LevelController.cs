@@ -3,11 +3,9 @@ using System;
 using System.Collections.Generic;
 using Waves;
 using Levels;
-using Achievments;
 using Coins;
 using Upgrades;
 using System.Linq;
-using Global.AchievmentSystem;
 using Playscape.Analytics;
 using Game;
 using GaldaLin.Analytics;
@@ -252,7 +250,7 @@ namespace Levels
 			}
 
 			// On any difficulty other than Easy, every positive score becomes 2.
-			if (stateController.difficulty != EGameDifficulty.Easy && score > 0)
+			if (stateController.difficulty != UI.AboutLevel.UIDifficultySettings.Difficulty.Easy && score > 0)
 			{
 				score = 2;
 			}

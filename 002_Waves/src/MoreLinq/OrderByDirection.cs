@@ -1,4 +1,3 @@
-using Extensions;
 using UnityEngine;
 namespace MoreLinq {
 	///<summary>Enumeration that describes which direction the sorting will take.</summary>

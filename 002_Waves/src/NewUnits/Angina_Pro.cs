@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityWeld.Binding;
 
 namespace NewUnits
 {

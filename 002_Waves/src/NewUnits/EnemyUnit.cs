@@ -9,7 +9,6 @@ using UnityEngine;
 namespace NewUnits
 {
     using Buildings;
-    using CasualBubbles;
     using System.Collections.Generic;
 
     /// <summary>
@@ -22,7 +21,7 @@ namespace NewUnits
         public tk2dSprite healedRadius;
         public ParticleSystem healingParticleSystem;
         public int livesAttack = 1;
-        public ElectricShock electricShock;
+        public ElectricShockEffect electricShock;
         public float teleportWeight = 1f;
         public tk2dSprite shieldSprite;
         /// <summary>

@@ -1,5 +1,3 @@
-using BuildingData;
-
 namespace NewUnits
 {
 	public class FluSmall : EnemyUnit
@@ -35,7 +33,7 @@ namespace NewUnits
 			nodeSwitchRadius *= 2;
 			Timer.DelayAsync(0.3f, () => {
 				nodeSwitchRadius *= 0.5f;
-			}, null);
+			});
 		}
 	}
 }

@@ -1,7 +1,5 @@
 using System;
 
-using BuildingData;
-
 namespace NewUnits
 {
 	public class H1N1 : EnemyUnit

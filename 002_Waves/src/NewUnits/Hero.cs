@@ -205,7 +205,7 @@ namespace NewUnits
                 IsInVisibleRadius(_closesEnemyUnit) &&
                 _closesEnemyUnit.state != UnitState.Dead && 
                 !(_closesEnemyUnit.IsAttackedByDefensiveUnit(this)) && 
-                _closesEnemyUnit.visibility == UnitVisibility.Available && 
+                _closesEnemyUnit.visibility == Visibility.VisibleAll && 
                 _closesEnemyUnit.attackState != Unit.AttackState.NotAtackableByDefensiveUnit
             );
             if (units == null || units.Count < 1)

@@ -44,7 +44,7 @@ namespace NewUnits
             float initLives = this.lives;
             this.initLives = initLives;
             this.maxLives = initLives;
-            this.initSpeed = base.speed;
+            this.initSpeed = this.speed;
             base.Awake();
         }
 

@@ -1,5 +1,3 @@
-using BuildingData;
-
 namespace NewUnits
 {
 	/// <summary>

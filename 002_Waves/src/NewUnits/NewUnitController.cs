@@ -1,7 +1,4 @@
-using Flash;
 using UnityEngine;
-using Statistics;
-using Units.Modifiers;
 
 namespace NewUnits {
     /// <summary>

@@ -2,7 +2,6 @@ using Bonuses;
 using UnityEngine;
 using Buildings;
 using Units;
-using Config;
 
 namespace NewUnits
 {

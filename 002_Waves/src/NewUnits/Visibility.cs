@@ -1,6 +1,4 @@
 using UnityEngine;
-using Extensions;
-using Waypoint = NavigationTarget;
 
 namespace NewUnits {
 	/// <summary>

@@ -1,7 +1,6 @@
 using Bonuses;
 using UnityEngine;
 using Buildings;
-using Config;
 namespace NewUnits
 {
     /// <summary>

@@ -15,7 +15,7 @@ namespace UI
             Assert.IsAssigned(textMesh);
 
             Vector2 resScale = textMesh.scale;
-            var scale = maxScale;
+            var scale = DPI.scale;
 
             if (maxScale >= 0)
             {

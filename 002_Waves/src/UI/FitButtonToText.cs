@@ -24,11 +24,11 @@ namespace UI
 		private string _lastText;
 		private bool _lastUppercase;
 
-		protected BELRIVEXLocalization localization
+		protected DYLLocalization localization
 		{
 			get
 			{
-				return MonoSingleton<BELRIVEXLocalization>.Instance;
+				return MonoSingleton<DYLLocalization>.Instance;
 			}
 		}
 

@@ -1,10 +1,6 @@
 using System;
 using UnityEngine;
-using Flash;
 using Object = UnityEngine.Object;
-using Game.UI;
-using Analytics;
-using Extensions;
 
 namespace UI {
 	/// <summary>

@@ -2,7 +2,7 @@ using UnityEngine;
 
 namespace UI {
 	public class Pill : PillBase {
-		public void Show(System.Action _onShown) {
+		public void Show(System.Action _onShown = null) {
 			// Without an animation the pill is never lit and the callback never fires.
 			if(this.animation == null) return;
 

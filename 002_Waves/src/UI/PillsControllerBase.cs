@@ -19,9 +19,8 @@ namespace UI {
 		public virtual void ShowPills(int _numPills) {
 			for(int i=0;i<this.pills.Count;++i) {
 				T pill = this.pills[i];
-				// Pills before index _numPills get true and the rest false; e.g. 3 of 5 passes
-				// true to the first three.
-				pill.SetHidden(i < _numPills);
+				// Pills from index _numPills on are hidden; e.g. 3 of 5 shows the first three.
+				pill.SetHidden(i >= _numPills);
 			}
 		}
 

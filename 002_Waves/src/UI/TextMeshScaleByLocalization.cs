@@ -22,11 +22,11 @@ namespace UI
 			}
 		}
 
-		private BELRIVEXLocalization localization
+		private DYLLocalization localization
 		{
 			get
 			{
-				return MonoSingleton<BELRIVEXLocalization>.Instance;
+				return MonoSingleton<DYLLocalization>.Instance;
 			}
 		}
 
@@ -48,7 +48,7 @@ namespace UI
 		[Serializable]
 		public class LocalizationScale
 		{
-			public BELRIVEXLocalization.Localizations localization;
+			public DYLLocalization.Localizations localization;
 			public Vector3 scale;
 		}
 	}

@@ -31,14 +31,14 @@ namespace UI {
         public UpgradeIcon currSelectedIcon {get;set;}
 
         /// <summary>
-        /// Stored through DYLCloudPlayerPrefs, while icon and level flags go through Storage.
+        /// Stored through BELRIVEXCloudPlayerPrefs, while icon and level flags go through Storage.
         /// </summary>
         public static bool boughtAnyUpgrade {
             get {
-                return DYLCloudPlayerPrefs.GetInt(boughtUpgradePrefsID, 0) == 1;
+                return BELRIVEXCloudPlayerPrefs.GetInt(boughtUpgradePrefsID, 0) == 1;
             }
             set {
-                DYLCloudPlayerPrefs.SetInt(boughtUpgradePrefsID, value ? 1 : 0);
+                BELRIVEXCloudPlayerPrefs.SetInt(boughtUpgradePrefsID, value ? 1 : 0);
             }
         }
 
@@ -329,7 +329,7 @@ namespace UI {
 
             SetButton(UpgradeButton.Sell);
 			// The price is read after Buy. Buy does not change price.
-			animatedResources.Play("AR_Buy_Upgrade", currSelectedIcon.price);
+			animatedResources.Play("AR_Buy_Upgrade", currSelectedIcon.price, false);
 
         }
 
@@ -339,7 +339,7 @@ namespace UI {
             }
 			currSelectedIcon.Sell();
 
-			animatedResources.Play("AR_Sell_Upgrade", currSelectedIcon.price);
+			animatedResources.Play("AR_Sell_Upgrade", currSelectedIcon.price, false);
             
 		}
 

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System;
+using Storage = BELRIVEXCloudPlayerPrefs;
 
 namespace Upgrades {
     /// <summary>

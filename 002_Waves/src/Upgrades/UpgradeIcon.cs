@@ -1,6 +1,7 @@
 using UI.Help;
 using UI;
 using UnityEngine;
+using Storage = BELRIVEXCloudPlayerPrefs;
 
 namespace Upgrades {
     /// <summary>
@@ -325,7 +326,7 @@ namespace Upgrades {
         public void Sell() {
             SetStatus(Status.Locked);
             SetStatus(Status.Focus);
-            DYLCloudPlayerPrefs.DeleteKey(id);
+            BELRIVEXCloudPlayerPrefs.DeleteKey(id);
             AddPills(price);
             bought = false;
 
@@ -356,7 +357,7 @@ namespace Upgrades {
             if (!bought) {
                 return;
             }
-            DYLCloudPlayerPrefs.DeleteKey(id);
+            BELRIVEXCloudPlayerPrefs.DeleteKey(id);
             SetStatus(Status.Locked);
             bought = false;
             upgradesController.ReturnUpgrades(this.type);

@@ -1,7 +1,6 @@
 namespace Waves
 {
 	using Buildings;
-	using Global.Config;
 	using UI.AboutLevel;
 	using UI.Heroes;
 	using UnityEngine;
@@ -29,12 +28,12 @@ namespace Waves
 			VitamineBuilding.maxLevel	= 3;
 			ArtilleryBuilding.maxLevel	= 4;
 
-			// This level starts the player with 20 hp and 850 nikotin.
+			// This level starts the player with 20 lives and 850 oxygen.
 			player
-				.Set ( hp: 20, nikotin: 850 );
+				.Set ( lives: 20, oxygen: 850 );
 			priceForNextWave = 60;
 
-			Units.Nicotine.hiddenTime = 12;
+			Global.Config.Units.Nicotine.hiddenTime = 12;
 
             this.recommendedPillForLevel = 36;
 			this.SetDiamonds ( 250, 260 );

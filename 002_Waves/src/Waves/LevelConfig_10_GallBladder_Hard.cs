@@ -1,11 +1,8 @@
 using UnityEngine;
 using System;
 using Waves;
-using Waves.Data;
 using Global;
 using UI.Heroes;
-using DialogTest;
-using Social;
 using NewUnits;
 
 namespace Waves

@@ -2,8 +2,6 @@ using Global;
 using NewUnits;
 using UI;
 using UnityEngine;
-using Managers;
-using AssemblyCSharp;
 
 namespace Waves
 {

@@ -1,11 +1,7 @@
-using Global.Config;
-using Global.Config.Items;
 using NewUnits;
-using NewUnitsData;
 using UI;
 using UI.AboutLevel;
 using UI.Heroes;
-using NewUnits.Properties;
 
 namespace Waves
 {
@@ -41,7 +37,7 @@ namespace Waves
 
 			// Nicotine_Pro appears in waves 7, 10, 11, 14, 29, 30 and 33 to 35. This value
 			// therefore weighs mostly on the second half of the level.
-			Units.Nicotine_Pro.hiddenTime = 20f;
+			Global.Config.Units.Nicotine_Pro.hiddenTime = 20f;
 
 			recommendedPillForLevel = 45;
 

@@ -39,12 +39,12 @@ namespace Waves
       // SetDiamonds takes two rewards, 300 and 320, in that order.
       SetDiamonds(300, 320);
       
-      // There is one restriction, on wave types. Its text comes from the localization key, and val
+      // There is one restriction, on wave types. Its text comes from the localization key, and the value
       // is null because this restriction type carries no value.
       AddRestriction(new UI.AboutLevel.GameRestriction(
-        type: UI.AboutLevel.GameRestriction.Type.WaveTypes, 
-        key:  "AL_Restriction_WaveType_Easy2",
-        val:  null ) );
+        _type: UI.AboutLevel.GameRestriction.Type.WaveTypes, 
+        _localizationID:  "AL_Restriction_WaveType_Easy2",
+        _restriction:  null ) );
     }
 
     /// <summary>
@@ -427,13 +427,13 @@ namespace Waves
       wave19.SetPathIndex(0); wave19.SetTimeMove(0);
         // Each path here gets eight units with delay 1.0f. Paths 1 and 3 start 1 later than paths
         // 0 and 2, which staggers the two pairs of paths.
-        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 8, delay: 1.0f );
+        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 8, lineDistance: 1.0f );
       wave19.SetPathIndex(1); wave19.SetTimeMove(1);
-        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 8, delay: 1.0f);
+        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 8, lineDistance: 1.0f);
       wave19.SetPathIndex(2); wave19.SetTimeMove(0);
-        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 8, delay: 1.0f);
+        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 8, lineDistance: 1.0f);
       wave19.SetPathIndex(3); wave19.SetTimeMove(1);
-        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 8, delay: 1.0f);
+        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 8, lineDistance: 1.0f);
       AddNewWave(wave19);
       time += 45;
       
@@ -817,31 +817,31 @@ namespace Waves
       // gap in the level, and it comes right before the boss wave.
       WaveData wave45 = new WaveData(0, len + time, false);
       wave45.SetPathIndex(0); wave45.SetTimeMove(0);
-        // The optional delay argument is passed only on some tail blocks in this level, as 1.0f or
+        // The optional lineDistance argument is passed only on some tail blocks in this level, as 1.0f or
         // 2.0f. Tails without it use whatever default the method has.
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, delay:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineDistance:2.0f );
         wave45.SetTimeMove(7);
         // Paths 0 and 3 use a Quad2 Flu block at this point, while paths 1 and 2 use a single Flu
         // tail.
         wave45.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Flu, 1 );
         wave45.SetTimeMove(14);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, delay:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineDistance:2.0f );
         wave45.SetTimeMove(28);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave45.SetTimeMove(34);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, delay:1.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineDistance:1.0f );
         wave45.SetTimeMove(42);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
       wave45.SetPathIndex(1); wave45.SetTimeMove(0);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, delay:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineDistance:2.0f );
         wave45.SetTimeMove(7);
         wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1 );
         wave45.SetTimeMove(14);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, delay:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineDistance:2.0f );
         wave45.SetTimeMove(28);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave45.SetTimeMove(34);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, delay:1.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineDistance:1.0f );
         wave45.SetTimeMove(42);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         // Only paths 1 and 3 get the Rabies_Mini CikCak block at offset 60. Paths 0 and 2 end at
@@ -849,27 +849,27 @@ namespace Waves
         wave45.SetTimeMove(60);
         wave45.SetWaveBlockDefenseCikCak(NewUnits.UnitTypes.Rabies_Mini, 3 );
       wave45.SetPathIndex(2); wave45.SetTimeMove(0);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, delay:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineDistance:2.0f );
         wave45.SetTimeMove(7);
         wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1 );
         wave45.SetTimeMove(14);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, delay:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineDistance:2.0f );
         wave45.SetTimeMove(28);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave45.SetTimeMove(34);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, delay:1.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineDistance:1.0f );
         wave45.SetTimeMove(42);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
       wave45.SetPathIndex(3); wave45.SetTimeMove(0);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, delay:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineDistance:2.0f );
         wave45.SetTimeMove(7);
         wave45.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Flu, 1 );
         wave45.SetTimeMove(14);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, delay:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineDistance:2.0f );
         wave45.SetTimeMove(28);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave45.SetTimeMove(32);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, delay:1.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineDistance:1.0f );
         wave45.SetTimeMove(42);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave45.SetTimeMove(60);

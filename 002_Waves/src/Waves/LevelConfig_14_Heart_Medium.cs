@@ -1,6 +1,5 @@
 using System;
 using Global;
-using Factories;
 using UnityEngine;
 
 namespace Waves

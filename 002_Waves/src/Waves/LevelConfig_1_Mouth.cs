@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using DG.Tweening;
 
 using NewUnits;
 
@@ -187,7 +186,7 @@ namespace Waves
 			// player to click and place it have a usable bomb.
 			step.SetActionAfterStep(() =>
 				{
-					Bonuses.BonusController.GetInstance().SetBonusActive(Bonuses.BonusController.Bonus.Bomb, true).SetCharged();
+					Bonuses.BonusController.GetInstance().SetBonusActive(0, true).SetCharged();
 				});
 			helpController.AddStep(step);
 

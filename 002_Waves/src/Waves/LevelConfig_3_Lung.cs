@@ -338,7 +338,7 @@ namespace Waves
 			{
 				step = new HelpStep(HelpType.GameAssistant, "HP_Mentor_Level5_Apply_Oxygen",
 					HelpEvent.OnHelpStart, "HP_Mentor_Level5_Apply_Oxygen");
-				step.HideAssistantAfterPass();
+				step.HideAssistantAfterPass(true);
 				step.SetActionAfterStep(delegate { UIShop.oxygenHelpSeen = true; });
 				helpController.AddStep(step);
 
@@ -364,7 +364,7 @@ namespace Waves
 			// entries that follow need the player to act.
 			step = new HelpStep(HelpType.GameAssistant, "HP_Mentor_Level3_ClosedPlatforms_3",
 				HelpEvent.OnGameAssistantStepPassed, "HP_3_ClosedPlatforms_3");
-			step.HideAssistantAfterPass();
+			step.HideAssistantAfterPass(true);
 			helpController.AddStep(step);
 
 			helpController.AddStep(new HelpStep(HelpType.Step, "HP_ClickOnLockedPlace_Level3",
@@ -390,7 +390,7 @@ namespace Waves
 			helpController.AddStep(step);
 			step = new HelpStep(HelpType.GameAssistant, "HP_Mentor_Level3_UseBonusAdrenaline_2",
 				HelpEvent.OnGameAssistantStepPassed, "HP_3_UseBonusAdrenaline");
-			step.HideAssistantAfterPass();
+			step.HideAssistantAfterPass(true);
 			helpController.AddStep(step);
 
 			helpController.AddStep(new HelpStep(HelpType.Step, "HP_ClickAdrenalineBonus",

@@ -1,5 +1,4 @@
 namespace Waves{
-	using Buildings.ShootingBuildingManager.Shots;
 	using Buildings;
 	using NewUnits;
 	using UI.AboutLevel;
@@ -446,7 +445,7 @@ namespace Waves{
 			
 			// This step fires on HelpEvent.OnHelpStart and hides the assistant once it is passed.
 			helpStep = new HelpStep(HelpType.GameAssistant, "HP_Mentor_Level4_Welcome2", HelpEvent.OnHelpStart, "HP_4_Welcome2");
-			helpStep.HideAssistantAfterPass();
+			helpStep.HideAssistantAfterPass(true);
 			helpController.AddStep(helpStep);
 		}
 	}

@@ -504,7 +504,7 @@ namespace Waves
             // This is raised on OnWaveLaunchStarted. The same key is passed as both text
             // arguments.
             step = new UI.Help.HelpStep(UI.Help.HelpType.GameAssistant, "HP_Mentor_Level5_MiddleBuild", UI.Help.HelpEvent.OnWaveLaunchStarted, "HP_Mentor_Level5_MiddleBuild", 10);
-            step.HideAssistantAfterPass();
+            step.HideAssistantAfterPass(true);
             // The condition is passed as a delegate, so it runs when the help system checks it,
             // not here. If the vitamine building is bought before the first wave launch, the hint
             // does not show. A missing controller also returns false, so the hint is skipped

@@ -1,11 +1,8 @@
 using System;
 using UnityEngine;
 using Buildings;
-using Constants;
 using Global;
-using Money;
 using NewUnits;
-using VitaminAction;
 
 namespace Waves
 {

@@ -1,4 +1,3 @@
-using Assets.Model;
 using UnityEngine;
 
 namespace Waves

@@ -33,8 +33,8 @@ namespace Waves
 			// The single life matches the LifeCount restriction added below, whose title key ends
 			// in _1. Change both together or the listed restriction will not match play.
 			this.player.Set(
-				lifeCount: 1,
-				gold: 950
+				lives: 1,
+				oxygen: 950
 				);
 			
 			this.priceForNextWave = 75;
@@ -57,15 +57,15 @@ namespace Waves
 			
 			
 			this.AddRestriction(new GameRestriction(
-				type: GameRestriction.Type.WaveTypes,
-				titleLocKey: "AL_Restriction_WaveType_Hard",
-				someData: null
+				_type: GameRestriction.Type.WaveTypes,
+				_localizationID: "AL_Restriction_WaveType_Hard",
+				_restriction: null
 				));
 			
 			this.AddRestriction(new GameRestriction(
-				type: GameRestriction.Type.LifeCount,
-				titleLocKey: "AL_Restriction_WaveType_LifeCount_1",
-				someData: null
+				_type: GameRestriction.Type.LifeCount,
+				_localizationID: "AL_Restriction_WaveType_LifeCount_1",
+				_restriction: null
 				));
 			
 			this.SetLevelOrientation(LevelOrientation.Top);
@@ -213,14 +213,14 @@ namespace Waves
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			// Only these two tails pass startIndex and timeBetweenUnits. Every other tail here
+			// Only these two tails pass lineCount and lineDistance. Every other tail here
 			// leaves them at the method's defaults.
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f, startIndex: 0, timeBetweenUnits: 6.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f, lineCount: 0, lineDistance: 6.0f);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f, startIndex: 0, timeBetweenUnits: 6.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f, lineCount: 0, lineDistance: 6.0f);
 			
 			
 			this.AddNewWave(data);

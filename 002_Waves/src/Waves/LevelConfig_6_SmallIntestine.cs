@@ -1,11 +1,8 @@
 using Buildings;
-using DG.Tweening;
 using Global;
 using NewUnits;
 using UI.AboutLevel;
-using UI.GameOver;
 using UnityEngine;
-using Widgets;
 using Waves;
 using UI.Help;
 using UI.Heroes;

@@ -31,8 +31,8 @@ namespace Waves
 			this.SetHeroPanelOritentation(UI.Heroes.HeroPanel.Orientation.Top);
 			
 			this.player.Set(
-				lifeCount: 1,
-				gold: 450
+				lives: 1,
+				oxygen: 450
 				);
 			
 			this.priceForNextWave = 50;
@@ -59,23 +59,23 @@ namespace Waves
 			
 			
 			this.AddRestriction(new GameRestriction(
-				type: GameRestriction.Type.WaveTypes,
-				titleLocKey: "AL_Restriction_WaveType_Hard",
-				someData: null
+				_type: GameRestriction.Type.WaveTypes,
+				_localizationID: "AL_Restriction_WaveType_Hard",
+				_restriction: null
 				));
 			
 			this.AddRestriction(new GameRestriction(
-				type: GameRestriction.Type.LifeCount,
-				titleLocKey: "AL_Restriction_WaveType_LifeCount_1",
-				someData: null
+				_type: GameRestriction.Type.LifeCount,
+				_localizationID: "AL_Restriction_WaveType_LifeCount_1",
+				_restriction: null
 				));
 			
 			// Unlike the two restrictions above, which pass null, this one carries its speed value
-			// in someData.
+			// in _restriction.
 			this.AddRestriction(new GameRestriction(
-				type: GameRestriction.Type.SpeedOfGame,
-				titleLocKey: "AL_Restriction_Speed_2x",
-				someData: GameRestriction.SpeedOfGame.Speed_2x
+				_type: GameRestriction.Type.SpeedOfGame,
+				_localizationID: "AL_Restriction_Speed_2x",
+				_restriction: GameRestriction.SpeedOfGame.Speed_2x
 				));
 
 			this.SetLevelOrientation(LevelOrientation.Top);
@@ -472,27 +472,27 @@ namespace Waves
 			
 			HelpStep step = null;	
 			
-			// someData reads PathUnhide.launchingWaveID at this point. SetupWaves must already
+			// _requiredData reads PathUnhide.launchingWaveID at this point. SetupWaves must already
 			// have called SetLaunchingWave, or the step will not be tied to the ninth wave.
 			step = new HelpStep(
-				type: HelpType.GameAssistant,
-				gameAssistantLocalizedText: "HP_Mentor_Level4_CreatedNewPath",
-				waitForHelpEvent: HelpEvent.OnWaveLaunchStarted,
-				controlMessageKey: "HP_6_CreatedNewPath",
-				someData: PathUnhide.launchingWaveID
+				_type: HelpType.GameAssistant,
+				_contentID: "HP_Mentor_Level4_CreatedNewPath",
+				_eventType: HelpEvent.OnWaveLaunchStarted,
+				_name: "HP_6_CreatedNewPath",
+				_requiredData: PathUnhide.launchingWaveID
 				);
 			
-			step.HideAssistantAfterPass(hide: true);
+			step.HideAssistantAfterPass(_hide: true);
 			helpController.AddStep(step);
 			
 			// Waits for OnGameAssistantStepPassed, which the assistant step above raises once it
 			// is passed. It is this step, not the first, that reveals the path.
 			step = new HelpStep(
-				type: HelpType.WaitForNextStep,
-				gameAssistantLocalizedText: null,
-				waitForHelpEvent: HelpEvent.OnGameAssistantStepPassed,
-				controlMessageKey: "HP_6_WaitForPathUnhide",
-				someData: null
+				_type: HelpType.WaitForNextStep,
+				_contentID: null,
+				_eventType: HelpEvent.OnGameAssistantStepPassed,
+				_name: "HP_6_WaitForPathUnhide",
+				_requiredData: null
 				);
 			
 			// The method group binds to the instance GetInstance returns now, during setup, not to

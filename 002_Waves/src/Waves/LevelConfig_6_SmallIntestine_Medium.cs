@@ -341,7 +341,7 @@ namespace Waves
                                 Levels.Level6.PathUnhide.launchingWaveID);
 			// The assistant is hidden once this step passes, so the path reveal below is not
 			// covered by it.
-			step.HideAssistantAfterPass();
+			step.HideAssistantAfterPass(true);
 			helpController.AddStep(step);
 			
 			// This step waits on OnGameAssistantStepPassed. It depends on the assistant step

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Waves;
 using NewUnits;
-using Economy.Resources;
 using Buildings;
 
 namespace Waves

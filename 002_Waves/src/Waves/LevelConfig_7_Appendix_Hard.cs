@@ -430,7 +430,7 @@ namespace Waves
                     wave.SetTimeMove(17);
 
                     //WaveBlock 
-                    wave.SetWaveBlockDefense1(NewUnits.UnitTypes.Cold_Pro);
+                    wave.SetWaveBlockDefenseOne(NewUnits.UnitTypes.Cold_Pro);
                     wave.SetTimeMove(25);
                     wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.DunaWorm);
 

@@ -4,11 +4,7 @@ using UI.AboutLevel;
 using UI.Heroes;
 using Random = UnityEngine.Random;
 using Buildings;
-using Inner;
 using NewUnits;
-using Shooting;
-using UI.Bottom;
-using UI.Bottom.Skill;
 
 namespace Waves
 {
@@ -34,7 +30,7 @@ namespace Waves
 
             // Five lives matches the "LifeCount_5" restriction text further down. If one changes,
             // change the other too.
-            player.Set(lifeCount: 5, money: 900);
+            player.Set(lives: 5, oxygen: 900);
             // priceForNextWave is set to 55 for this level.
             priceForNextWave = 55;
 

@@ -3,8 +3,6 @@ using NewUnits;
 using UI.AboutLevel;
 using UI.Heroes;
 using Waves;
-using GameServices;
-using Waves.Waves.Fabrics;
 
 namespace Waves
 {

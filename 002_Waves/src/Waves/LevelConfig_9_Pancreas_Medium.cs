@@ -1,6 +1,5 @@
 using UnityEngine;
 using UI.AboutLevel;
-using Spawner;
 
 namespace Waves
 {

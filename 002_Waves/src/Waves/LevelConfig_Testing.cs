@@ -4,8 +4,6 @@ using UI.Help;
 using UI.Heroes;
 using UnityEngine;
 using Waves;
-using GameServices;
-using Waves.Waves.Fabrics;
 using UI.AboutLevel;
 
 namespace Waves

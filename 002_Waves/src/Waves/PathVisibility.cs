@@ -1,13 +1,7 @@
 using System;
-using Game.UI;
-using Settings;
 using UI;
-using UI.Common;
-using UI.Windows;
 using UnityEngine;
 using Object = UnityEngine.Object;
-using Windows.Common;
-using Common.Rewards;
 
 namespace Waves {
 	/// <summary>

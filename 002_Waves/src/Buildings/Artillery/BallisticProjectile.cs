@@ -211,6 +211,8 @@ namespace Buildings.Artillery
 						// time after launch.
 						if (_flightingTimer / 30.0f >= flightTime)
 						{
+							// The shell lands where its flight ends, not where the last frame drew it.
+							projectile.position = _currPosition;
 							if (OnHit != null)
 							{
 								OnHit(this);

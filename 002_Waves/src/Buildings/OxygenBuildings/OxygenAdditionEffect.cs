@@ -1,6 +1,5 @@
 using UnityEngine;
 using SoundEffects;
-using Common.Singletons;
 using HUD;
 
 namespace Buildings.OxygenBuildings {

@@ -47,6 +47,7 @@ public class Flame {
 			SetAlpha(alpha);
 			beingUsedTimer = 0;
 		} else {
+			beingUsedTimer += Time.deltaTime;
 			if(beingUsedTimer > 0.5f) {
 				SetActive(false);
 				beingUsedTimer = 0f;

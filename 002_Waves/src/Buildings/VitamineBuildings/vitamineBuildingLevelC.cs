@@ -1,4 +1,3 @@
-using GameLogic;
 using Payloads;
 using UnityEngine;
 using SoundEffects;

@@ -1,7 +1,6 @@
 using UnityEngine;
 using Buildings;
 using SoundEffects;
-using DifficultySettings;
 
 namespace Levels.Level9
 {

@@ -6,7 +6,6 @@ using Waves;
 
 using UnityEngine;
 
-using Levels.Configs;
 using Levels;
 using UI.LevelSelect;
 using UI.Heroes;
@@ -285,7 +284,8 @@ namespace UI.AboutLevel
 			// "Level_3" on Hard resolves to the type "Waves.LevelConfig_3_Hard"; a config class
 			// must carry exactly this name to be found.
 			var configName = "Waves." + levelName.Replace("Level_", "LevelConfig_") + this._difficultyPostfix;
-			_currentWaveConfig = new GameObject(configName).AddComponent(System.Type.GetType(configName)) as WaveConfig;
+			var configType = System.Type.GetType(configName);
+			_currentWaveConfig = configType != null ? new GameObject(configName).AddComponent(configType) as WaveConfig : null;
 			if (_currentWaveConfig == null)
 			{
 				Debug.LogError("Unable to find config " + configName);

@@ -5,7 +5,7 @@ namespace UI.LevelSelect
 {
     public class LevelSelectNumPillsIndicator : UIButtonWithCountBase
     {
-        public override int count { get { return 0; } }
+        public override int count { get { return this.player.totalPills; } }
 
         /// <summary>
         /// The label is built from the count property, not from the value passed in.

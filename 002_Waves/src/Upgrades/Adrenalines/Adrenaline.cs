@@ -2,8 +2,6 @@ using UnityEngine;
 
 using Bonuses;
 
-using GameEntity;
-
 namespace Upgrades.Adrenalines
 {
     /// <summary>
@@ -14,7 +12,7 @@ namespace Upgrades.Adrenalines
     {
         public AdrenalineUpgrade()
         {
-            Setup(name: "Adrenaline");
+            Setup(bonusID: "Adrenaline");
         }
 
         /// <summary>

@@ -2,8 +2,6 @@ using UnityEngine;
 
 using Bonuses;
 
-using GameEntity;
-
 namespace Upgrades.Bombs
 {
     /// <summary>
@@ -13,7 +11,7 @@ namespace Upgrades.Bombs
     {
         public BombUpgrade()
         {
-            Setup(name: "Bomb");
+            Setup(bonusID: "Bomb");
         }
 
         /// <summary>

@@ -9,7 +9,7 @@ namespace Upgrades.BuildingUpgrades
     {
         public BuildingUpgrade()
         {
-            Setup(name: "BuildingUpgrade");
+            Setup(bonusID: "BuildingUpgrade");
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace Upgrades.Economic
     {
         public EconomicUpgrade()
         {
-            Setup(name: "Economic");
+            Setup(bonusID: "Economic");
         }
 
         /// <summary>

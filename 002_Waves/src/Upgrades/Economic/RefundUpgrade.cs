@@ -10,7 +10,7 @@ namespace Upgrades.Economic
     {
         public RefundUpgrade()
         {
-            Setup(name: "Refund");
+            Setup(bonusID: "Refund");
         }
 
         /// <summary>

@@ -2,8 +2,6 @@ using UnityEngine;
 
 using Bonuses;
 
-using GameEntity;
-
 namespace Upgrades.Electroshock
 {
     /// <summary>
@@ -13,7 +11,7 @@ namespace Upgrades.Electroshock
     {
         public ElectroshockUpgrade()
         {
-            Setup(name: "Electroshock");
+            Setup(bonusID: "Electroshock");
         }
 
         /// <summary>
