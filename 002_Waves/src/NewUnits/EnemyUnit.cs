@@ -30,8 +30,8 @@ namespace NewUnits
         [HideInInspector]
         public float hitScale = 1;
 
-        public HashSet<Cholesterol> cholesterolsInRadius = new HashSet<Cholesterol>();
-        public HashSet<Pneumococcus> pneumococcusesInRadius = new HashSet<Pneumococcus>();
+        public HashSet<Levels.Level8.Particles.Cholesterol> cholesterolsInRadius = new HashSet<Levels.Level8.Particles.Cholesterol>();
+        public HashSet<Levels.Level8.Particles.Pneumococcus> pneumococcusesInRadius = new HashSet<Levels.Level8.Particles.Pneumococcus>();
         #endregion
 
         #region Unit properties
