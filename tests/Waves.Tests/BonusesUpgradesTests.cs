@@ -1,0 +1,303 @@
+namespace Tests;
+
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Bonuses;
+using UI;
+using Upgrades;
+using UnityEngine;
+using Xunit;
+
+// Issue 9: the electric-shock bonus, the HUD shop's health item, the upgrades menu, and the bought upgrades applied at
+// level load. The level is Level_4_Stomach: its scene holds two long paths and a place with a shooting building; the
+// HUD scene holds the bonus slots (1: electric shock, 3: shop) and the shop window with its health item.
+public class BonusesUpgradesTests : EngineTest, IDisposable
+{
+	private static readonly MethodInfo _fillFields = typeof(ResourceManager).GetMethod("FillFields", BindingFlags.NonPublic | BindingFlags.Static);
+	private readonly string _folder = Path.Combine(Path.GetTempPath(), "waves-tests", Guid.NewGuid().ToString());
+
+	private ElectricShock _shock;
+	private Shop _shop;
+	private HUD.Health _health;
+	private Buildings.Building _building;
+	private UpgradesMenu _menu;
+	private UpgradeIcon _shock1, _shock2, _economic1, _building1;
+
+	// The saved games sit beside the prefs file: a folder of its own keeps other tests' cloud copies out.
+	public BonusesUpgradesTests()
+	{
+		EngineHost.PrefsPath = Path.Combine(_folder, "prefs.json");
+	}
+
+	void IDisposable.Dispose()
+	{
+		// The upgrades set statics shared by every place; the game's own reset puts them back.
+		UpgradesController.GetInstance().ResetUpgrades();
+		Dispose();
+		if (Directory.Exists(_folder))
+			Directory.Delete(_folder, true);
+	}
+
+	// A scene object as the game's loader builds a prefab (blank sprites, texts and buttons in its inspector fields),
+	// under a parent still inactive, so that the test wires the rest before Awake.
+	private static T Plain<T>(GameObject _parent, string _name) where T : Component
+	{
+		var go = new GameObject(_name);
+		go.transform.SetParent(_parent.transform, false);
+		var component = go.AddComponent<T>();
+		_fillFields.Invoke(null, new object[] { component });
+		return component;
+	}
+
+	private static GameObject Root(string _name)
+	{
+		var root = new GameObject(_name);
+		root.SetActive(false);
+		return root;
+	}
+
+	private static Transform Node(GameObject _parent, string _name, Vector3 _position)
+	{
+		var go = new GameObject(_name);
+		go.transform.SetParent(_parent.transform, false);
+		go.transform.position = _position;
+		return go.transform;
+	}
+
+	private void RegisterLevelScenes()
+	{
+		EngineHost.RegisterScene("Level_4_Stomach", () =>
+		{
+			var root = Root("Level");
+			var navigation = Plain<NavigationController>(root, "Paths");
+			navigation.pathObjects = new Transform[2];
+			for (int p = 0; p < 2; p++)
+			{
+				var path = Plain<RawPath>(root, "Path" + p);
+				for (int i = 0; i < 3; i++)
+					Node(path.gameObject, "P" + i, new Vector3(i * 10f, p, 0f));
+				navigation.pathObjects[p] = path.transform;
+			}
+			var place = Plain<Buildings.PlaceController>(root, "Place");
+			place.gameObject.AddComponent<tk2dUIItem>();
+			place.controls = Plain<Controls.Controller>(place.gameObject, "Controls");
+			place.platform = Plain<Buildings.Platform>(place.gameObject, "Platform");
+			place.platform.controls = place.controls;
+			place.vitamineBonusRadius = Plain<Controls.VitamineBonusRadius>(place.gameObject, "BonusRadius");
+			_building = Plain<Buildings.ShootingBuilding>(place.platform.gameObject, "ShootingBuilding");
+			root.SetActive(true);
+		});
+		EngineHost.RegisterScene("HUD", () =>
+		{
+			var root = Root("HUD");
+			Plain<tk2dUIItem>(Plain<HUD.SpeedMultiplier>(root, "SpeedMultiplier").gameObject, "Button");
+			_shock = Plain<ElectricShock>(root, "ElectricShock");
+			_shop = Plain<Shop>(root, "Shop");
+			foreach (var bonus in new Bonus[] { _shock, _shop })
+			{
+				bonus.gameObject.AddComponent<BoxCollider>();
+				bonus.iconContainer = Node(bonus.gameObject, "Icon", Vector3.zero);
+				bonus.center = bonus.transform;
+			}
+			_shop.shop = Plain<HUD.HUDShopWindow>(root, "ShopWindow");
+			_health = Plain<HUD.Health>(_shop.shop.content, "Health");
+			_shop.shop.icons = new HUD.HUDShopIcon[] { _health };
+			_shop.shop.shopBonus = _shop;
+			Plain<BonusController>(root, "Bonuses").bonuses = new Bonus[] { null, _shock, null, _shop };
+			root.SetActive(true);
+		});
+	}
+
+	private void RegisterUpgradesScene()
+	{
+		EngineHost.RegisterScene("UIUpgrades", () =>
+		{
+			var root = Root("UIUpgrades");
+			_menu = Plain<UpgradesMenu>(root, "UpgradesMenu");
+			_menu.iconContainer = Node(root, "IconContainer", Vector3.zero);
+			// An icon's object is named by its level, its parent by its upgrade line.
+			var shock = Node(_menu.content, "Electroshock", Vector3.zero).gameObject;
+			_shock1 = Plain<Upgrades.Electroshock.Level1>(shock, "1");
+			_shock2 = Plain<Upgrades.Electroshock.Level2>(shock, "2");
+			_shock2.parent = _shock1;
+			_shock1.childs = new[] { _shock2 };
+			_economic1 = Plain<Upgrades.Economic.Level1>(Node(_menu.content, "Economic", Vector3.zero).gameObject, "1");
+			_building1 = Plain<Upgrades.BuildingUpgrades.Level1>(Node(_menu.content, "BuildingUpgrade", Vector3.zero).gameObject, "1");
+			_menu.icons = new[] { _shock1, _shock2, _economic1, _building1 };
+			root.SetActive(true);
+		});
+	}
+
+	private void LoadLevel()
+	{
+		LevelLoader.GetInstance().LoadLevelWithHUD("Level_4_Stomach");
+		EngineHost.RunSeconds(5);
+		UI.LoadingController.GetInstance().playButton.Press();
+	}
+
+	private void OpenUpgradesMenu()
+	{
+		UpgradesMenu.LoadScene();
+		EngineHost.Step(5);
+		_menu.Show();
+		EngineHost.RunSeconds(1);
+		Assert.Equal(UIAnimatedWindowStatus.Shown, _menu.status);
+	}
+
+	private static void Click(UpgradeIcon _icon)
+	{
+		_icon.GetComponent<tk2dUIItem>().Press();
+	}
+
+	private void AssertButton(bool _buy, bool _sell, bool _disabled)
+	{
+		Assert.Equal(_buy, _menu.buyButton.gameObject.activeSelf);
+		Assert.Equal(_sell, _menu.sellButton.gameObject.activeSelf);
+		Assert.Equal(_disabled, _menu.disabledButton.gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void AChargedElectricShockHitsEveryEnemyAndRecharges()
+	{
+		RegisterLevelScenes();
+		LoadLevel();
+		EngineHost.RunSeconds(30);
+		Assert.Equal(Bonus.State.Charged, _shock.state);
+
+		// No enemy on the field yet: the press does nothing.
+		_shock.uiItem.Press();
+		Assert.Equal(Bonus.State.Charged, _shock.state);
+
+		Waves.WaveController.GetInstance().waveIndicator.Press();
+		EngineHost.RunSeconds(2);
+		var enemies = NewUnits.UnitsController.GetInstance().enemyUnits.ToList();
+		Assert.True(enemies.Count >= 2);
+		var lives = enemies.Select(_e => _e.lives).ToList();
+		_shock.uiItem.Press();
+		float damage = Global.Config.Upgrades.ElectricShock.Damage.level0;
+		Assert.Equal(lives.Select(_l => _l - damage), enemies.Select(_e => _e.lives));
+		EngineHost.Step(1);
+		Assert.Equal(Bonus.State.Charging, _shock.state);
+		Assert.Equal("0%", _shock.percentsIndicator.text);
+
+		// Uncharged: the next press leaves the enemies as they are.
+		lives = enemies.Select(_e => _e.lives).ToList();
+		_shock.uiItem.Press();
+		Assert.Equal(lives, enemies.Select(_e => _e.lives));
+		Assert.Equal(Bonus.State.Charging, _shock.state);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void ABoughtHealthItemAddsLivesUntilNoneIsLeft()
+	{
+		RegisterLevelScenes();
+		LoadLevel();
+		_health.boughtCount = 1;
+		float lives = Player.GetInstance().lives;
+
+		_shop.uiItem.Press();
+		Assert.True(_shop.shop.shown);
+		_health.GetComponent<tk2dUIItem>().Press();
+		Assert.Equal(lives + Global.Config.Shop.Health.addition, Player.GetInstance().lives);
+		Assert.Equal(0, _health.boughtCount);
+		Assert.Equal("0", _health.boughtCountText.text);
+		Assert.False(_shop.shop.shown);
+
+		EngineHost.RunSeconds(0.5f);
+		_shop.uiItem.Press();
+		_health.GetComponent<tk2dUIItem>().Press();
+		Assert.Equal(lives + Global.Config.Shop.Health.addition, Player.GetInstance().lives);
+		Assert.True(_shop.shop.shown);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void UpgradesAreBoughtWithPillsSoldAndReset()
+	{
+		RegisterUpgradesScene();
+		Player.GetInstance().pills = 5;
+		OpenUpgradesMenu();
+
+		// A child of an unbought parent cannot be bought.
+		Click(_shock2);
+		AssertButton(false, false, true);
+
+		Click(_shock1);
+		AssertButton(true, false, false);
+		_menu.buyButton.Press();
+		Assert.Equal(3, Player.GetInstance().pills);
+		Assert.Equal(1, PlayerPrefs.GetInt("UP_BonusBought_Electroshock/1"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Electroshock.Level1"));
+		Assert.True(UpgradesMenu.boughtAnyUpgrade);
+		AssertButton(false, true, false);
+
+		_menu.sellButton.Press();
+		Assert.Equal(5, Player.GetInstance().pills);
+		Assert.False(PlayerPrefs.HasKey("Electroshock.Level1"));
+		Assert.False(_shock1.bought);
+
+		Click(_shock1);
+		_menu.buyButton.Press();
+		Click(_shock2);
+		_menu.buyButton.Press();
+		Assert.Equal(0, Player.GetInstance().pills);
+		Assert.Equal(1, PlayerPrefs.GetInt("Electroshock.Level2"));
+		// Beyond the pills: refused. A bought parent of a bought child cannot be sold.
+		Click(_economic1);
+		AssertButton(false, false, true);
+		Click(_shock1);
+		AssertButton(false, false, false);
+
+		_menu.cancelButton.Press();
+		EngineHost.RunSeconds(1);
+		UIAlertBox.GetInstance().buttonRight.Press();
+		EngineHost.RunSeconds(1);
+		Assert.Equal(5, Player.GetInstance().pills);
+		Assert.Equal("5", _menu.pillsText.text);
+		Assert.False(PlayerPrefs.HasKey("Electroshock.Level1"));
+		Assert.False(PlayerPrefs.HasKey("Electroshock.Level2"));
+		Assert.False(_shock1.bought || _shock2.bought);
+		Assert.False(UpgradesMenu.boughtAnyUpgrade);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void BoughtUpgradesOutliveARestartAndApplyAtLevelLoad()
+	{
+		RegisterUpgradesScene();
+		Player.GetInstance().pills = 6;
+		OpenUpgradesMenu();
+		foreach (var icon in new[] { _shock1, _economic1, _building1 })
+		{
+			Click(icon);
+			_menu.buyButton.Press();
+		}
+		Assert.Equal(0, Player.GetInstance().pills);
+
+		// A new run of the program: the engine starts over, the prefs file stays.
+		string prefs = EngineHost.PrefsPath;
+		EngineHost.Reset();
+		EngineHost.PrefsPath = prefs;
+		RegisterLevelScenes();
+		LoadLevel();
+
+		// Stomach starts with 450 oxygen; economic level 1 adds to it.
+		Assert.Equal(450 + (int)Global.Config.Upgrades.Economic.Oxygen.level1, Player.GetInstance().oxygen);
+		Assert.Equal(0.05f, _building.radiusBonusPercents);
+		Assert.Equal(0.05f, _building.damageBonusPercents);
+		// Level 1 takes a fifth off the 30 s recharge, and hits harder.
+		EngineHost.RunSeconds(24);
+		Assert.Equal(Bonus.State.Charged, _shock.state);
+		Waves.WaveController.GetInstance().waveIndicator.Press();
+		EngineHost.RunSeconds(2);
+		var enemies = NewUnits.UnitsController.GetInstance().enemyUnits.ToList();
+		var lives = enemies.Select(_e => _e.lives).ToList();
+		_shock.uiItem.Press();
+		float damage = Global.Config.Upgrades.ElectricShock.Damage.level1;
+		Assert.Equal(lives.Select(_l => _l - damage), enemies.Select(_e => _e.lives));
+		Assert.Empty(EngineHost.exceptions);
+	}
+}
