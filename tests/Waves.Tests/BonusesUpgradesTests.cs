@@ -33,8 +33,8 @@ public class BonusesUpgradesTests : EngineTest, IDisposable
 
 	void IDisposable.Dispose()
 	{
-		// The upgrades set statics shared by every place; the game's own reset puts them back.
-		UpgradesController.GetInstance().ResetUpgrades();
+		// A level load sets the upgrades that every place shares: back to what a new run of the program has.
+		Buildings.PlaceController.rangeUpgrade = Buildings.PlaceController.damageUpgrade = Buildings.PlaceController.salePercents = 0f;
 		Dispose();
 		if (Directory.Exists(_folder))
 			Directory.Delete(_folder, true);
