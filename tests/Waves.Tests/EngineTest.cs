@@ -8,21 +8,23 @@ using UnityEngine;
 using Xunit;
 
 
-// The engine is static: each test starts from a fresh engine with prefs of its own.
+// The engine is static: each test starts from a fresh engine, the game's first config values, and a folder of its own
+// for the prefs and saved games.
 public abstract class EngineTest : IDisposable
 {
-	private readonly string _prefs = Path.Combine(Path.GetTempPath(), "waves-tests", Guid.NewGuid() + ".json");
+	private readonly string _folder = Path.Combine(Path.GetTempPath(), "waves-tests", Guid.NewGuid().ToString());
 
 	protected EngineTest()
 	{
 		EngineHost.Reset();
-		EngineHost.PrefsPath = _prefs;
+		EngineHost.PrefsPath = Path.Combine(_folder, "PlayerPrefs.json");
+		Global.Config.ResetValues();
 	}
 
 	public void Dispose()
 	{
 		EngineHost.Reset();
-		if (File.Exists(_prefs))
-			File.Delete(_prefs);
+		if (Directory.Exists(_folder))
+			Directory.Delete(_folder, true);
 	}
 }
