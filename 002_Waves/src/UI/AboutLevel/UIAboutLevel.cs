@@ -129,10 +129,13 @@ namespace UI.AboutLevel
 					var startButton = _item.GetComponent<UIDeactivableButton>();
 					if (startButton != null && !startButton.isDeactivated)
 					{                        
-						Debug.Log(player.totalPills + " < " + _currentWaveConfig.recommendedPillForLevel);
+						// A difficulty with no config of its own (Setup found none) recommends no pills; Start still loads
+						// the level through the scene fallbacks of LoadSelectedLevelNoCheck.
+						int recommendedPills = _currentWaveConfig != null ? _currentWaveConfig.recommendedPillForLevel : 0;
+						Debug.Log(player.totalPills + " < " + recommendedPills);
 						// The warning appears only from the eighth level on (id 7 and up) and only
 						// when the player has fewer pills than recommended.
-						if (_currSelectedSelector != null && _currSelectedSelector.id + 1 > 7 && player.totalPills < _currentWaveConfig.recommendedPillForLevel)
+						if (_currSelectedSelector != null && _currSelectedSelector.id + 1 > 7 && player.totalPills < recommendedPills)
 						{
 							// Back closes this window too; the alert box clears both callbacks
 							// when it hides, so they are assigned again on every warning.
@@ -144,7 +147,7 @@ namespace UI.AboutLevel
 							alertBox.SetDescription("IN_NoticeMessage_Diff_Text");
 							alertBox.SetButtonLeftText("IN_NoticeMessage_Diff_Back");
 							alertBox.SetButtonRightText("IN_NoticeMessage_Diff_Continue");
-							alertBox.SetRecommendedPills("IN_NoticeMessage_Upgrade_Info", player.totalPills, _currentWaveConfig.recommendedPillForLevel);
+							alertBox.SetRecommendedPills("IN_NoticeMessage_Upgrade_Info", player.totalPills, recommendedPills);
 							alertBox.Show();
 							return;
 						}

@@ -38,10 +38,14 @@ namespace UI.LevelSelect
 		{
 			SetState();
 			UIAboutLevel.LoadScene();
+			// A place's index in places is its level's id, and names its level in LevelNames.allLevelIDs.
 			if (places != null)
-				foreach (var place in places)
-					if (place != null)
-						place.OnClick += OnPlaceClicked;
+				for (int i = 0; i < places.Length; i++)
+					if (places[i] != null)
+					{
+						places[i].selector = new LevelSelector(i, LevelNames.allLevelIDs[i]);
+						places[i].OnClick += OnPlaceClicked;
+					}
 			if (buttons != null)
 				foreach (var button in buttons)
 					if (button != null)
