@@ -129,8 +129,7 @@ public class BELRIVEXCloudPlayerPrefs
 	public static void Deserialize(Dictionary<string, object> prefs)
 	{
 		// This wipes every local pref, including keys written outside this class, and empties
-		// propertyKeys. Restored values go straight to PlayerPrefs, so they are not recorded again
-		// until read or set here.
+		// propertyKeys. Restored values are recorded again, so the next export holds them.
 		DeleteAll();
 
 		foreach (var pair in prefs)
@@ -163,13 +162,13 @@ public class BELRIVEXCloudPlayerPrefs
 				switch (type)
 				{
 					case Type.Float:
-						PlayerPrefs.SetFloat(key, System.Convert.ToSingle(value));
+						SetFloat(key, System.Convert.ToSingle(value));
 						break;
 					case Type.Int:
-						PlayerPrefs.SetInt(key, System.Convert.ToInt32(value));
+						SetInt(key, System.Convert.ToInt32(value));
 						break;
 					case Type.String:
-						PlayerPrefs.SetString(key, value.ToString());
+						SetString(key, value.ToString());
 						break;
 					case Type.Removed:
 						PlayerPrefs.DeleteKey(key);

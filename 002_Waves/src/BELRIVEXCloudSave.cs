@@ -173,7 +173,8 @@ public class BELRIVEXCloudSave : MonoSingletonPersistent<BELRIVEXCloudSave>
 
 	void OnReceivedValidCloudData()
 	{
-		if (actualCloudData)
+		// Only a copy that another device wrote after this one's last synchronization holds newer progress.
+		if (cloudSyncTimestamp > lastSyncTimestamp)
 			BELRIVEXCloudPlayerPrefs.Deserialize(receivedData["prefs"] as Dictionary<string, object>);
 	}
 
