@@ -175,7 +175,11 @@ public class BELRIVEXCloudSave : MonoSingletonPersistent<BELRIVEXCloudSave>
 	{
 		// Only a copy that another device wrote after this one's last synchronization holds newer progress.
 		if (cloudSyncTimestamp > lastSyncTimestamp)
+		{
 			BELRIVEXCloudPlayerPrefs.Deserialize(receivedData["prefs"] as Dictionary<string, object>);
+			// The level records cached from the replaced prefs are read again.
+			Singleton<GameData>.GetInstance().Reset();
+		}
 	}
 
 

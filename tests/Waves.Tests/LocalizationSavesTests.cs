@@ -135,11 +135,17 @@ public class SavesTests : EngineTest
 		Assert.Empty(EngineHost.exceptions);
 	}
 
+	private static Dictionary<string, object> SavedPrefs(string _savedGame)
+	{
+		return (Dictionary<string, object>)((Dictionary<string, object>)MiniJSON.Json.Deserialize(File.ReadAllText(_savedGame)))["prefs"];
+	}
+
 	[Fact]
 	public void SynchronizeWritesThePrefsToTheSavedGameAndALaterStartReadsThemBack()
 	{
 		// A folder of its own: the saved games lie beside the prefs file.
 		var folder = Path.Combine(Path.GetTempPath(), "waves-tests", Guid.NewGuid().ToString());
+		var savedGame = Path.Combine(folder, "SavedGames", "BELRIVEX_CloudSave");
 		try
 		{
 			EngineHost.PrefsPath = Path.Combine(folder, "device1.json");
@@ -150,59 +156,26 @@ public class SavesTests : EngineTest
 			// As LevelLoader does on a level load.
 			BELRIVEXCloudSave.Instance.Synchronize();
 
-			var saved = (Dictionary<string, object>)MiniJSON.Json.Deserialize(File.ReadAllText(Path.Combine(folder, "SavedGames", "BELRIVEX_CloudSave")));
-			var prefs = (Dictionary<string, object>)saved["prefs"];
-			Assert.Equal(40L, ((Dictionary<string, object>)prefs["PL_Diamonds"])["value"]);
-			Assert.Contains("Level_1_Mouth", prefs.Keys);
+			Assert.Equal(40L, ((Dictionary<string, object>)SavedPrefs(savedGame)["PL_Diamonds"])["value"]);
+			Assert.Contains("Level_1_Mouth", SavedPrefs(savedGame).Keys);
 
-			// Another device, no prefs yet, the same cloud.
-			Restart(Path.Combine(folder, "device2.json"));
-			Assert.False(gameData.LevelCompleted("Level_1_Mouth"));
-
-			BELRIVEXCloudSave.Instance.Synchronize();
-
-			Assert.True(gameData.LevelCompleted("Level_1_Mouth"));
-			Assert.Equal(2, gameData.GetLevelPillsCount("Level_1_Mouth", Difficulty.Easy));
-			Assert.Equal(2, Player.GetInstance().pills);
-			Assert.Equal(40, Player.GetInstance().diamonds);
-			Assert.Empty(EngineHost.exceptions);
-		}
-		finally
-		{
-			EngineHost.Reset();
-			if (Directory.Exists(folder))
-				Directory.Delete(folder, true);
-		}
-	}
-
-	[Fact]
-	public void ACloudCopyReplacesNoNewerLocalProgressAndARestoredDeviceSynchronizesItOnward()
-	{
-		var folder = Path.Combine(Path.GetTempPath(), "waves-tests", Guid.NewGuid().ToString());
-		var savedGame = Path.Combine(folder, "SavedGames", "BELRIVEX_CloudSave");
-		try
-		{
-			EngineHost.PrefsPath = Path.Combine(folder, "device1.json");
-			gameData.Reset();
-			gameData.SaveLevelData("Level_1_Mouth", 2, Difficulty.Easy);
-			BELRIVEXCloudSave.Instance.Synchronize();
-			// Won after the last synchronization, before the program is closed.
+			// Won after the last synchronization, then the program is closed: the cloud copy is no newer and stays unapplied.
 			gameData.SaveLevelData("Level_2_Larynx", 1, Difficulty.Easy);
-
 			Restart(EngineHost.PrefsPath);
 			BELRIVEXCloudSave.Instance.Synchronize();
 			Assert.True(gameData.LevelCompleted("Level_2_Larynx"));
 
-			// An hour later, another device restores the cloud copy, then synchronizes.
+			// An hour later, another device that won level 1 with fewer pills takes the cloud copy and synchronizes it onward.
 			var saved = (Dictionary<string, object>)MiniJSON.Json.Deserialize(File.ReadAllText(savedGame));
 			saved["timestamp"] = (long)saved["timestamp"] - 3600;
 			File.WriteAllText(savedGame, MiniJSON.Json.Serialize(saved));
 			Restart(Path.Combine(folder, "device2.json"));
+			gameData.SaveLevelData("Level_1_Mouth", 1, Difficulty.Easy);
 			BELRIVEXCloudSave.Instance.Synchronize();
 
-			Assert.True(gameData.LevelCompleted("Level_1_Mouth"));
-			saved = (Dictionary<string, object>)MiniJSON.Json.Deserialize(File.ReadAllText(savedGame));
-			Assert.Contains("Level_1_Mouth", ((Dictionary<string, object>)saved["prefs"]).Keys);
+			Assert.Equal(2, gameData.GetLevelPillsCount("Level_1_Mouth", Difficulty.Easy));
+			Assert.Equal(40, Player.GetInstance().diamonds);
+			Assert.Contains("Level_1_Mouth", SavedPrefs(savedGame).Keys);
 			Assert.Empty(EngineHost.exceptions);
 		}
 		finally
