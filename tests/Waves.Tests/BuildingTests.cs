@@ -8,15 +8,15 @@ using UnityEngine;
 using Xunit;
 
 // A level scene's build spots: a place with its menu, platform and bonus radius, the level's config and a path.
-public class BuildingTests : EngineTest, IDisposable
+public class BuildingTests : EngineTest
 {
 	private static Player player
 	{
 		get { return Player.GetInstance(); }
 	}
 
-	// The level caps and the refund share are statics that the engine reset does not touch.
-	public new void Dispose()
+	// The level caps and the refund share are statics that the engine reset does not touch: other tests' levels set them.
+	public BuildingTests()
 	{
 		OxygenBuilding.maxLevel = 2;
 		BloodElevator.maxLevel = 3;
@@ -24,7 +24,6 @@ public class BuildingTests : EngineTest, IDisposable
 		VitamineBuilding.maxLevel = 2;
 		ArtilleryBuilding.maxLevel = 9;
 		PlaceController.salePercents = 0f;
-		base.Dispose();
 	}
 
 	private static T Child<T>(GameObject _parent, string _name) where T : Component
