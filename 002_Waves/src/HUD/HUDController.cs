@@ -57,6 +57,8 @@ namespace HUD
 
             LevelStateController.GetInstance().ResetVariables();
             SpeedMultiplier.GetInstance().ResetMultiplier();
+            // The resets set the game's speed; the level stays paused behind the loading screen until its play button.
+            GameController.Pause();
 
             if (GamePaused.IsNull)
             {

@@ -183,8 +183,8 @@ namespace Levels
 				_haveEndLevel = false;
 
 				// While the condition holds, later checks schedule this again. _levelSummaryShown
-				// still limits OnLevelEnded to one call.
-				Timer.DelayAsync (waitBeforeEndOfLevel, () => stateController.levelEnded = true);
+				// still limits OnLevelEnded to one call; a delay that outlives this level ends no other.
+				Timer.DelayAsync (waitBeforeEndOfLevel, () => { if (this != null) stateController.levelEnded = true; });
 			}
 
 

@@ -1,0 +1,279 @@
+namespace Tests;
+
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using HUD;
+using Levels;
+using NewUnits;
+using UI;
+using UI.AboutLevel;
+using UnityEngine;
+using Waves;
+using Xunit;
+
+// A level played as the game joins it: LevelLoader.LoadLevelWithHUD, the level scene (its LevelConfig_*, LevelController
+// and paths), the HUD, the loading screen's play button, the wave indicator, the summary and pause windows.
+public class LevelTests : EngineTest
+{
+	private const string level1 = "Level_1_Mouth";
+
+	public LevelTests()
+	{
+		foreach (var scene in EngineHost.Scenes.Where(s => s.StartsWith("Level_")))
+			EngineHost.RegisterScene(scene, () => BuildLevel(scene));
+		EngineHost.RegisterScene(HUDController.sceneName, BuildHUD);
+		EngineHost.RegisterScene("UILevelSummary", () =>
+		{
+			var summary = Build<LevelSummary>("UILevelSummary", "Restart", "Menu");
+			summary.content = Child(summary, "Content");
+			summary.text = Child(summary, "Text").AddComponent<tk2dTextMesh>();
+			summary.diamondsText = Child(summary, "Diamonds").AddComponent<tk2dTextMesh>();
+			summary.helpButton = Child(summary, "Help").AddComponent<tk2dUIItem>();
+		});
+		EngineHost.RegisterScene("UIGamePaused", () => Build<GamePaused>("UIGamePaused", "Resume", "Restart", "Menu").content = new GameObject("Content"));
+	}
+
+	// The level scene: its config, the level controller and four paths of two points.
+	private static void BuildLevel(string _scene)
+	{
+		var level = new GameObject(_scene);
+		level.AddComponent(Type.GetType("Waves." + _scene.Replace("Level_", "LevelConfig_") + ", Waves"));
+		level.AddComponent<LevelController>();
+		var paths = new GameObject("Paths");
+		paths.SetActive(false);
+		paths.AddComponent<NavigationController>().pathObjects = Enumerable.Range(0, 4).Select(i =>
+		{
+			var path = new GameObject("Path" + i).AddComponent<RawPath>();
+			for (int p = 0; p < 2; p++)
+				Child(path, "Point" + p).transform.position = new Vector3(p, i * 0.3f, 0f);
+			return path.transform;
+		}).ToArray();
+		paths.SetActive(true);
+	}
+
+	// The HUD scene: its controller with the pause ("Menu") button, and the speed button.
+	private static void BuildHUD()
+	{
+		Build<HUDController>("HUD", "Menu");
+		var go = new GameObject("SpeedMultiplier");
+		go.SetActive(false);
+		Child(go.transform, "Button").AddComponent<tk2dUIItem>();
+		var speed = go.AddComponent<SpeedMultiplier>();
+		speed.speedText = Child(speed, "Text").AddComponent<tk2dTextMesh>();
+		speed.container = go;
+		go.SetActive(true);
+	}
+
+	private static T Build<T>(string _name, params string[] _buttons) where T : MonoBehaviour
+	{
+		var go = new GameObject(_name);
+		go.SetActive(false);
+		var component = go.AddComponent<T>();
+		typeof(T).GetField("buttons").SetValue(component, _buttons.Select(b => Child(component, b).AddComponent<tk2dUIItem>()).ToArray());
+		go.SetActive(true);
+		return component;
+	}
+
+	private static GameObject Child(Component _parent, string _name)
+	{
+		var child = new GameObject(_name);
+		child.transform.SetParent(_parent.transform, false);
+		return child;
+	}
+
+	private static void Press(tk2dUIItem[] _buttons, string _name)
+	{
+		_buttons.First(b => b.name == _name).Press();
+	}
+
+	private static GameStateController.State state
+	{
+		get { return GameStateController.GetInstance().state; }
+	}
+
+	// The level select's way in: load behind the loading screen, then its play button.
+	private static void StartLevel(string _scene)
+	{
+		LevelLoader.GetInstance().LoadLevelWithHUD(_scene);
+		EngineHost.RunSeconds(6);
+		LoadingController.GetInstance().playButton.Press();
+	}
+
+	[Fact]
+	public void ALevelLoadsBehindTheLoadingScreenAndRunsOnPlay()
+	{
+		LevelLoader.GetInstance().LoadLevelWithHUD(level1);
+		EngineHost.RunSeconds(6);
+
+		var loading = LoadingController.GetInstance();
+		Assert.Equal(level1, Application.loadedLevelName);
+		Assert.Equal(level1, LevelStateController.GetInstance().currLoadedLevel);
+		Assert.True(HUDController.GetInstance().loaded);
+		Assert.False(LevelSummary.IsNull);
+		Assert.False(GamePaused.IsNull);
+		Assert.Equal(GameStateController.State.LoadingLevel, state);
+		Assert.True(loading.shown);
+		Assert.True(loading.playButton.gameObject.activeSelf);
+		Assert.True(GameController.gamePaused);
+
+		loading.playButton.Press();
+		EngineHost.Step();
+
+		Assert.Equal(GameStateController.State.Level, state);
+		Assert.False(GameController.gamePaused);
+		Assert.False(loading.shown);
+		// The tutorial starts with the game: its mentor's welcome is the first thing shown.
+		EngineHost.RunSeconds(20);
+		Assert.Equal("HP_Mentor_Level1_Welcome", UI.Help.HelpController.GetInstance().shownStep.contentID);
+		Assert.Equal(20f, Player.GetInstance().lives);
+		Assert.Equal(100, Player.GetInstance().oxygen);
+		// No wave comes until the first is called: the clock holds at 28 % of the first wave's time.
+		Assert.False(LevelStateController.GetInstance().levelStarted);
+		Assert.Equal(0, WaveController.GetInstance().currWave);
+		Assert.Equal(26f * 0.28f, LevelController.GetInstance().levelTime, 2);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void Level1LaunchesItsWavesOnTimeAndAClearedLevelPaysAndSavesItsPills()
+	{
+		StartLevel(level1);
+		var player = Player.GetInstance();
+		int diamonds = player.diamonds;
+		var waves = WaveController.GetInstance();
+		var launches = new List<float>();
+
+		waves.waveIndicator.Press();
+		for (int frame = 0; frame < 30 * 200 && state != GameStateController.State.LevelSummary; frame++)
+		{
+			while (launches.Count < waves.currWave)
+				launches.Add(LevelController.GetInstance().levelTime);
+			// Every enemy is shot down as it comes.
+			foreach (var unit in UnitsController.GetInstance().enemyUnits.ToList())
+				unit.Hit(unit.lives);
+			EngineHost.Step();
+		}
+
+		Assert.Equal(new[] { 26, 41, 58, 81, 97, 121 }, launches.Select(t => (int)Math.Round(t)));
+		var summary = LevelSummary.Instance;
+		Assert.Equal(GameStateController.State.LevelSummary, state);
+		Assert.True(GameController.gamePaused);
+		Assert.Equal("Victory!", summary.text.text);
+		Assert.Equal(20f, player.lives);
+		// Scores 15, 1, 1 with 20 lives: three pills, saved with the level.
+		Assert.Equal(3, player.pills);
+		Assert.Equal(3, player.totalPills);
+		Assert.Equal(3, new GameData.Data(level1).GetNumPillsInDifficulty(UIDifficultySettings.Difficulty.Easy));
+		// All six waves: the full 50–60 diamonds.
+		int paid = player.diamonds - diamonds;
+		Assert.InRange(paid, 50, 60);
+		Assert.Equal(paid.ToString(), summary.diamondsText.text);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void ALevelWhoseEnemiesEscapeEndsInDefeatPayingAtMostHalfAndRestartReloadsIt()
+	{
+		int loads = 0;
+		EngineHost.SceneLoaded += s => loads += s == level1 ? 1 : 0;
+		StartLevel(level1);
+		var player = Player.GetInstance();
+		int diamonds = player.diamonds;
+
+		WaveController.GetInstance().waveIndicator.Press();
+		EngineHost.RunSeconds(120);
+
+		var summary = LevelSummary.Instance;
+		Assert.Equal(GameStateController.State.LevelSummary, state);
+		Assert.True(player.IsDead());
+		Assert.Equal("Defeat", summary.text.text);
+		Assert.True(summary.helpButton.gameObject.activeSelf);
+		// More than half the waves were out, but a defeat pays at most half of the 50–60 diamonds.
+		Assert.True(WaveController.GetInstance().currWave > 3);
+		int paid = player.diamonds - diamonds;
+		Assert.InRange(paid, 25, 30);
+		Assert.Equal(paid.ToString(), summary.diamondsText.text);
+		Assert.False(GameData.GetInstance().LevelCompleted(level1));
+		Assert.Equal(0, player.pills);
+
+		Press(summary.buttons, "Restart");
+		EngineHost.RunSeconds(6);
+		LoadingController.GetInstance().playButton.Press();
+		EngineHost.Step();
+
+		Assert.Equal(2, loads);
+		Assert.Equal(GameStateController.State.Level, state);
+		Assert.False(GameController.gamePaused);
+		Assert.Equal(20f, player.lives);
+		Assert.Equal(0, WaveController.GetInstance().currWave);
+		Assert.False(LevelStateController.GetInstance().levelEnded);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void ThePauseWindowsMenuReturnsToLevelSelect()
+	{
+		EngineHost.RegisterScene(UI.LevelSelect.LevelSelectController.sceneName, () => new GameObject("LevelSelect").AddComponent<UI.LevelSelect.LevelSelectController>());
+		StartLevel("Level_4_Stomach");
+
+		Press(HUDController.GetInstance().buttons, "Menu");
+		EngineHost.RunSeconds(1);
+		Assert.Equal(GameStateController.State.LevelPaused, state);
+		Assert.True(GameController.gamePaused);
+
+		Press(GamePaused.Instance.buttons, "Menu");
+		EngineHost.RunSeconds(10);
+
+		Assert.Equal("UILevelSelect", Application.loadedLevelName);
+		Assert.False(UI.LevelSelect.LevelSelectController.IsNull);
+		Assert.False(LevelStateController.GetInstance().levelLoaded);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void TheSpeedButtonStepsOneTwoFourAndBackWithinTheLevelsRestriction()
+	{
+		List<string> Presses()
+		{
+			var button = SpeedMultiplier.GetInstance().GetComponentInChildren<tk2dUIItem>();
+			var seen = new List<string>();
+			for (int i = 0; i < 4; i++)
+			{
+				seen.Add(Time.timeScale + " " + SpeedMultiplier.GetInstance().speedText.text);
+				button.Press();
+			}
+			// Paused, the button does nothing.
+			GameController.Pause();
+			button.Press();
+			Assert.Equal(0f, Time.timeScale);
+			return seen;
+		}
+
+		StartLevel("Level_4_Stomach");
+		Assert.Equal(new[] { "1 1x", "2 2x", "4 4x", "1 1x" }, Presses());
+
+		// The hard level plays at 2x at least.
+		StartLevel("Level_4_Stomach_Hard");
+		Assert.Equal(new[] { "2 2x", "4 4x", "2 2x", "4 4x" }, Presses());
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void EveryLevelConfigSetsUpItsLevelAndWaves()
+	{
+		var configs = typeof(WaveConfig).Assembly.GetTypes().Where(t => t.IsSubclassOf(typeof(WaveConfig))).ToList();
+		Assert.Equal(46, configs.Count);
+		foreach (var type in configs)
+		{
+			var config = (WaveConfig)new GameObject(type.Name).AddComponent(type);
+			var times = config.waves.Select(w => w.time).ToList();
+
+			Assert.True(Player.GetInstance().lives > 0, type.Name);
+			Assert.True(config.numWaves > 0 && config.waves.All(w => w.units.Count > 0), type.Name);
+			Assert.True(times.SequenceEqual(times.OrderBy(t => t)), type.Name);
+			Assert.True(config.diamondsRange.Item1 <= config.diamondsRange.Item2, type.Name);
+		}
+		Assert.Empty(EngineHost.exceptions);
+	}
+}
