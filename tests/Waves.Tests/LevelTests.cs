@@ -52,10 +52,11 @@ public class LevelTests : EngineTest
 		paths.SetActive(true);
 	}
 
-	// The HUD scene: its controller with the pause ("Menu") button, and the speed button.
+	// The HUD scene: its controller with the pause ("Menu") button, the scoreboard and the speed button.
 	private static void BuildHUD()
 	{
 		Build<HUDController>("HUD", "Menu");
+		ResourceManager.BuildPlain<Scoreboard>("Scoreboard");
 		var go = new GameObject("SpeedMultiplier");
 		go.SetActive(false);
 		Child(go.transform, "Button").AddComponent<tk2dUIItem>();
@@ -160,7 +161,10 @@ public class LevelTests : EngineTest
 		Assert.Equal(GameStateController.State.LevelSummary, state);
 		Assert.True(GameController.gamePaused);
 		Assert.Equal("Victory!", summary.text.text);
-		Assert.Equal(20f, player.lives);
+		var scoreboard = Scoreboard.GetInstance();
+		Assert.Equal("20", scoreboard._lives.text);
+		Assert.Equal(player.oxygen.ToString(), scoreboard._oxygen.text);
+		Assert.EndsWith(" 6/6", scoreboard._wave.text);
 		// Scores 15, 1, 1 with 20 lives: three pills, saved with the level.
 		Assert.Equal(3, player.pills);
 		Assert.Equal(3, player.totalPills);
@@ -207,7 +211,10 @@ public class LevelTests : EngineTest
 		Assert.False(GameController.gamePaused);
 		Assert.Equal(20f, player.lives);
 		Assert.Equal(0, WaveController.GetInstance().currWave);
-		Assert.False(LevelStateController.GetInstance().levelEnded);
+		// The lost level's end does not carry over: the new one plays its waves.
+		EngineHost.RunSeconds(3);
+		WaveController.GetInstance().waveIndicator.Press();
+		Assert.Equal(1, WaveController.GetInstance().currWave);
 		Assert.Empty(EngineHost.exceptions);
 	}
 
