@@ -275,6 +275,11 @@ public class LevelTests : EngineTest
 		{
 			var config = (WaveConfig)new GameObject(type.Name).AddComponent(type);
 			var times = config.waves.Select(w => w.time).ToList();
+			// Its organ's name: "LevelConfig_4_Stomach_Hard" is the Stomach.
+			var level = type.Name.Replace("LevelConfig_", "Level_").Replace("_Medium", "").Replace("_Hard", "");
+
+			if (level != "Level_Testing")
+				Assert.Equal(DYLLocalization.Instance.GetValue(level), config.levelNameLocalized);
 
 			Assert.True(Player.GetInstance().lives > 0, type.Name);
 			Assert.True(config.numWaves > 0 && config.waves.All(w => w.units.Count > 0), type.Name);

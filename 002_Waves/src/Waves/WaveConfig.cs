@@ -204,7 +204,7 @@ namespace Waves
 
 		public void SetLevelNameLocalized(string _levelNameID)
 		{
-			_levelNameID = _levelNameID;
+			this._levelNameID = _levelNameID;
 		}
 
 		public void SetHeroPanelOritentation(UI.Heroes.HeroPanel.Orientation _orientation)
