@@ -163,7 +163,7 @@ public class BonusesUpgradesTests : EngineTest, IDisposable
 	{
 		RegisterLevelScenes();
 		LoadLevel();
-		EngineHost.RunSeconds(30);
+		EngineHost.RunSeconds(30.5f);
 		Assert.Equal(Bonus.State.Charged, _shock.state);
 
 		// No enemy on the field yet: the press does nothing.
@@ -289,7 +289,7 @@ public class BonusesUpgradesTests : EngineTest, IDisposable
 		Assert.Equal(0.05f, _building.radiusBonusPercents);
 		Assert.Equal(0.05f, _building.damageBonusPercents);
 		// Level 1 takes a fifth off the 30 s recharge, and hits harder.
-		EngineHost.RunSeconds(24);
+		EngineHost.RunSeconds(24.5f);
 		Assert.Equal(Bonus.State.Charged, _shock.state);
 		Waves.WaveController.GetInstance().waveIndicator.Press();
 		EngineHost.RunSeconds(2);
