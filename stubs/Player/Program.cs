@@ -1,6 +1,7 @@
 // The engine's player (stand-in for the Unity player): plays the boot scene and runs frames for some seconds of game time.
 using System;
 using System.Globalization;
+using System.Linq;
 using UnityEngine;
 
 namespace EnginePlayer
@@ -15,7 +16,11 @@ namespace EnginePlayer
 					seconds = float.Parse(args[++i], CultureInfo.InvariantCulture);
 			EngineHost.SceneLoaded += scene => Console.WriteLine("Loaded scene \"" + scene + "\"");
 			Boot.Play();
+			EngineHost.Step(1);
+			Console.WriteLine("Frame rate " + Application.targetFrameRate + ", vSync " + QualitySettings.vSyncCount);
 			EngineHost.RunSeconds(seconds);
+			var roots = UnityEngine.Object.FindObjectsOfType<Transform>().Where(t => t.parent == null).Select(t => t.name);
+			Console.WriteLine("Objects up: " + string.Join(", ", roots));
 			Console.WriteLine("Ran " + Time.frameCount + " frames (" + Time.realtimeSinceStartup.ToString("0.0", CultureInfo.InvariantCulture) + " s), scene \"" + Application.loadedLevelName + "\"" + (EngineHost.QuitRequested ? ", quit" : ""));
 			return EngineHost.exceptions.Count == 0 ? 0 : 1;
 		}

@@ -8,8 +8,8 @@ using UnityEngine;
 using Xunit;
 
 
-// The engine is static: each test starts from a fresh engine, the game's first config values, and a folder of its own
-// for the prefs and saved games.
+// The engine is static: each test starts as a fresh run of the game would, with the game's first config values, no
+// cached level progress, and a folder of its own for the prefs and saved games.
 public abstract class EngineTest : IDisposable
 {
 	private readonly string _folder = Path.Combine(Path.GetTempPath(), "waves-tests", Guid.NewGuid().ToString());
@@ -19,6 +19,7 @@ public abstract class EngineTest : IDisposable
 		EngineHost.Reset();
 		EngineHost.PrefsPath = Path.Combine(_folder, "PlayerPrefs.json");
 		Global.Config.ResetValues();
+		GameData.GetInstance().Reset();
 	}
 
 	public void Dispose()
