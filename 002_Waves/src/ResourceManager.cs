@@ -34,7 +34,10 @@ public class ResourceManager : MonoSingleton<ResourceManager>
 		return (TM)BuildPlain(typeof(TM), _name);
 	}
 
-	public static Component BuildPlain(Type _type, string _name)
+	/// <summary>
+	/// _addParts adds, before the prefab wakes up, the parts the plain build cannot guess.
+	/// </summary>
+	public static Component BuildPlain(Type _type, string _name, Action<Component> _addParts = null)
 	{
 		var go = new GameObject(_name);
 		go.SetActive(false);
@@ -44,6 +47,8 @@ public class ResourceManager : MonoSingleton<ResourceManager>
 			FillFields(component);
 			if (IsSingleton(_type))
 				FillParts(component);
+			if (_addParts != null)
+				_addParts(component);
 		}
 		go.SetActive(true);
 		return component;

@@ -198,6 +198,21 @@ public class HeroesTests : EngineTest, IDisposable
 	}
 
 	[Fact]
+	public void TheNanobotShootsItsEnemyDownThroughItsFirebolt()
+	{
+		LoadLevel("Nanobot");
+		EngineHost.RunSeconds(6);
+		var hero = Hero();
+		var enemy = SpawnEnemy();
+		for (int i = 0; i < 120 && enemy.state != UnitState.Dead; i++)
+			EngineHost.RunSeconds(0.5f);
+
+		Assert.IsType<Nanobot>(hero);
+		Assert.Equal(UnitState.Dead, enemy.state);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
 	public void DeadHeroRespawnsAfterItsRateAndWalksBackToItsSpot()
 	{
 		LoadLevel("Hulk");

@@ -27,13 +27,29 @@ namespace NewUnits
 				Debug.Log("Error, no unit of type " + _type + "!");
 				return null;
 			}
-			var unit = (T)ResourceManager.BuildPlain(type, _type);
+			var unit = (T)ResourceManager.BuildPlain(type, _type, AddParts);
 			unit.parent = _parent;
 			unit.SetPath(_pathIndex);
 			unit.SetPositionIndex(_positionIndex);
 			unit.SetPosition(_parent.position);
 			unit.GeneratePath();
 			return unit;
+		}
+
+		// The Nanobot shoots through its firebolt: an animated projectile sprite.
+		private static void AddParts(Component _unit)
+		{
+			var nanobot = _unit as Nanobot;
+			if (nanobot == null)
+				return;
+			var firebolt = new GameObject("Firebolt");
+			firebolt.transform.SetParent(nanobot.transform, false);
+			nanobot.firebolt = firebolt.AddComponent<Buildings.Firebolt>();
+			var projectile = new GameObject("Projectile");
+			projectile.transform.SetParent(firebolt.transform, false);
+			projectile.AddComponent<tk2dSprite>();
+			projectile.AddComponent<tk2dSpriteAnimator>();
+			((Buildings.ProjectileBase)nanobot.firebolt).projectile = projectile;
 		}
 
 		/// <summary>
