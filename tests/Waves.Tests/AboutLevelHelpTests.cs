@@ -342,4 +342,92 @@ public class AboutLevelHelpTests : EngineTest
 		Assert.False(pills[2].gameObject.activeSelf);
 		Assert.Empty(EngineHost.exceptions);
 	}
+
+	// The game's config adds the loading tips in its SetupLoadingTips hook.
+	private class TipsConfig : Global.ConfigBase
+	{
+		protected override void SetupLoadingTips()
+		{
+			AddTip(new LoadingTipContainer(0, 1, "HP_Mentor_Level1_Welcome"));
+			AddTip(new LoadingTipContainer(2, 4, "HP_Mentor_Level1_BuildBuildings"));
+		}
+	}
+
+	[Fact]
+	public void StartingALevelDownloadsItsContentBehindTheLoadingScreenWithATipForIt()
+	{
+		new GameObject("Config").AddComponent<TipsConfig>();
+		var loaded = OpenLevelSelect(out var places);
+		places[2].uiItem.Press();
+		EngineHost.RunSeconds(1f);
+		Press(UIAboutLevel.GetInstance(), "Start");
+		EngineHost.RunSeconds(2f);
+
+		var loading = LoadingController.GetInstance();
+		Assert.True(loading.shown);
+		Assert.True(loading.tipText.gameObject.activeSelf);
+		Assert.Equal("Build towers on the free places along the path.", loading.tipText.text);
+		Assert.Empty(EngineHost.exceptions);
+		EngineHost.RunSeconds(2f);
+		Assert.Contains("Level_3_Lung", loaded);
+	}
+
+	[Fact]
+	public void MenuCountersShowThePlayersNumbersAndResourcesFlyToTheirAnchors()
+	{
+		Screen.dpi = 320f;
+		try
+		{
+			// The level select's counters, a text scaled by DPI, and a resource that flies to the pills anchor.
+			var root = new GameObject("UILevelSelect");
+			root.SetActive(false);
+			var pills = Part<LevelSelectNumPillsIndicator>(root.transform, "TotalPills");
+			var diamonds = Part<UIShopDiamondsCounter>(root.transform, "Diamonds");
+			var upgrades = Part<UpgradesButton>(root.transform, "Upgrades");
+			foreach (var counter in new UIButtonWithCountBase[] { pills, diamonds, upgrades })
+				counter.numberText = Part<tk2dTextMesh>(counter, "Text");
+			var dpiText = Part<AdjustTextMeshByDPI>(root.transform, "Title");
+			dpiText.textMesh = Part<tk2dTextMesh>(dpiText, "Text");
+			var anchor = Part<UIResourceAnchor>(root.transform, "PillsAnchor");
+			anchor.id = "AR_Anchor_Pills";
+			anchor.transform.position = new Vector3(3f, 2f, 0f);
+			var resource = Part<UIAnimatedResource>(root.transform, "BuyUpgrade");
+			resource.id = "AR_Buy_Upgrade";
+			resource.endAnchorID = anchor.id;
+			resource.start = Child(resource, "Start").transform;
+			resource.start.position = new Vector3(-3f, -2f, 0f);
+			resource.baseContent = Part<UIAnimatedResourceContent>(resource, "Pill").transform;
+			Player.GetInstance().diamonds = 120;
+			root.SetActive(true);
+
+			EngineHost.RunSeconds(0.5f);
+			Assert.Equal((2f, 2f), (dpiText.textMesh.scale.x, dpiText.textMesh.scale.y));
+			Assert.Equal(("0/45", "120", "0"), (pills.numberText.text, diamonds.numberText.text, upgrades.numberText.text));
+			Assert.Equal(Vector3.one, upgrades.localScale);
+
+			// Three pills gained at a level's end: the counters follow and the upgrades button pulses.
+			GameData.GetInstance().SaveLevelData("Level_4_Stomach", 3, Difficulty.Easy);
+			EngineHost.RunSeconds(0.5f);
+			Assert.Equal(("3/45", "3"), (pills.numberText.text, upgrades.numberText.text));
+			Assert.InRange(upgrades.localScale.x, 1.05f, 1.1f);
+
+			// Three copies fly from the start to the anchor; the resource rides the controller's container meanwhile.
+			UIAnimatedResourcesController.GetInstance().Play("AR_Buy_Upgrade", 3, true);
+			Assert.Same(anchor.transform, resource.end);
+			Assert.Same(UIAnimatedResourcesController.GetInstance().container, resource.transform.parent);
+			EngineHost.RunSeconds(2f);
+			var copies = resource.GetComponentsInChildren<UIAnimatedResourceContent>(true).Where(_c => _c.transform != resource.baseContent).ToArray();
+			Assert.Equal(3, copies.Length);
+			Assert.All(copies, _c => Assert.True(Vector2.Distance(_c.position, anchor.transform.position) < 0.01f && !_c.gameObject.activeSelf));
+			Assert.Same(root.transform, resource.transform.parent);
+			// The copies go back to the pool and serve the next play.
+			resource.Play(2);
+			Assert.Equal(4, resource.GetComponentsInChildren<UIAnimatedResourceContent>(true).Length);
+			Assert.Empty(EngineHost.exceptions);
+		}
+		finally
+		{
+			Screen.dpi = 160f;
+		}
+	}
 }
