@@ -55,10 +55,10 @@ public class LevelCamera : Camera2D
 		case Waves.WaveConfig.LevelOrientation.Top:
 			// Top and Bottom shift the start by half the spare extent, in opposite directions.
 			// Content 30 and view 20 give -5 or +5.
-			_destPosition.y = (contentBounds.size.x - bounds.size.x) * -0.5f;
+			_destPosition.y = (contentBounds.size.y - bounds.size.y) * -0.5f;
 			break;
 		case Waves.WaveConfig.LevelOrientation.Bottom:
-			_destPosition.y = (contentBounds.size.x - bounds.size.x) * 0.5f;
+			_destPosition.y = (contentBounds.size.y - bounds.size.y) * 0.5f;
 			break;
 		}
 	}

@@ -5,6 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using HUD;
 using Levels;
+using Levels.Level12;
+using Levels.Level2;
+using Levels.Level6;
+using Levels.Level9;
 using NewUnits;
 using UI;
 using UI.AboutLevel;
@@ -52,10 +56,11 @@ public class LevelTests : EngineTest
 		paths.SetActive(true);
 	}
 
-	// The HUD scene: its controller with the pause ("Menu") button, the scoreboard and the speed button.
+	// The HUD scene: its controller with the pause ("Menu") and encyclopedia buttons and the controls camera, the
+	// scoreboard and the speed button.
 	private static void BuildHUD()
 	{
-		Build<HUDController>("HUD", "Menu");
+		Build<HUDController>("HUD", "Menu", "Encyclopedia").controlsCamera = new GameObject("ControlsCamera").AddComponent<Camera>();
 		ResourceManager.BuildPlain<Scoreboard>("Scoreboard");
 		var go = new GameObject("SpeedMultiplier");
 		go.SetActive(false);
@@ -286,6 +291,96 @@ public class LevelTests : EngineTest
 			Assert.True(times.SequenceEqual(times.OrderBy(t => t)), type.Name);
 			Assert.True(config.diamondsRange.Item1 <= config.diamondsRange.Item2, type.Name);
 		}
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void TheHUDsEncyclopediaButtonShowsItAndMenuWaitsTillItIsClosed()
+	{
+		StartLevel("Level_4_Stomach_Medium");
+		var buttons = HUDController.GetInstance().buttons;
+
+		Press(buttons, "Encyclopedia");
+		EngineHost.RunSeconds(1);
+		Assert.Equal(UIAnimatedWindowStatus.Shown, UIEncyclopedia.Instance.status);
+		Assert.Equal(GameStateController.State.Encyclopedia, state);
+		// Another window is shown: the pause menu does not open.
+		Press(buttons, "Menu");
+		EngineHost.RunSeconds(1);
+		Assert.NotEqual(UIAnimatedWindowStatus.Shown, GamePaused.Instance.status);
+
+		// Back closes the encyclopedia; then Menu pauses.
+		EngineHost.SetKey(KeyCode.Escape, true);
+		EngineHost.Step();
+		EngineHost.SetKey(KeyCode.Escape, false);
+		EngineHost.RunSeconds(1);
+		Assert.NotEqual(UIAnimatedWindowStatus.Shown, UIEncyclopedia.Instance.status);
+		Assert.Equal(GameStateController.State.Level, state);
+		Press(buttons, "Menu");
+		EngineHost.RunSeconds(1);
+		Assert.Equal(UIAnimatedWindowStatus.Shown, GamePaused.Instance.status);
+		Assert.Equal(GameStateController.State.LevelPaused, state);
+		Assert.True(GameController.gamePaused);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void TheLevelCameraStartsAtItsLevelsEdgePinchZoomsAndPansOnlyZoomedInWithTheControlsCamera()
+	{
+		LevelCamera camera = null;
+		// A tall level, 3 wide and 4 high, that starts at its bottom; at size 1 the view is 2.67 x 2.
+		EngineHost.RegisterScene("Level_3_Lung", () =>
+		{
+			BuildLevel("Level_3_Lung");
+			var go = new GameObject("LevelCamera");
+			go.SetActive(false);
+			go.AddComponent<Camera>().orthographicSize = 1f;
+			camera = go.AddComponent<LevelCamera>();
+			camera.contentBounds = new Bounds(Vector3.zero, new Vector3(3f, 4f, 0f));
+			camera.position = new Vector3(0f, 0f, -10f);
+			go.SetActive(true);
+		});
+		StartLevel("Level_3_Lung");
+		var controls = HUDController.GetInstance().controlsCamera;
+		void Touch(params Vector2[] _positionsAndDeltas)
+		{
+			EngineHost.SetTouches(Enumerable.Range(0, _positionsAndDeltas.Length / 2).Select(i => new Touch
+			{
+				position = _positionsAndDeltas[2 * i],
+				deltaPosition = _positionsAndDeltas[2 * i + 1],
+				phase = _positionsAndDeltas[2 * i + 1] == Vector2.zero ? TouchPhase.Began : TouchPhase.Moved,
+			}).ToArray());
+			EngineHost.Step();
+			EngineHost.SetTouches();
+			EngineHost.RunSeconds(1);
+		}
+		void AssertAt(float _x, float _y, float _size)
+		{
+			Assert.Equal((_x, _y, _size), ((float)Math.Round(camera.position.x, 2), (float)Math.Round(camera.position.y, 2), (float)Math.Round(camera.orthographicSize, 2)));
+			Assert.Equal((camera.position.x, camera.position.y, 0f, camera.orthographicSize), (controls.transform.position.x, controls.transform.position.y, controls.transform.position.z, controls.orthographicSize));
+		}
+
+		EngineHost.RunSeconds(1);
+		AssertAt(0f, 1f, 1f);
+		// Zoomed out, a drag (the mouse's) does not pan.
+		EngineHost.SetMouse(new Vector3(500f, 400f, 0f), true);
+		EngineHost.Step();
+		EngineHost.SetMouse(new Vector3(300f, 400f, 0f), true);
+		EngineHost.Step();
+		EngineHost.SetMouse(new Vector3(300f, 400f, 0f), false);
+		EngineHost.RunSeconds(1);
+		AssertAt(0f, 1f, 1f);
+
+		// Two fingers spreading by 100 px zoom in by 0.5, to the least size.
+		Touch(new Vector2(400f, 384f), new Vector2(-50f, 0f), new Vector2(624f, 384f), new Vector2(50f, 0f));
+		AssertAt(0f, 1f, 0.5f);
+		// A finger dragged 200 px left moves the view 200 / 768 of its height right; 1000 px takes it to the level's edge.
+		Touch(new Vector2(500f, 400f), Vector2.zero);
+		Touch(new Vector2(300f, 400f), new Vector2(-200f, 0f));
+		Assert.True(camera.drag);
+		AssertAt(0.26f, 1f, 0.5f);
+		Touch(new Vector2(300f, 400f), new Vector2(-1000f, 0f));
+		AssertAt(0.83f, 1f, 0.5f);
 		Assert.Empty(EngineHost.exceptions);
 	}
 }
