@@ -342,45 +342,177 @@ public class LevelTests : EngineTest
 		});
 		StartLevel("Level_3_Lung");
 		var controls = HUDController.GetInstance().controlsCamera;
-		void Touch(params Vector2[] _positionsAndDeltas)
+		void Drag(float _fromX, float _toX)
 		{
-			EngineHost.SetTouches(Enumerable.Range(0, _positionsAndDeltas.Length / 2).Select(i => new Touch
-			{
-				position = _positionsAndDeltas[2 * i],
-				deltaPosition = _positionsAndDeltas[2 * i + 1],
-				phase = _positionsAndDeltas[2 * i + 1] == Vector2.zero ? TouchPhase.Began : TouchPhase.Moved,
-			}).ToArray());
+			EngineHost.SetMouse(new Vector3(_fromX, 400f, 0f), true);
 			EngineHost.Step();
-			EngineHost.SetTouches();
+			EngineHost.SetMouse(new Vector3(_toX, 400f, 0f), true);
+			EngineHost.Step();
+			EngineHost.SetMouse(new Vector3(_toX, 400f, 0f), false);
 			EngineHost.RunSeconds(1);
 		}
 		void AssertAt(float _x, float _y, float _size)
 		{
 			Assert.Equal((_x, _y, _size), ((float)Math.Round(camera.position.x, 2), (float)Math.Round(camera.position.y, 2), (float)Math.Round(camera.orthographicSize, 2)));
-			Assert.Equal((camera.position.x, camera.position.y, 0f, camera.orthographicSize), (controls.transform.position.x, controls.transform.position.y, controls.transform.position.z, controls.orthographicSize));
+			// The controls camera follows, at its own depth.
+			Assert.Equal(new Vector3(camera.position.x, camera.position.y, 0f), controls.transform.position);
+			Assert.Equal(camera.orthographicSize, controls.orthographicSize);
 		}
 
 		EngineHost.RunSeconds(1);
 		AssertAt(0f, 1f, 1f);
-		// Zoomed out, a drag (the mouse's) does not pan.
-		EngineHost.SetMouse(new Vector3(500f, 400f, 0f), true);
-		EngineHost.Step();
-		EngineHost.SetMouse(new Vector3(300f, 400f, 0f), true);
-		EngineHost.Step();
-		EngineHost.SetMouse(new Vector3(300f, 400f, 0f), false);
-		EngineHost.RunSeconds(1);
+		// Zoomed out, a drag does not pan.
+		Drag(500f, 300f);
 		AssertAt(0f, 1f, 1f);
-
 		// Two fingers spreading by 100 px zoom in by 0.5, to the least size.
-		Touch(new Vector2(400f, 384f), new Vector2(-50f, 0f), new Vector2(624f, 384f), new Vector2(50f, 0f));
+		EngineHost.SetTouches(new Touch { position = new Vector2(400f, 384f), deltaPosition = new Vector2(-50f, 0f), phase = TouchPhase.Moved },
+			new Touch { position = new Vector2(624f, 384f), deltaPosition = new Vector2(50f, 0f), phase = TouchPhase.Moved });
+		EngineHost.Step();
+		EngineHost.SetTouches();
+		EngineHost.RunSeconds(1);
 		AssertAt(0f, 1f, 0.5f);
-		// A finger dragged 200 px left moves the view 200 / 768 of its height right; 1000 px takes it to the level's edge.
-		Touch(new Vector2(500f, 400f), Vector2.zero);
-		Touch(new Vector2(300f, 400f), new Vector2(-200f, 0f));
+		// A drag of 200 px left moves the view 200 / 768 of its height right; 1000 px takes it to the level's edge.
+		Drag(500f, 300f);
 		Assert.True(camera.drag);
 		AssertAt(0.26f, 1f, 0.5f);
-		Touch(new Vector2(300f, 400f), new Vector2(-1000f, 0f));
+		Drag(1000f, 0f);
 		AssertAt(0.83f, 1f, 0.5f);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	// A clip that plays once, for a second.
+	private static tk2dSpriteAnimationClip[] OneSecondClip()
+	{
+		return new[] { new tk2dSpriteAnimationClip { frames = new[] { new tk2dSpriteAnimationFrame() }, fps = 1f, wrapMode = tk2dSpriteAnimationClip.WrapMode.Once } };
+	}
+
+	[Fact]
+	public void Level6RevealsItsHiddenPathWhenTheMentorOfItsWaveIsClosed()
+	{
+		const string level6 = "Level_6_SmallIntestine_Medium";
+		PathUnhide reveal = null;
+		// The reveal is in the level's scene before its config asks for it.
+		EngineHost.RegisterScene(level6, () =>
+		{
+			reveal = (PathUnhide)ResourceManager.BuildPlain(typeof(PathUnhide), "PathUnhide", _c => ((PathUnhide)_c).pathAnimation.clips = OneSecondClip());
+			BuildLevel(level6);
+		});
+		StartLevel(level6);
+		var help = UI.Help.HelpController.GetInstance();
+		WaveController.GetInstance().waveIndicator.Press();
+		for (int frame = 0; frame < 30 * 600 && help.shownStep == null; frame++)
+		{
+			foreach (var unit in UnitsController.GetInstance().enemyUnits.ToList())
+				unit.Hit(unit.lives);
+			EngineHost.Step();
+		}
+		Assert.Equal("HP_Mentor_Level4_CreatedNewPath", help.shownStep.contentID);
+		Assert.Equal(7, WaveController.GetInstance().currWave);
+		Assert.False(reveal.pathShown);
+
+		GameAssistant.GetInstance().Hide();
+		EngineHost.RunSeconds(1);
+		Assert.True(reveal.pathShown);
+		Assert.True(GameController.gamePaused);
+		Assert.True(reveal.darkOvelay.activeSelf && reveal.pathOverlay.gameObject.activeSelf);
+		EngineHost.RunSeconds(2);
+		Assert.True(reveal.pathAnimation.Playing);
+		// The animation's end lets the game go on, and the overlays fade out.
+		EngineHost.RunSeconds(1);
+		Assert.False(GameController.gamePaused);
+		EngineHost.RunSeconds(1.5f);
+		Assert.False(reveal.darkOvelay.activeSelf || reveal.pathOverlay.gameObject.activeSelf);
+		Assert.Equal(GameStateController.State.Level, state);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	// A gate across path _path at x = 0.5, 0.4 wide, and its controller's small trigger at the gate's middle.
+	private static T Gate<T>(int _path) where T : Turnstile
+	{
+		var gate = new GameObject(typeof(T).Name).AddComponent<T>();
+		gate.center = new Vector3(0.5f, _path * 0.3f, 0f);
+		gate.extents = new Vector3(0.4f, 0.2f, 0f);
+		ResourceManager.BuildPlain(typeof(TurnstileController), "Turnstiles", _c =>
+		{
+			var controller = (TurnstileController)_c;
+			controller.position = gate.center;
+			controller.turnstiles = new Turnstile[] { gate };
+			controller.SetRangeRadius(new Vector2(0.05f, 0.05f));
+		});
+		return gate;
+	}
+
+	[Fact]
+	public void Level2sTrainLevel9sTurnstilesAndLevel12sBridgeDoTheirLevelsEvents()
+	{
+		// Level 2 has no config in the build: its train alone, first after 2 s, then every 2 to 50 s.
+		var train = ResourceManager.BuildPlain<Train>("Train");
+		train.animation.clip = new AnimationClip { length = 1f };
+		var starts = new List<float>();
+		for (int frame = 0, was = 0; frame < 30 * 200; frame++, was = train.animation.isPlaying ? 1 : 0)
+		{
+			EngineHost.Step();
+			if (train.animation.isPlaying && was == 0)
+				starts.Add(frame / 30f);
+		}
+		Assert.Equal(2f, starts[0], 1);
+		Assert.True(starts.Count > 4 && starts.Zip(starts.Skip(1), (a, b) => b - a).All(gap => gap > 1.9f && gap < 50.1f), string.Join(" ", starts));
+
+		// Level 9: a unit through the healing gate gets 60 % of its lives back, one through the speeding gate walks 5x.
+		EngineHost.RegisterScene("Level_9_Pancreas", () =>
+		{
+			BuildLevel("Level_9_Pancreas");
+			Gate<HealingTurnstile>(0);
+			Gate<SpeedingTurnstile>(1);
+		});
+		StartLevel("Level_9_Pancreas");
+		var spawn = new GameObject("Spawn").transform;
+		var units = UnitsController.GetInstance();
+		var healed = units.recycler.GetUnit("Angina", spawn, 0, 0);
+		var sped = units.recycler.GetUnit("Angina", spawn, 1, 0);
+		healed.Hit(healed.initLives * 0.7f);
+		while (healed.position.x < 0.45f)
+			EngineHost.Step();
+		Assert.Equal(healed.initLives * 0.9f, healed.lives, 3);
+		Assert.IsType<SpeedingTurnstile>(sped.speedingTurnstile);
+		Assert.InRange(sped.speed, sped.initSpeed * 4.5f, sped.initSpeed * 5f);
+
+		// Level 12: the bridge over path 1 comes out with the first wave; broken, it cuts the path and kills who is on it.
+		Bridge bridge = null;
+		EngineHost.RegisterScene("Level_12_LeftLung_Medium", () =>
+		{
+			BuildLevel("Level_12_LeftLung_Medium");
+			bridge = (Bridge)ResourceManager.BuildPlain(typeof(Bridge), "Bridge", _c =>
+			{
+				_c.transform.position = new Vector3(0.5f, 0.3f, 0f);
+				((Bridge)_c).destroyAnimation.clips = OneSecondClip();
+				// Its deck, across the path and deep enough for the units' depths (the stand-in's MeshCollider has no mesh).
+				_c.gameObject.AddComponent<BoxCollider>().size = new Vector3(0.3f, 0.2f, 100f);
+			});
+		});
+		StartLevel("Level_12_LeftLung_Medium");
+		units = UnitsController.GetInstance();
+		bridge.affectedNodes = new[] { WayPointPathNavigation.Path.GetInstance().FindPath(1, false).start };
+		Assert.Equal(Visibility.Invisible, bridge.visibility);
+		WaveController.GetInstance().waveIndicator.Press();
+		Assert.Equal(Visibility.VisibleAll, bridge.visibility);
+		var onBridge = units.recycler.GetUnit("Angina", spawn, 1, 0);
+		var elsewhere = units.recycler.GetUnit("Angina", spawn, 0, 0);
+		while (onBridge.position.x < 0.5f)
+			EngineHost.Step();
+
+		bridge.Hit(3499f);
+		EngineHost.Step();
+		Assert.False(bridge.destroying);
+		bridge.Hit(1f);
+		EngineHost.Step();
+		Assert.True(bridge.destroying && bridge.damagedSprite.gameObject.activeSelf && !bridge.undamagedSprite.gameObject.activeSelf);
+		Assert.DoesNotContain(bridge, units.enemyUnits);
+		Assert.DoesNotContain(onBridge, units.enemyUnits);
+		Assert.Contains(elsewhere, units.enemyUnits);
+		Assert.Null(WayPointPathNavigation.Path.GetInstance().FindPath(1, true));
+		EngineHost.RunSeconds(1.1f);
+		Assert.True(bridge.destroyed && !bridge.destroying && !bridge.destroyAnimation.gameObject.activeSelf);
 		Assert.Empty(EngineHost.exceptions);
 	}
 }

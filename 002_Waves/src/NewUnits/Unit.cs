@@ -99,7 +99,7 @@ namespace NewUnits
 		public SpeedManipulator speedManipulator { get; set; }
 		public Teleport teleport { get; set; }
 
-		public WayPointPathNavigation.Path path { get; set; }
+		public WayPointPathNavigation.Path path { get; set; } = Singleton<WayPointPathNavigation.Path>.GetInstance();
 		public PathContainer pathContainer { get; set; }
 		public int pathIndex { get; private set; }
 		public int nodeIndex { get; set; }
