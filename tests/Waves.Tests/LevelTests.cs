@@ -5,6 +5,10 @@ using System.Collections.Generic;
 using System.Linq;
 using HUD;
 using Levels;
+using Levels.Level12;
+using Levels.Level2;
+using Levels.Level6;
+using Levels.Level9;
 using NewUnits;
 using UI;
 using UI.AboutLevel;
@@ -52,10 +56,11 @@ public class LevelTests : EngineTest
 		paths.SetActive(true);
 	}
 
-	// The HUD scene: its controller with the pause ("Menu") button, the scoreboard and the speed button.
+	// The HUD scene: its controller with the pause ("Menu") and encyclopedia buttons and the controls camera, the
+	// scoreboard and the speed button.
 	private static void BuildHUD()
 	{
-		Build<HUDController>("HUD", "Menu");
+		Build<HUDController>("HUD", "Menu", "Encyclopedia").controlsCamera = new GameObject("ControlsCamera").AddComponent<Camera>();
 		ResourceManager.BuildPlain<Scoreboard>("Scoreboard");
 		var go = new GameObject("SpeedMultiplier");
 		go.SetActive(false);
@@ -286,6 +291,228 @@ public class LevelTests : EngineTest
 			Assert.True(times.SequenceEqual(times.OrderBy(t => t)), type.Name);
 			Assert.True(config.diamondsRange.Item1 <= config.diamondsRange.Item2, type.Name);
 		}
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void TheHUDsEncyclopediaButtonShowsItAndMenuWaitsTillItIsClosed()
+	{
+		StartLevel("Level_4_Stomach_Medium");
+		var buttons = HUDController.GetInstance().buttons;
+
+		Press(buttons, "Encyclopedia");
+		EngineHost.RunSeconds(1);
+		Assert.Equal(UIAnimatedWindowStatus.Shown, UIEncyclopedia.Instance.status);
+		Assert.Equal(GameStateController.State.Encyclopedia, state);
+		// Another window is shown: the pause menu does not open.
+		Press(buttons, "Menu");
+		EngineHost.RunSeconds(1);
+		Assert.NotEqual(UIAnimatedWindowStatus.Shown, GamePaused.Instance.status);
+
+		// Back closes the encyclopedia; then Menu pauses.
+		EngineHost.SetKey(KeyCode.Escape, true);
+		EngineHost.Step();
+		EngineHost.SetKey(KeyCode.Escape, false);
+		EngineHost.RunSeconds(1);
+		Assert.NotEqual(UIAnimatedWindowStatus.Shown, UIEncyclopedia.Instance.status);
+		Assert.Equal(GameStateController.State.Level, state);
+		Press(buttons, "Menu");
+		EngineHost.RunSeconds(1);
+		Assert.Equal(UIAnimatedWindowStatus.Shown, GamePaused.Instance.status);
+		Assert.Equal(GameStateController.State.LevelPaused, state);
+		Assert.True(GameController.gamePaused);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void TheLevelCameraStartsAtItsLevelsEdgePinchZoomsAndPansOnlyZoomedInWithTheControlsCamera()
+	{
+		LevelCamera camera = null;
+		// A tall level, 3 wide and 4 high, that starts at its bottom; at size 1 the view is 2.67 x 2.
+		EngineHost.RegisterScene("Level_3_Lung", () =>
+		{
+			BuildLevel("Level_3_Lung");
+			var go = new GameObject("LevelCamera");
+			go.SetActive(false);
+			go.AddComponent<Camera>().orthographicSize = 1f;
+			camera = go.AddComponent<LevelCamera>();
+			camera.contentBounds = new Bounds(Vector3.zero, new Vector3(3f, 4f, 0f));
+			camera.position = new Vector3(0f, 0f, -10f);
+			go.SetActive(true);
+		});
+		StartLevel("Level_3_Lung");
+		var controls = HUDController.GetInstance().controlsCamera;
+		void Drag(float _fromX, float _toX)
+		{
+			EngineHost.SetMouse(new Vector3(_fromX, 400f, 0f), true);
+			EngineHost.Step();
+			EngineHost.SetMouse(new Vector3(_toX, 400f, 0f), true);
+			EngineHost.Step();
+			EngineHost.SetMouse(new Vector3(_toX, 400f, 0f), false);
+			EngineHost.RunSeconds(1);
+		}
+		void AssertAt(float _x, float _y, float _size)
+		{
+			Assert.Equal((_x, _y, _size), ((float)Math.Round(camera.position.x, 2), (float)Math.Round(camera.position.y, 2), (float)Math.Round(camera.orthographicSize, 2)));
+			// The controls camera follows, at its own depth.
+			Assert.Equal(new Vector3(camera.position.x, camera.position.y, 0f), controls.transform.position);
+			Assert.Equal(camera.orthographicSize, controls.orthographicSize);
+		}
+
+		EngineHost.RunSeconds(1);
+		AssertAt(0f, 1f, 1f);
+		// Zoomed out, a drag does not pan.
+		Drag(500f, 300f);
+		AssertAt(0f, 1f, 1f);
+		// Two fingers spreading by 100 px zoom in by 0.5, to the least size.
+		EngineHost.SetTouches(new Touch { position = new Vector2(400f, 384f), deltaPosition = new Vector2(-50f, 0f), phase = TouchPhase.Moved },
+			new Touch { position = new Vector2(624f, 384f), deltaPosition = new Vector2(50f, 0f), phase = TouchPhase.Moved });
+		EngineHost.Step();
+		EngineHost.SetTouches();
+		EngineHost.RunSeconds(1);
+		AssertAt(0f, 1f, 0.5f);
+		// A drag of 200 px left moves the view 200 / 768 of its height right; 1000 px takes it to the level's edge.
+		Drag(500f, 300f);
+		Assert.True(camera.drag);
+		AssertAt(0.26f, 1f, 0.5f);
+		Drag(1000f, 0f);
+		AssertAt(0.83f, 1f, 0.5f);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	// A clip that plays once, for a second.
+	private static tk2dSpriteAnimationClip[] OneSecondClip()
+	{
+		return new[] { new tk2dSpriteAnimationClip { frames = new[] { new tk2dSpriteAnimationFrame() }, fps = 1f, wrapMode = tk2dSpriteAnimationClip.WrapMode.Once } };
+	}
+
+	[Fact]
+	public void Level6RevealsItsHiddenPathWhenTheMentorOfItsWaveIsClosed()
+	{
+		const string level6 = "Level_6_SmallIntestine_Medium";
+		PathUnhide reveal = null;
+		// The reveal is in the level's scene before its config asks for it.
+		EngineHost.RegisterScene(level6, () =>
+		{
+			reveal = (PathUnhide)ResourceManager.BuildPlain(typeof(PathUnhide), "PathUnhide", _c => ((PathUnhide)_c).pathAnimation.clips = OneSecondClip());
+			BuildLevel(level6);
+		});
+		StartLevel(level6);
+		var help = UI.Help.HelpController.GetInstance();
+		WaveController.GetInstance().waveIndicator.Press();
+		for (int frame = 0; frame < 30 * 600 && help.shownStep == null; frame++)
+		{
+			foreach (var unit in UnitsController.GetInstance().enemyUnits.ToList())
+				unit.Hit(unit.lives);
+			EngineHost.Step();
+		}
+		Assert.Equal("HP_Mentor_Level4_CreatedNewPath", help.shownStep.contentID);
+		Assert.Equal(7, WaveController.GetInstance().currWave);
+		Assert.False(reveal.pathShown);
+
+		GameAssistant.GetInstance().Hide();
+		EngineHost.RunSeconds(1);
+		Assert.True(reveal.pathShown);
+		Assert.True(GameController.gamePaused);
+		Assert.True(reveal.darkOvelay.activeSelf && reveal.pathOverlay.gameObject.activeSelf);
+		EngineHost.RunSeconds(2);
+		Assert.True(reveal.pathAnimation.Playing);
+		// The animation's end lets the game go on, and the overlays fade out.
+		EngineHost.RunSeconds(1);
+		Assert.False(GameController.gamePaused);
+		EngineHost.RunSeconds(1.5f);
+		Assert.False(reveal.darkOvelay.activeSelf || reveal.pathOverlay.gameObject.activeSelf);
+		Assert.Equal(GameStateController.State.Level, state);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	// A gate across path _path at x = 0.5, 0.4 wide, and its controller's small trigger at the gate's middle.
+	private static T Gate<T>(int _path) where T : Turnstile
+	{
+		var gate = new GameObject(typeof(T).Name).AddComponent<T>();
+		gate.center = new Vector3(0.5f, _path * 0.3f, 0f);
+		gate.extents = new Vector3(0.4f, 0.2f, 0f);
+		ResourceManager.BuildPlain(typeof(TurnstileController), "Turnstiles", _c =>
+		{
+			var controller = (TurnstileController)_c;
+			controller.position = gate.center;
+			controller.turnstiles = new Turnstile[] { gate };
+			controller.SetRangeRadius(new Vector2(0.05f, 0.05f));
+		});
+		return gate;
+	}
+
+	[Fact]
+	public void Level2sTrainLevel9sTurnstilesAndLevel12sBridgeDoTheirLevelsEvents()
+	{
+		// Level 2 has no config in the build: its train alone, first after 2 s, then every 2 to 50 s.
+		var train = ResourceManager.BuildPlain<Train>("Train");
+		train.animation.clip = new AnimationClip { length = 1f };
+		var starts = new List<float>();
+		for (int frame = 0, was = 0; frame < 30 * 200; frame++, was = train.animation.isPlaying ? 1 : 0)
+		{
+			EngineHost.Step();
+			if (train.animation.isPlaying && was == 0)
+				starts.Add(frame / 30f);
+		}
+		Assert.Equal(2f, starts[0], 1);
+		Assert.True(starts.Count > 4 && starts.Zip(starts.Skip(1), (a, b) => b - a).All(gap => gap > 1.9f && gap < 50.1f), string.Join(" ", starts));
+
+		// Level 9: a unit through the healing gate gets 60 % of its lives back, one through the speeding gate walks 5x.
+		EngineHost.RegisterScene("Level_9_Pancreas", () =>
+		{
+			BuildLevel("Level_9_Pancreas");
+			Gate<HealingTurnstile>(0);
+			Gate<SpeedingTurnstile>(1);
+		});
+		StartLevel("Level_9_Pancreas");
+		var spawn = new GameObject("Spawn").transform;
+		var units = UnitsController.GetInstance();
+		var healed = units.recycler.GetUnit("Angina", spawn, 0, 0);
+		var sped = units.recycler.GetUnit("Angina", spawn, 1, 0);
+		healed.Hit(healed.initLives * 0.7f);
+		while (healed.position.x < 0.45f)
+			EngineHost.Step();
+		Assert.Equal(healed.initLives * 0.9f, healed.lives, 3);
+		Assert.IsType<SpeedingTurnstile>(sped.speedingTurnstile);
+		Assert.InRange(sped.speed, sped.initSpeed * 4.5f, sped.initSpeed * 5f);
+
+		// Level 12: the bridge over path 1 comes out with the first wave; broken, it cuts the path and kills who is on it.
+		Bridge bridge = null;
+		EngineHost.RegisterScene("Level_12_LeftLung_Medium", () =>
+		{
+			BuildLevel("Level_12_LeftLung_Medium");
+			bridge = (Bridge)ResourceManager.BuildPlain(typeof(Bridge), "Bridge", _c =>
+			{
+				_c.transform.position = new Vector3(0.5f, 0.3f, 0f);
+				((Bridge)_c).destroyAnimation.clips = OneSecondClip();
+				// Its deck, across the path and deep enough for the units' depths (the stand-in's MeshCollider has no mesh).
+				_c.gameObject.AddComponent<BoxCollider>().size = new Vector3(0.3f, 0.2f, 100f);
+			});
+		});
+		StartLevel("Level_12_LeftLung_Medium");
+		units = UnitsController.GetInstance();
+		bridge.affectedNodes = new[] { WayPointPathNavigation.Path.GetInstance().FindPath(1, false).start };
+		Assert.Equal(Visibility.Invisible, bridge.visibility);
+		WaveController.GetInstance().waveIndicator.Press();
+		Assert.Equal(Visibility.VisibleAll, bridge.visibility);
+		var onBridge = units.recycler.GetUnit("Angina", spawn, 1, 0);
+		var elsewhere = units.recycler.GetUnit("Angina", spawn, 0, 0);
+		while (onBridge.position.x < 0.5f)
+			EngineHost.Step();
+
+		bridge.Hit(3499f);
+		EngineHost.Step();
+		Assert.False(bridge.destroying);
+		bridge.Hit(1f);
+		EngineHost.Step();
+		Assert.True(bridge.destroying && bridge.damagedSprite.gameObject.activeSelf && !bridge.undamagedSprite.gameObject.activeSelf);
+		Assert.DoesNotContain(bridge, units.enemyUnits);
+		Assert.DoesNotContain(onBridge, units.enemyUnits);
+		Assert.Contains(elsewhere, units.enemyUnits);
+		Assert.Null(WayPointPathNavigation.Path.GetInstance().FindPath(1, true));
+		EngineHost.RunSeconds(1.1f);
+		Assert.True(bridge.destroyed && !bridge.destroying && !bridge.destroyAnimation.gameObject.activeSelf);
 		Assert.Empty(EngineHost.exceptions);
 	}
 }
