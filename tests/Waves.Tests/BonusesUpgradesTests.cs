@@ -19,8 +19,15 @@ public class BonusesUpgradesTests : EngineTest, IDisposable
 	private readonly string _folder = Path.Combine(Path.GetTempPath(), "waves-tests", Guid.NewGuid().ToString());
 
 	private ElectricShock _shock;
+	private Bomb _bomb;
+	private Bonuses.Adrenaline _adrenaline;
+	private Buildings.Building _farBuilding;
 	private Shop _shop;
 	private HUD.Health _health;
+	private HUD.Oxygen _oxygen;
+	private HUD.Adrenaline _adrenalineItem;
+	private HUD.AllBonuses _allBonuses;
+	private HUD.Golem _golem;
 	private Buildings.Building _building;
 	private UpgradesMenu _menu;
 	private UpgradeIcon _shock1, _shock2, _economic1, _building1;
@@ -66,9 +73,9 @@ public class BonusesUpgradesTests : EngineTest, IDisposable
 		return go.transform;
 	}
 
-	private void RegisterLevelScenes()
+	private void RegisterLevelScenes(string _level = "Level_4_Stomach")
 	{
-		EngineHost.RegisterScene("Level_4_Stomach", () =>
+		EngineHost.RegisterScene(_level, () =>
 		{
 			var root = Root("Level");
 			var navigation = Plain<NavigationController>(root, "Paths");
@@ -80,13 +87,22 @@ public class BonusesUpgradesTests : EngineTest, IDisposable
 					Node(path.gameObject, "P" + i, new Vector3(i * 10f, p, 0f));
 				navigation.pathObjects[p] = path.transform;
 			}
-			var place = Plain<Buildings.PlaceController>(root, "Place");
-			place.gameObject.AddComponent<tk2dUIItem>();
-			place.controls = Plain<Controls.Controller>(place.gameObject, "Controls");
-			place.platform = Plain<Buildings.Platform>(place.gameObject, "Platform");
-			place.platform.controls = place.controls;
-			place.vitamineBonusRadius = Plain<Controls.VitamineBonusRadius>(place.gameObject, "BonusRadius");
-			_building = Plain<Buildings.ShootingBuilding>(place.platform.gameObject, "ShootingBuilding");
+			// A place with a shooting building at the origin, another far from it.
+			foreach (var x in new[] { 0f, 5f })
+			{
+				var place = Plain<Buildings.PlaceController>(root, "Place");
+				place.transform.position = new Vector3(x, 3f, 0f);
+				place.gameObject.AddComponent<tk2dUIItem>();
+				place.controls = Plain<Controls.Controller>(place.gameObject, "Controls");
+				place.platform = Plain<Buildings.Platform>(place.gameObject, "Platform");
+				place.platform.controls = place.controls;
+				place.vitamineBonusRadius = Plain<Controls.VitamineBonusRadius>(place.gameObject, "BonusRadius");
+				var building = Plain<Buildings.ShootingBuilding>(place.platform.gameObject, "ShootingBuilding");
+				if (x == 0f)
+					_building = building;
+				else
+					_farBuilding = building;
+			}
 			root.SetActive(true);
 		});
 		EngineHost.RegisterScene("HUD", () =>
@@ -95,17 +111,27 @@ public class BonusesUpgradesTests : EngineTest, IDisposable
 			Plain<tk2dUIItem>(Plain<HUD.SpeedMultiplier>(root, "SpeedMultiplier").gameObject, "Button");
 			_shock = Plain<ElectricShock>(root, "ElectricShock");
 			_shop = Plain<Shop>(root, "Shop");
-			foreach (var bonus in new Bonus[] { _shock, _shop })
+			_bomb = Plain<Bomb>(root, "Bomb");
+			_adrenaline = Plain<Bonuses.Adrenaline>(root, "Adrenaline");
+			foreach (var bonus in new Bonus[] { _bomb, _shock, _adrenaline, _shop })
 			{
 				bonus.gameObject.AddComponent<BoxCollider>();
 				bonus.iconContainer = Node(bonus.gameObject, "Icon", Vector3.zero);
 				bonus.center = bonus.transform;
+				// The slots sit along the bottom of the screen.
+				bonus.transform.position = new Vector3(bonus.transform.GetSiblingIndex() - 4f, -4.5f, 0f);
 			}
 			_shop.shop = Plain<HUD.HUDShopWindow>(root, "ShopWindow");
 			_health = Plain<HUD.Health>(_shop.shop.content, "Health");
-			_shop.shop.icons = new HUD.HUDShopIcon[] { _health };
+			_oxygen = Plain<HUD.Oxygen>(_shop.shop.content, "Oxygen");
+			_adrenalineItem = Plain<HUD.Adrenaline>(_shop.shop.content, "Adrenaline");
+			_adrenalineItem.adrenalineBonus = _adrenaline;
+			_allBonuses = Plain<HUD.AllBonuses>(_shop.shop.content, "AllBonuses");
+			_allBonuses.bonuses = new Bonus[] { _bomb, _shock, _adrenaline };
+			_golem = Plain<HUD.Golem>(_shop.shop.content, "Golem");
+			_shop.shop.icons = new HUD.HUDShopIcon[] { _health, _oxygen, _adrenalineItem, _allBonuses, _golem };
 			_shop.shop.shopBonus = _shop;
-			Plain<BonusController>(root, "Bonuses").bonuses = new Bonus[] { null, _shock, null, _shop };
+			Plain<BonusController>(root, "Bonuses").bonuses = new Bonus[] { _bomb, _shock, _adrenaline, _shop };
 			root.SetActive(true);
 		});
 	}
@@ -130,9 +156,9 @@ public class BonusesUpgradesTests : EngineTest, IDisposable
 		});
 	}
 
-	private void LoadLevel()
+	private void LoadLevel(string _level = "Level_4_Stomach")
 	{
-		LevelLoader.GetInstance().LoadLevelWithHUD("Level_4_Stomach");
+		LevelLoader.GetInstance().LoadLevelWithHUD(_level);
 		EngineHost.RunSeconds(5);
 		UI.LoadingController.GetInstance().playButton.Press();
 	}
@@ -298,6 +324,89 @@ public class BonusesUpgradesTests : EngineTest, IDisposable
 		_shock.uiItem.Press();
 		float damage = Global.Config.Upgrades.ElectricShock.Damage.level1;
 		Assert.Equal(lives.Select(_l => _l - damage), enemies.Select(_e => _e.lives));
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	// The bomb's and the adrenaline's way: pressed, then dragged from the button onto the field or double-tapped there.
+	private static void PutBonus(Bonus _bonus, Vector3 _world, bool _drag)
+	{
+		_bonus.uiItem.Press();
+		Assert.Equal(Bonus.State.Selected, _bonus.state);
+		Vector3 screen = Camera.main.WorldToScreenPoint(_world);
+		EngineHost.SetTouches(new Touch { position = screen, phase = _drag ? TouchPhase.Moved : TouchPhase.Ended, tapCount = 1 });
+		EngineHost.SetMouse(screen, _drag);
+		EngineHost.Step(_drag ? 1 : 2);
+		EngineHost.SetTouches();
+		EngineHost.SetMouse(screen, false);
+		EngineHost.Step(1);
+	}
+
+	[Fact]
+	public void TheBombHurtsWithinItsRadiusAndTheAdrenalineBoostsForAWhileWhereTheLevelAllowsThem()
+	{
+		// Leg Medium forbids the electric shock and recharges the bomb and the adrenaline in 1 s.
+		RegisterLevelScenes("Level_5a_Leg_Medium");
+		LoadLevel("Level_5a_Leg_Medium");
+		EngineHost.RunSeconds(1.5f);
+		Assert.Equal(Bonus.State.Charged, _bomb.state);
+		Assert.Equal(Bonus.State.Charged, _adrenaline.state);
+		Assert.Equal(Bonus.State.Disabled, _shock.state);
+		_shock.uiItem.Press();
+		Assert.Equal(Bonus.State.Disabled, _shock.state);
+
+		Waves.WaveController.GetInstance().waveIndicator.Press();
+		EngineHost.RunSeconds(2);
+		var enemies = NewUnits.UnitsController.GetInstance().enemyUnits.ToList();
+		Vector2 target = enemies[0].position;
+		var near = enemies.Select(_e => Vector2.Distance(_e.position, target) <= Global.Config.Upgrades.Bomb.Radius.level0).ToList();
+		Assert.Contains(false, near);
+		var lives = enemies.Select(_e => _e.lives).ToList();
+		PutBonus(_bomb, target, true);
+		Assert.Equal(lives.Select((_l, _i) => near[_i] ? _l - Global.Config.Upgrades.Bomb.Damage.level0 : _l), enemies.Select(_e => _e.lives));
+		Assert.Equal(Bonus.State.Charging, _bomb.state);
+		EngineHost.RunSeconds(1.2f);
+		Assert.Equal(Bonus.State.Charged, _bomb.state);
+
+		PutBonus(_adrenaline, _building.transform.position, false);
+		float boost = Global.Config.Upgrades.Adrenaline.Percents.level0;
+		Assert.Equal(boost, _building.speedBonusPercents);
+		Assert.Equal(0f, _farBuilding.speedBonusPercents);
+		Assert.Equal(Bonus.State.Charging, _adrenaline.state);
+		EngineHost.RunSeconds(Global.Config.Upgrades.Adrenaline.ActiveTime.level0 + 0.1f);
+		Assert.Equal(0f, _building.speedBonusPercents, 4);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void BoughtShopItemsDoTheirEffectsAndTheirCountsDrop()
+	{
+		RegisterLevelScenes();
+		LoadLevel();
+		var items = new HUD.HUDShopIcon[] { _oxygen, _adrenalineItem, _allBonuses, _golem };
+		foreach (var item in items)
+			item.boughtCount = 1;
+		int oxygen = Player.GetInstance().oxygen;
+		EngineHost.RunSeconds(1);
+		Assert.Equal(Bonus.State.Charging, _bomb.state);
+		foreach (var item in items)
+		{
+			_shop.uiItem.Press();
+			item.GetComponent<tk2dUIItem>().Press();
+			Assert.Equal(0, item.boughtCount);
+			EngineHost.RunSeconds(0.5f);
+		}
+
+		Assert.Equal(oxygen + Global.Config.Shop.Oxygen.addition, Player.GetInstance().oxygen);
+		Assert.Equal(0.5f, _building.speedBonusPercents);
+		Assert.Equal(0.5f, _farBuilding.speedBonusPercents);
+		Assert.All(new Bonus[] { _bomb, _shock, _adrenaline }, _b => Assert.Equal(Bonus.State.Charged, _b.state));
+		var golem = NewUnits.UnitsController.GetInstance().defensiveUnits.OfType<NewUnits.Golem>().Single();
+		Assert.Equal(Global.Config.Shop.Golem.lives, golem.lives);
+		EngineHost.RunSeconds(_adrenaline.activeTime);
+		Assert.Equal(0f, _building.speedBonusPercents);
+		EngineHost.RunSeconds(Global.Config.Shop.Golem.activeTime);
+		Assert.True(golem == null);
+		Assert.Empty(NewUnits.UnitsController.GetInstance().defensiveUnits.OfType<NewUnits.Golem>());
 		Assert.Empty(EngineHost.exceptions);
 	}
 }
