@@ -42,6 +42,8 @@ public class BonusesUpgradesTests : EngineTest, IDisposable
 	{
 		// A level load sets the upgrades that every place shares: back to what a new run of the program has.
 		Buildings.PlaceController.rangeUpgrade = Buildings.PlaceController.damageUpgrade = Buildings.PlaceController.salePercents = 0f;
+		// Leg Medium plays at double speed, which the HUD keeps in a static until the level is left.
+		typeof(HUD.SpeedMultiplier).GetField("_multiplier", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, 1f);
 		Dispose();
 		if (Directory.Exists(_folder))
 			Directory.Delete(_folder, true);
