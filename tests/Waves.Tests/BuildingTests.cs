@@ -24,6 +24,7 @@ public class BuildingTests : EngineTest
 		VitamineBuilding.maxLevel = 2;
 		ArtilleryBuilding.maxLevel = 9;
 		PlaceController.salePercents = 0f;
+		ArtilleryBuilding.moveSwampActive = false;
 	}
 
 	private static T Child<T>(GameObject _parent, string _name) where T : Component
@@ -59,7 +60,7 @@ public class BuildingTests : EngineTest
 		var path = new GameObject("Path0");
 		path.AddComponent<RawPath>();
 		for (int i = 0; i < 3; i++)
-			Child<Transform>(path, "P" + i).position = new Vector3(i - 1, 0f, 0f);
+			Child<Transform>(path, "P" + i).transform.position = new Vector3(i - 1, 0f, 0f);
 		var navigation = new GameObject("Navigation");
 		navigation.SetActive(false);
 		navigation.AddComponent<NavigationController>().pathObjects = new[] { path.transform };
@@ -290,6 +291,110 @@ public class BuildingTests : EngineTest
 		Choose(place, "basic_buy", 1);
 		Assert.IsType<ShootingBuilding>(place.building);
 		Assert.Equal(0, player.oxygen);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	// The mouse over a world point, its button held or not.
+	private static void Mouse(Vector2 _world, bool _held)
+	{
+		EngineHost.SetMouse(Camera.main.WorldToScreenPoint(_world), _held);
+		EngineHost.Step(1);
+	}
+
+	[Fact]
+	public void TheArtillerySwampMovesWhereThePlayerPutsItOnThePathAndNotOffIt()
+	{
+		Level<Waves.WaveConfig>();
+		player.Set(20, 180);
+		var camera = MonoSingleton<Camera2D>.GetInstance();
+		var place = Place(new Vector3(0f, 0.3f, 0f));
+		EngineHost.Step(1);
+		Choose(place, "basic_buy", 3);
+		Choose(place, "ab_upgrade_A1_B1", 1);
+		var artillery = Assert.IsType<ArtilleryBuilding>(place.building);
+		var swamp = artillery.swampSprite;
+		var crosshair = artillery.crosshair;
+		Assert.Equal(4, artillery.level);
+		Assert.True(swamp.gameObject.activeSelf);
+		Assert.Equal(Vector3.zero, (Vector3)(Vector2)swamp.position);
+
+		// The move button freezes the camera and shows the crosshair, which follows the mouse; let go off the path, the
+		// place is refused.
+		Mouse(new Vector2(0.5f, 0.5f), false);
+		Choose(place, "ab_upgrade_to_B123", 2);
+		Assert.True(camera.freezed);
+		Assert.True(ArtilleryBuilding.moveSwampActive);
+		Assert.True(crosshair.gameObject.activeSelf);
+		Mouse(new Vector2(0.25f, 0.2f), true);
+		Assert.Equal(0.25f, crosshair.position.x, 3);
+		Assert.Equal(0.2f, crosshair.position.y, 3);
+		Mouse(new Vector2(0.25f, 0.2f), false);
+		Assert.True(crosshair.invalidPositionSprite.gameObject.activeSelf);
+		Assert.False(ArtilleryBuilding.moveSwampActive);
+		Assert.False(camera.freezed);
+		EngineHost.RunSeconds(5f);
+		Assert.Equal(Vector3.zero, (Vector3)(Vector2)swamp.position);
+
+		// Pressed on the path, in range: it fades out, moves there and fades back in.
+		Choose(place, "ab_upgrade_to_B123", 2);
+		Mouse(new Vector2(0.2f, 0f), true);
+		Assert.False(ArtilleryBuilding.moveSwampActive);
+		EngineHost.RunSeconds(1f);
+		Assert.True(swamp.material.color.a < 1f);
+		Assert.Equal(Vector3.zero, (Vector3)(Vector2)swamp.position);
+		EngineHost.RunSeconds(3.5f);
+		Assert.Equal(0.2f, swamp.position.x, 3);
+		Assert.Equal(0f, swamp.position.y, 3);
+		Assert.Equal(1f, swamp.material.color.a);
+		Assert.False(crosshair.gameObject.activeSelf);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void TheSwampTheBarrelsAndTheSlowingRayHurtAndSlowTheEnemiesInRange()
+	{
+		Level<Waves.WaveConfig>();
+		player.Set(20, 600);
+		var places = new[] { Place(new Vector3(-0.8f, 0.2f, 0f)), Place(new Vector3(0f, 0.2f, 0f)), Place(new Vector3(0.8f, 0.2f, 0f)) };
+		EngineHost.Step(1);
+		Choose(places[0], "basic_buy", 1);
+		Choose(places[0], "sb_upgrade_A_B", 0);
+		Choose(places[1], "basic_buy", 0);
+		Choose(places[1], "be_upgrade", 0);
+		Choose(places[2], "basic_buy", 3);
+		Choose(places[2], "ab_upgrade_A1_B1", 1);
+		Assert.Equal(90, player.oxygen);
+
+		// Each enemy stands in the range of one tower only; all walk at 0.2 with 30 lives.
+		var shot = Enemy(new Vector3(-0.8f, 0f, 0f));
+		var rayed = Enemy(new Vector3(0f, 0f, 0f));
+		var swamped = Enemy(new Vector3(0.8f, 0f, 0f));
+		EngineHost.Step(8);
+		// Level A's two barrels share a shot's 0.6; the ray (level 2) takes 0.5 and slows by 40 % for 2 s; the swamp (B1)
+		// slows by 5 % whoever is in it.
+		Assert.Equal(30f - 0.6f, shot.lives, 3);
+		Assert.Equal(30f - 0.5f, rayed.lives, 3);
+		Assert.InRange(rayed.speedOnly, 0.12f, 0.13f);
+		Assert.Equal(30f, swamped.lives);
+		Assert.Equal(0.19f, swamped.speedOnly, 3);
+
+		// In 2.5 s: a shot each 0.4 s; a second ray, which cannot slow again before the first slowdown wears off; a swamp
+		// tick of 0.3 each 0.5 s.
+		EngineHost.RunSeconds(2.5f);
+		Assert.Equal(30f - 7 * 0.6f, shot.lives, 3);
+		Assert.Equal(30f - 2 * 0.5f, rayed.lives, 3);
+		Assert.Equal(0.2f, rayed.speedOnly, 3);
+		Assert.Equal(30f - 5 * 0.3f, swamped.lives, 3);
+		Assert.Equal(0.2f, shot.speedOnly);
+
+		// Out of the swamp: its speed comes back and the ticks stop.
+		swamped.SetPosition(new Vector3(0.8f, 0.2f, 0f));
+		swamped.UpdateQuadTree();
+		EngineHost.Step(1);
+		float lives = swamped.lives;
+		EngineHost.RunSeconds(2f);
+		Assert.Equal(lives, swamped.lives);
+		Assert.Equal(0.2f, swamped.speedOnly);
 		Assert.Empty(EngineHost.exceptions);
 	}
 }

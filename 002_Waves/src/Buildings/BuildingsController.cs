@@ -24,11 +24,11 @@ namespace Buildings
 		/// </summary>
 		public void LoadBuilding(PlaceController _place, string _type, Transform _platform, Action<Building> _onLoaded)
 		{
-			var building = (Building)ResourceManager.BuildPlain(Type.GetType(typeof(Building).Namespace + "." + _type), _type);
+			var building = (Building)ResourceManager.BuildPlain(Type.GetType(typeof(Building).Namespace + "." + _type), _type,
+				_building => AddLevels((Building)_building));
 			building.transform.SetParent(_platform, false);
 			building.placeController = _place;
 			building.controls = _place.controls;
-			AddLevels(building);
 			AddBuilding(building);
 			if (_onLoaded != null)
 				_onLoaded(building);
@@ -71,8 +71,8 @@ namespace Buildings
 		}
 
 		// The parts of a prefab that the plain build leaves out: a child for each of the building's levels, with what
-		// that level fires, and the artillery's swamp. Each is made inactive (or under an inactive level), with its
-		// inspector fields set, so that it wakes when the building shows it.
+		// that level fires, and the artillery's swamp and crosshair. Each is made inactive (or under an inactive level),
+		// with its inspector fields set, so that it wakes when the building shows it.
 		private static void AddLevels(Building _building)
 		{
 			if (_building is OxygenBuilding)
@@ -151,6 +151,12 @@ namespace Buildings
 			swamp.bubbleParticles = Child(swampObject, "Bubbles").AddComponent<ParticleSystem>();
 			swamp.extent = Global.Config.ArtilleryBuilding.swampSize;
 			_artillery.swampSprite = swamp;
+			var crosshair = Child(_artillery.gameObject, "Crosshair").AddComponent<DraggableCrosshair>();
+			crosshair.crosshairSprite = crosshair.gameObject.AddComponent<tk2dSprite>();
+			crosshair.invalidPositionSprite = Child(crosshair.gameObject, "Invalid").AddComponent<tk2dSprite>();
+			crosshair.invalidPositionSprite.gameObject.SetActive(false);
+			crosshair.gameObject.SetActive(false);
+			_artillery.crosshair = crosshair;
 		}
 
 		// The oxygen's icons that fly from the building to the HUD when it pays.
