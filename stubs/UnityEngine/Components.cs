@@ -239,6 +239,20 @@ namespace UnityEngine
 	public class MeshCollider : Collider
 	{
 		public Mesh sharedMesh;
+
+		// The mesh's box, as the collider's own mesh or else the mesh filter's.
+		public override Bounds bounds
+		{
+			get
+			{
+				var filter = GetComponent<MeshFilter>();
+				var mesh = sharedMesh ?? (filter != null ? filter.sharedMesh : null);
+				if (mesh == null)
+					return base.bounds;
+				var scale = transform.lossyScale;
+				return new Bounds(transform.TransformPoint(mesh.bounds.center), Vector3.Scale(mesh.bounds.size, new Vector3(Mathf.Abs(scale.x), Mathf.Abs(scale.y), Mathf.Abs(scale.z))));
+			}
+		}
 	}
 
 	public static class Physics
