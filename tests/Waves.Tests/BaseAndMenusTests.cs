@@ -38,6 +38,7 @@ public class BaseAndMenusTests : EngineTest
 		EngineHost.Step(5);
 
 		Assert.Equal(30, Application.targetFrameRate);
+		Assert.Equal(0, QualitySettings.vSyncCount);
 		Assert.Equal("UIMainMenu", Application.loadedLevelName);
 		Assert.False(GameController.IsNull);
 		Assert.False(LoadingController.IsNull);
