@@ -8,9 +8,7 @@ using Object = UnityEngine.Object;
 public enum ResourceType
 {
 	UI,
-	Units,
-	Buildings,
-	Effects
+	Units
 }
 
 /// <summary>

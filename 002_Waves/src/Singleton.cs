@@ -5,11 +5,6 @@ public class Singleton<T> where T : class, new()
 {
 	private static T _instance;
 
-	public static T Instance
-	{
-		get { return GetInstance(); }
-	}
-
 	public static T GetInstance()
 	{
 		if (_instance == null)

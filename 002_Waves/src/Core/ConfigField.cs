@@ -7,12 +7,6 @@ namespace Core
 	{
 		private readonly object _initValue;
 
-		public ConfigField(string _name, object _value)
-		{
-			name = _name;
-			value = _initValue = _value;
-		}
-
 		public string name { get; private set; }
 
 		public object value { get; set; }

@@ -5,11 +5,6 @@ namespace Libs
 	/// </summary>
 	public class UIDiamondsShop : UIAnimatedWindow<UIDiamondsShop>
 	{
-		public static void LoadScene()
-		{
-			UIAnimatedWindow<UIDiamondsShop>.LoadScene("UIDiamondsShop", UITransition.FromBottomToTop);
-		}
-
 		protected override void _OnShown()
 		{
 			base._OnShown();

@@ -9,11 +9,6 @@ namespace UI
 
 		public static bool oxygenHelpSeen { get; set; }
 
-		public static void LoadScene()
-		{
-			UIAnimatedWindow<UIShop>.LoadScene("UIShop", UITransition.FromBottomToTop);
-		}
-
 		protected override void _OnShown()
 		{
 			base._OnShown();
