@@ -26,12 +26,6 @@ public class tk2dBaseSprite : MonoBehaviour
 		get { return _currentSprite; }
 	}
 
-	public int spriteId
-	{
-		get { return _currentSprite.id; }
-		set { SetSprite(value); }
-	}
-
 	public void SetSprite(int newSpriteId)
 	{
 		_currentSprite = new tk2dSpriteDefinition { id = newSpriteId, size = _currentSprite.size };

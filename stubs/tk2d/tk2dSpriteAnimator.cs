@@ -57,11 +57,6 @@ public class tk2dSpriteAnimator : MonoBehaviour
 		get { return GetComponent<tk2dBaseSprite>(); }
 	}
 
-	public bool IsPlaying(string name)
-	{
-		return _playing && _currentClip != null && _currentClip.name == name;
-	}
-
 	// Plays the current clip again from its start, else the default clip.
 	public void Play()
 	{
