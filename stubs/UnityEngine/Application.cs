@@ -19,56 +19,16 @@ namespace UnityEngine
 
 		public static int loadedLevel { get; internal set; }
 
-		public static bool isLoadingLevel
-		{
-			get { return EngineHost.LoadPending; }
-		}
-
-		public static bool isPlaying
-		{
-			get { return true; }
-		}
-
-		public static bool isEditor
-		{
-			get { return false; }
-		}
-
-		public static RuntimePlatform platform
-		{
-			get { return RuntimePlatform.LinuxPlayer; }
-		}
-
 		public static SystemLanguage systemLanguage { get; set; } = SystemLanguage.English;
-
-		public static string persistentDataPath
-		{
-			get { return System.IO.Path.GetDirectoryName(EngineHost.PrefsPath); }
-		}
-
-		public static string version
-		{
-			get { return "1.0"; }
-		}
 
 		public static bool CanStreamedLevelBeLoaded(string levelName)
 		{
 			return EngineHost.SceneIndex(levelName) >= 0;
 		}
 
-		public static bool CanStreamedLevelBeLoaded(int levelIndex)
-		{
-			return levelIndex >= 0 && levelIndex < EngineHost.Scenes.Count;
-		}
-
 		public static void LoadLevel(string name)
 		{
 			EngineHost.RequestLoad(name, false, 0);
-		}
-
-		public static void LoadLevelAdditive(string name)
-		{
-			EngineHost.RequestLoad(name, true, 0);
 		}
 
 		public static AsyncOperation LoadLevelAsync(string name)
@@ -105,10 +65,6 @@ namespace UnityEngine
 		public static int height { get; set; } = 768;
 
 		public static float dpi { get; set; } = 160f;
-
-		public static bool fullScreen { get; set; } = true;
-
-		public static int sleepTimeout { get; set; }
 	}
 
 	public static class SystemInfo
@@ -119,21 +75,5 @@ namespace UnityEngine
 		}
 
 		public static int systemMemorySize { get; set; } = 2048;
-
-		public static string deviceModel
-		{
-			get { return "PC"; }
-		}
-
-		public static string deviceUniqueIdentifier
-		{
-			get { return Environment.MachineName; }
-		}
-	}
-
-	public static class SleepTimeout
-	{
-		public const int NeverSleep = -1;
-		public const int SystemSetting = -2;
 	}
 }

@@ -241,11 +241,6 @@ namespace UnityEngine
 			return op;
 		}
 
-		internal static bool LoadPending
-		{
-			get { return _loads.Count > 0; }
-		}
-
 		private static void DoLoad(string scene, bool additive)
 		{
 			int index = SceneIndex(scene);
