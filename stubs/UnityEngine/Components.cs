@@ -8,24 +8,16 @@ namespace UnityEngine
 {
 	public class Camera : Behaviour
 	{
-		public bool orthographic = true;
 		public float orthographicSize = 5f;
-		public float fieldOfView = 60f;
 		public float nearClipPlane = 0.3f;
 		public float farClipPlane = 1000f;
 		public float depth;
 		public int cullingMask = -1;
 		public int eventMask = -1;
-		public Color backgroundColor = Color.black;
 
 		public static Camera main
 		{
 			get { return allCameras.FirstOrDefault(c => c.CompareTag("MainCamera")) ?? allCameras.FirstOrDefault(); }
-		}
-
-		public static Camera current
-		{
-			get { return main; }
 		}
 
 		public static Camera[] allCameras
@@ -36,21 +28,6 @@ namespace UnityEngine
 		public float aspect
 		{
 			get { return (float)Screen.width / Screen.height; }
-		}
-
-		public Rect pixelRect
-		{
-			get { return new Rect(0, 0, Screen.width, Screen.height); }
-		}
-
-		public float pixelWidth
-		{
-			get { return Screen.width; }
-		}
-
-		public float pixelHeight
-		{
-			get { return Screen.height; }
 		}
 
 		// An orthographic view looking down +z from the camera's position.
@@ -95,11 +72,6 @@ namespace UnityEngine
 			var origin = ScreenToWorldPoint(new Vector3(position.x, position.y, nearClipPlane));
 			return new Ray(origin, Vector3.forward);
 		}
-
-		public Ray ViewportPointToRay(Vector3 position)
-		{
-			return ScreenPointToRay(ViewportToScreenPoint(position));
-		}
 	}
 
 	public class Material : Object
@@ -126,26 +98,9 @@ namespace UnityEngine
 		{
 			_floats[propertyName] = value;
 		}
-
-		public float GetFloat(string propertyName)
-		{
-			return _floats.TryGetValue(propertyName, out var v) ? v : 0f;
-		}
-
-		public void SetColor(string propertyName, Color value)
-		{
-			if (propertyName == "_Color")
-				color = value;
-		}
 	}
 
 	public class Texture : Object
-	{
-		public int width;
-		public int height;
-	}
-
-	public class Texture2D : Texture
 	{
 	}
 
@@ -156,16 +111,7 @@ namespace UnityEngine
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Material material = new Material();
-		public int sortingOrder;
-		public string sortingLayerName = "Default";
-
-		public Material sharedMaterial
-		{
-			get { return material; }
-			set { material = value; }
-		}
 
 		public Bounds bounds
 		{
@@ -176,11 +122,6 @@ namespace UnityEngine
 				var scale = transform.lossyScale;
 				return new Bounds(transform.TransformPoint(local.center), Vector3.Scale(local.size, new Vector3(Mathf.Abs(scale.x), Mathf.Abs(scale.y), Mathf.Abs(scale.z))));
 			}
-		}
-
-		public bool isVisible
-		{
-			get { return enabled && gameObject.activeInHierarchy; }
 		}
 	}
 
@@ -202,7 +143,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 
 		public virtual Bounds bounds
 		{
@@ -285,18 +225,6 @@ namespace UnityEngine
 		public static void DrawWireCube(Vector3 center, Vector3 size)
 		{
 		}
-
-		public static void DrawCube(Vector3 center, Vector3 size)
-		{
-		}
-
-		public static void DrawWireSphere(Vector3 center, float radius)
-		{
-		}
-
-		public static void DrawLine(Vector3 from, Vector3 to)
-		{
-		}
 	}
 
 	public class AnimationClip : Object
@@ -308,7 +236,6 @@ namespace UnityEngine
 	public class Animation : Behaviour
 	{
 		public AnimationClip clip;
-		public bool playAutomatically = true;
 		private float _playingUntil = -1f;
 
 		public bool isPlaying
@@ -327,11 +254,6 @@ namespace UnityEngine
 			return Play();
 		}
 
-		public bool IsPlaying(string name)
-		{
-			return isPlaying;
-		}
-
 		public void Stop()
 		{
 			_playingUntil = -1f;
@@ -344,18 +266,12 @@ namespace UnityEngine
 		public float duration = 1f;
 		public bool loop;
 		public bool enableEmission = true;
-		public bool playOnAwake = true;
 		private float _startedAt = -1f;
 		private bool _playing;
 
 		public bool isPlaying
 		{
 			get { return _playing && (loop || Time.time - _startedAt < duration); }
-		}
-
-		public bool isStopped
-		{
-			get { return !isPlaying; }
 		}
 
 		public float time
@@ -384,15 +300,6 @@ namespace UnityEngine
 			_playing = false;
 		}
 
-		public void Clear()
-		{
-		}
-
-		public bool IsAlive()
-		{
-			return IsAlive(true);
-		}
-
 		public bool IsAlive(bool withChildren)
 		{
 			return isPlaying;
@@ -401,16 +308,13 @@ namespace UnityEngine
 
 	public class AudioClip : Object
 	{
-		public float length;
 	}
 
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1f;
-		public float pitch = 1f;
 		public bool loop;
-		public bool mute;
 		public bool playOnAwake = true;
 
 		public bool isPlaying { get; private set; }
@@ -418,14 +322,6 @@ namespace UnityEngine
 		public void Play()
 		{
 			isPlaying = true;
-		}
-
-		public void PlayOneShot(AudioClip clip)
-		{
-		}
-
-		public void PlayOneShot(AudioClip clip, float volumeScale)
-		{
 		}
 
 		public void Stop()
