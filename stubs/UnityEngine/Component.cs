@@ -33,12 +33,6 @@ namespace UnityEngine
 			}
 		}
 
-		public string tag
-		{
-			get { return _gameObject.tag; }
-			set { _gameObject.tag = value; }
-		}
-
 		public Camera camera
 		{
 			get { return GetComponent<Camera>(); }
@@ -54,49 +48,14 @@ namespace UnityEngine
 			get { return GetComponent<Collider>(); }
 		}
 
-		public Renderer renderer
-		{
-			get { return GetComponent<Renderer>(); }
-		}
-
-		public ParticleSystem particleSystem
-		{
-			get { return GetComponent<ParticleSystem>(); }
-		}
-
-		public AudioSource audio
-		{
-			get { return GetComponent<AudioSource>(); }
-		}
-
 		public T GetComponent<T>()
 		{
 			return _gameObject.GetComponent<T>();
 		}
 
-		public Component GetComponent(Type type)
-		{
-			return _gameObject.GetComponent(type);
-		}
-
-		public Component GetComponent(string type)
-		{
-			return _gameObject.GetComponent(type);
-		}
-
-		public T[] GetComponents<T>()
-		{
-			return _gameObject.GetComponents<T>();
-		}
-
 		public T GetComponentInChildren<T>()
 		{
 			return _gameObject.GetComponentInChildren<T>();
-		}
-
-		public T GetComponentInChildren<T>(bool includeInactive)
-		{
-			return _gameObject.GetComponentInChildren<T>(includeInactive);
 		}
 
 		public T[] GetComponentsInChildren<T>()
@@ -109,44 +68,9 @@ namespace UnityEngine
 			return _gameObject.GetComponentsInChildren<T>(includeInactive);
 		}
 
-		public T GetComponentInParent<T>()
-		{
-			return _gameObject.GetComponentInParent<T>();
-		}
-
-		public T[] GetComponentsInParent<T>()
-		{
-			return _gameObject.GetComponentsInParent<T>();
-		}
-
 		public bool CompareTag(string value)
 		{
 			return _gameObject.CompareTag(value);
-		}
-
-		public void SendMessage(string methodName)
-		{
-			_gameObject.SendMessage(methodName);
-		}
-
-		public void SendMessage(string methodName, object value)
-		{
-			_gameObject.SendMessage(methodName, value);
-		}
-
-		public void SendMessage(string methodName, object value, SendMessageOptions options)
-		{
-			_gameObject.SendMessage(methodName, value, options);
-		}
-
-		public void SendMessage(string methodName, SendMessageOptions options)
-		{
-			_gameObject.SendMessage(methodName, options);
-		}
-
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			_gameObject.BroadcastMessage(methodName, value, options);
 		}
 	}
 
@@ -180,8 +104,6 @@ namespace UnityEngine
 		[NonCloned] internal readonly List<Coroutine> _coroutines = new List<Coroutine>();
 		[NonCloned] internal readonly List<EngineHost.Invocation> _invokes = new List<EngineHost.Invocation>();
 
-		public bool useGUILayout { get; set; }
-
 		public Coroutine StartCoroutine(IEnumerator routine)
 		{
 			if (routine == null)
@@ -211,29 +133,6 @@ namespace UnityEngine
 			return c;
 		}
 
-		public Coroutine StartCoroutine_Auto(IEnumerator routine)
-		{
-			return StartCoroutine(routine);
-		}
-
-		public void StopCoroutine(IEnumerator routine)
-		{
-			foreach (var c in _coroutines.Where(c => c.routine == routine).ToList())
-				c.Stop();
-		}
-
-		public void StopCoroutine(Coroutine routine)
-		{
-			if (routine != null)
-				routine.Stop();
-		}
-
-		public void StopCoroutine(string methodName)
-		{
-			foreach (var c in _coroutines.Where(c => c.methodName == methodName).ToList())
-				c.Stop();
-		}
-
 		public void StopAllCoroutines()
 		{
 			foreach (var c in _coroutines.ToList())
@@ -243,36 +142,6 @@ namespace UnityEngine
 		public void Invoke(string methodName, float time)
 		{
 			_invokes.Add(new EngineHost.Invocation(methodName, Time.time + time, -1f));
-		}
-
-		public void InvokeRepeating(string methodName, float time, float repeatRate)
-		{
-			_invokes.Add(new EngineHost.Invocation(methodName, Time.time + time, repeatRate));
-		}
-
-		public void CancelInvoke()
-		{
-			_invokes.Clear();
-		}
-
-		public void CancelInvoke(string methodName)
-		{
-			_invokes.RemoveAll(i => i.methodName == methodName);
-		}
-
-		public bool IsInvoking()
-		{
-			return _invokes.Count > 0;
-		}
-
-		public bool IsInvoking(string methodName)
-		{
-			return _invokes.Any(i => i.methodName == methodName);
-		}
-
-		public static void print(object message)
-		{
-			Debug.Log(message);
 		}
 	}
 }
