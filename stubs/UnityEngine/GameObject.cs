@@ -37,12 +37,6 @@ namespace UnityEngine
 			EngineHost.Register(this);
 		}
 
-		public GameObject(string name, params Type[] components) : this(name)
-		{
-			foreach (var type in components)
-				AddComponent(type);
-		}
-
 		public Transform transform
 		{
 			get { return _transform; }
@@ -67,12 +61,6 @@ namespace UnityEngine
 				var parent = _transform.parent;
 				return parent == null || parent.gameObject.activeInHierarchy;
 			}
-		}
-
-		public bool active
-		{
-			get { return activeInHierarchy; }
-			set { SetActive(value); }
 		}
 
 		public void SetActive(bool value)
@@ -122,22 +110,9 @@ namespace UnityEngine
 			return null;
 		}
 
-		public Component GetComponent(string type)
-		{
-			foreach (var c in _components)
-				if (c.GetType().Name == type && !c._destroyed)
-					return c;
-			return null;
-		}
-
 		public T[] GetComponents<T>()
 		{
 			return _components.Where(c => c is T && !c._destroyed).Cast<T>().ToArray();
-		}
-
-		public Component[] GetComponents(Type type)
-		{
-			return _components.Where(c => type.IsInstanceOfType(c) && !c._destroyed).ToArray();
 		}
 
 		public T GetComponentInChildren<T>()
@@ -150,11 +125,6 @@ namespace UnityEngine
 			return GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
 		}
 
-		public Component GetComponentInChildren(Type type)
-		{
-			return (Component)Walk(false).SelectMany(g => g.GetComponents(type)).FirstOrDefault();
-		}
-
 		public T[] GetComponentsInChildren<T>()
 		{
 			return GetComponentsInChildren<T>(false);
@@ -163,25 +133,6 @@ namespace UnityEngine
 		public T[] GetComponentsInChildren<T>(bool includeInactive)
 		{
 			return Walk(includeInactive).SelectMany(g => g.GetComponents<T>()).ToArray();
-		}
-
-		public T GetComponentInParent<T>()
-		{
-			for (var t = _transform; t != null; t = t.parent)
-			{
-				var c = t.gameObject.GetComponent<T>();
-				if (c != null)
-					return c;
-			}
-			return default(T);
-		}
-
-		public T[] GetComponentsInParent<T>()
-		{
-			var found = new List<T>();
-			for (var t = _transform; t != null; t = t.parent)
-				found.AddRange(t.gameObject.GetComponents<T>());
-			return found.ToArray();
 		}
 
 		internal IEnumerable<GameObject> Walk(bool includeInactive)
@@ -197,66 +148,6 @@ namespace UnityEngine
 		public bool CompareTag(string value)
 		{
 			return tag == value;
-		}
-
-		public void SendMessage(string methodName)
-		{
-			SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
-		}
-
-		public void SendMessage(string methodName, object value)
-		{
-			SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
-		}
-
-		public void SendMessage(string methodName, SendMessageOptions options)
-		{
-			SendMessage(methodName, null, options);
-		}
-
-		public void SendMessage(string methodName, object value, SendMessageOptions options)
-		{
-			bool received = false;
-			foreach (var c in _components.ToList())
-				if (c is MonoBehaviour mb && !mb._destroyed)
-					received |= EngineHost.Call(mb, methodName, value, true);
-			if (!received && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
-		}
-
-		public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-		{
-			foreach (var go in Walk(false).ToList())
-				go.SendMessage(methodName, value, SendMessageOptions.DontRequireReceiver);
-		}
-
-		public static GameObject Find(string name)
-		{
-			if (name.Contains("/"))
-			{
-				var parts = name.Trim('/').Split('/');
-				var root = EngineHost.LiveObjects().FirstOrDefault(g => g.activeInHierarchy && g.transform.parent == null && g.name == parts[0]);
-				var t = root?.transform;
-				for (int i = 1; t != null && i < parts.Length; i++)
-					t = t.Find(parts[i]);
-				return t == null ? null : t.gameObject;
-			}
-			return EngineHost.LiveObjects().FirstOrDefault(g => g.activeInHierarchy && g.name == name);
-		}
-
-		public static GameObject FindWithTag(string tag)
-		{
-			return FindGameObjectsWithTag(tag).FirstOrDefault();
-		}
-
-		public static GameObject FindGameObjectWithTag(string tag)
-		{
-			return FindWithTag(tag);
-		}
-
-		public static GameObject[] FindGameObjectsWithTag(string tag)
-		{
-			return EngineHost.LiveObjects().Where(g => g.activeInHierarchy && g.tag == tag).ToArray();
 		}
 	}
 }
