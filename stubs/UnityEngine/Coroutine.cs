@@ -19,14 +19,6 @@ namespace UnityEngine
 		}
 	}
 
-	public sealed class WaitForEndOfFrame : YieldInstruction
-	{
-	}
-
-	public sealed class WaitForFixedUpdate : YieldInstruction
-	{
-	}
-
 	public class AsyncOperation : YieldInstruction
 	{
 		internal Action _complete;
@@ -35,10 +27,6 @@ namespace UnityEngine
 		public bool isDone { get; internal set; }
 
 		public float progress { get; internal set; }
-
-		public bool allowSceneActivation { get; set; } = true;
-
-		public int priority { get; set; }
 	}
 
 	public sealed class Coroutine : YieldInstruction
