@@ -13,18 +13,6 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition { get; internal set; }
 
-		public static bool multiTouchEnabled { get; set; } = true;
-
-		public static bool anyKey
-		{
-			get { return held.Count > 0; }
-		}
-
-		public static bool anyKeyDown
-		{
-			get { return _down.Count > 0; }
-		}
-
 		public static int touchCount
 		{
 			get { return touchList.Length; }
@@ -68,11 +56,6 @@ namespace UnityEngine
 		public static bool GetMouseButtonUp(int button)
 		{
 			return GetKeyUp(KeyCode.Mouse0 + button);
-		}
-
-		public static float GetAxis(string axisName)
-		{
-			return 0f;
 		}
 
 		// At the start of a frame: what went down and up since the last one.
