@@ -47,11 +47,6 @@ namespace UnityEngine
 			return base.GetHashCode();
 		}
 
-		public int GetInstanceID()
-		{
-			return base.GetHashCode();
-		}
-
 		public override string ToString()
 		{
 			return name + " (" + GetType().Name + ")";
@@ -67,12 +62,6 @@ namespace UnityEngine
 			if (ReferenceEquals(obj, null))
 				return;
 			EngineHost.QueueDestroy(obj, Time.time + t);
-		}
-
-		public static void DestroyImmediate(Object obj)
-		{
-			if (!ReferenceEquals(obj, null))
-				EngineHost.DestroyNow(obj);
 		}
 
 		public static void DontDestroyOnLoad(Object target)
@@ -131,23 +120,6 @@ namespace UnityEngine
 			var copy = (Object)original.MemberwiseClone();
 			copy._destroyed = false;
 			return copy;
-		}
-
-		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
-		{
-			var copy = Instantiate(original);
-			Transform t = copy is GameObject g ? g.transform : (copy as Component)?.transform;
-			if (t != null)
-			{
-				t.position = position;
-				t.rotation = rotation;
-			}
-			return copy;
-		}
-
-		public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
-		{
-			return (T)Instantiate((Object)original, position, rotation);
 		}
 
 		private static GameObject CloneHierarchy(GameObject original)

@@ -26,11 +26,6 @@ namespace UnityEngine
 			set { _direction = value.normalized; }
 		}
 
-		public Vector3 GetPoint(float distance)
-		{
-			return _origin + _direction * distance;
-		}
-
 		public override string ToString()
 		{
 			return string.Format(CultureInfo.InvariantCulture, "Origin: {0}, Dir: {1}", _origin, _direction);
