@@ -24,26 +24,11 @@ namespace UnityEngine
 		{
 			get { return Encoding.UTF8.GetString(_bytes); }
 		}
-
-		public byte[] bytes
-		{
-			get { return _bytes; }
-		}
 	}
 
 	public static class Resources
 	{
 		private static readonly string[] _textExtensions = { ".txt", ".json", ".bytes", ".xml", ".csv" };
-
-		public static Object Load(string path)
-		{
-			return Load(path, typeof(Object));
-		}
-
-		public static T Load<T>(string path) where T : Object
-		{
-			return (T)Load(path, typeof(T));
-		}
 
 		public static Object Load(string path, Type systemTypeInstance)
 		{
@@ -67,10 +52,6 @@ namespace UnityEngine
 		public static AsyncOperation UnloadUnusedAssets()
 		{
 			return new AsyncOperation { isDone = true, progress = 1f };
-		}
-
-		public static void UnloadAsset(Object assetToUnload)
-		{
 		}
 	}
 }

@@ -18,11 +18,6 @@ namespace UnityEngine
 
 		public static float unscaledDeltaTime { get; internal set; }
 
-		public static float smoothDeltaTime
-		{
-			get { return deltaTime; }
-		}
-
 		public static float fixedDeltaTime { get; set; } = frameStep;
 
 		public static float time { get; internal set; }
@@ -31,19 +26,9 @@ namespace UnityEngine
 
 		public static float realtimeSinceStartup { get; internal set; }
 
-		public static float timeSinceLevelLoad
-		{
-			get { return time - levelLoadTime; }
-		}
-
 		internal static float levelLoadTime;
 
 		public static int frameCount { get; internal set; }
-
-		public static float fixedTime
-		{
-			get { return time; }
-		}
 
 		internal static void Reset()
 		{
