@@ -6,8 +6,6 @@ namespace UnityEngine
 	public struct Mathf
 	{
 		public const float PI = 3.14159274f;
-		public const float Infinity = float.PositiveInfinity;
-		public const float NegativeInfinity = float.NegativeInfinity;
 		public const float Deg2Rad = 0.0174532924f;
 		public const float Rad2Deg = 57.29578f;
 		public static readonly float Epsilon = float.Epsilon;
@@ -32,31 +30,6 @@ namespace UnityEngine
 			return (float)Math.Sqrt(f);
 		}
 
-		public static float Pow(float f, float p)
-		{
-			return (float)Math.Pow(f, p);
-		}
-
-		public static float Exp(float power)
-		{
-			return (float)Math.Exp(power);
-		}
-
-		public static float Log(float f)
-		{
-			return (float)Math.Log(f);
-		}
-
-		public static float Log(float f, float p)
-		{
-			return (float)Math.Log(f, p);
-		}
-
-		public static float Log10(float f)
-		{
-			return (float)Math.Log10(f);
-		}
-
 		public static float Sin(float f)
 		{
 			return (float)Math.Sin(f);
@@ -65,26 +38,6 @@ namespace UnityEngine
 		public static float Cos(float f)
 		{
 			return (float)Math.Cos(f);
-		}
-
-		public static float Tan(float f)
-		{
-			return (float)Math.Tan(f);
-		}
-
-		public static float Asin(float f)
-		{
-			return (float)Math.Asin(f);
-		}
-
-		public static float Acos(float f)
-		{
-			return (float)Math.Acos(f);
-		}
-
-		public static float Atan(float f)
-		{
-			return (float)Math.Atan(f);
 		}
 
 		public static float Atan2(float y, float x)
@@ -158,43 +111,9 @@ namespace UnityEngine
 			return a < b ? a : b;
 		}
 
-		public static float Min(params float[] values)
-		{
-			if (values.Length == 0)
-			{
-				return 0f;
-			}
-			float result = values[0];
-			for (int i = 1; i < values.Length; i++)
-			{
-				if (values[i] < result)
-				{
-					result = values[i];
-				}
-			}
-			return result;
-		}
-
 		public static int Min(int a, int b)
 		{
 			return a < b ? a : b;
-		}
-
-		public static int Min(params int[] values)
-		{
-			if (values.Length == 0)
-			{
-				return 0;
-			}
-			int result = values[0];
-			for (int i = 1; i < values.Length; i++)
-			{
-				if (values[i] < result)
-				{
-					result = values[i];
-				}
-			}
-			return result;
 		}
 
 		public static float Max(float a, float b)
@@ -202,43 +121,9 @@ namespace UnityEngine
 			return a > b ? a : b;
 		}
 
-		public static float Max(params float[] values)
-		{
-			if (values.Length == 0)
-			{
-				return 0f;
-			}
-			float result = values[0];
-			for (int i = 1; i < values.Length; i++)
-			{
-				if (values[i] > result)
-				{
-					result = values[i];
-				}
-			}
-			return result;
-		}
-
 		public static int Max(int a, int b)
 		{
 			return a > b ? a : b;
-		}
-
-		public static int Max(params int[] values)
-		{
-			if (values.Length == 0)
-			{
-				return 0;
-			}
-			int result = values[0];
-			for (int i = 1; i < values.Length; i++)
-			{
-				if (values[i] > result)
-				{
-					result = values[i];
-				}
-			}
-			return result;
 		}
 
 		public static float Lerp(float a, float b, float t)
@@ -251,34 +136,6 @@ namespace UnityEngine
 			return a + (b - a) * t;
 		}
 
-		public static float InverseLerp(float a, float b, float value)
-		{
-			if (a != b)
-			{
-				return Clamp01((value - a) / (b - a));
-			}
-			return 0f;
-		}
-
-		public static float MoveTowards(float current, float target, float maxDelta)
-		{
-			if (Abs(target - current) <= maxDelta)
-			{
-				return target;
-			}
-			return current + Sign(target - current) * maxDelta;
-		}
-
-		public static float MoveTowardsAngle(float current, float target, float maxDelta)
-		{
-			float delta = DeltaAngle(current, target);
-			if (-maxDelta < delta && delta < maxDelta)
-			{
-				return target;
-			}
-			return MoveTowards(current, current + delta, maxDelta);
-		}
-
 		public static float Repeat(float t, float length)
 		{
 			return Clamp(t - Floor(t / length) * length, 0f, length);
@@ -288,33 +145,6 @@ namespace UnityEngine
 		{
 			t = Repeat(t, length * 2f);
 			return length - Abs(t - length);
-		}
-
-		public static bool Approximately(float a, float b)
-		{
-			return Abs(b - a) < Max(1E-06f * Max(Abs(a), Abs(b)), Epsilon * 8f);
-		}
-
-		public static float SmoothStep(float from, float to, float t)
-		{
-			t = Clamp01(t);
-			t = -2f * t * t * t + 3f * t * t;
-			return to * t + from * (1f - t);
-		}
-
-		public static float DeltaAngle(float current, float target)
-		{
-			float delta = Repeat(target - current, 360f);
-			if (delta > 180f)
-			{
-				delta -= 360f;
-			}
-			return delta;
-		}
-
-		public static float LerpAngle(float a, float b, float t)
-		{
-			return a + DeltaAngle(a, b) * Clamp01(t);
 		}
 	}
 }
