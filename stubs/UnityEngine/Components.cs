@@ -249,11 +249,6 @@ namespace UnityEngine
 			return true;
 		}
 
-		public bool Play(string animation)
-		{
-			return Play();
-		}
-
 		public void Stop()
 		{
 			_playingUntil = -1f;

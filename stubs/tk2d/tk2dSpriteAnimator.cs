@@ -63,17 +63,6 @@ public class tk2dSpriteAnimator : MonoBehaviour
 		Play(_currentClip ?? DefaultClip(), false);
 	}
 
-	public void Play(string name)
-	{
-		var clip = Array.Find(clips, c => c != null && c.name == name);
-		if (clip == null)
-		{
-			Debug.LogWarning("tk2dSpriteAnimator '" + this.name + "': no clip named '" + name + "'");
-			return;
-		}
-		Play(clip, false);
-	}
-
 	// As Play, on unscaled time, so that it runs while the game is paused.
 	public void PlayIndependent()
 	{
