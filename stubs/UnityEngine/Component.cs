@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine's Component, Behaviour and MonoBehaviour (UnityEngine): coroutines, Invoke, messages.
-using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
