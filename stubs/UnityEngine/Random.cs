@@ -1,5 +1,4 @@
 // Stand-in for the Unity engine's Random (UnityEngine): one seeded System.Random behind Unity's static calls.
-
 namespace UnityEngine
 {
 	public static class Random
