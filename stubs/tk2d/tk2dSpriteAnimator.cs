@@ -57,26 +57,10 @@ public class tk2dSpriteAnimator : MonoBehaviour
 		get { return GetComponent<tk2dBaseSprite>(); }
 	}
 
-	public bool IsPlaying(string name)
-	{
-		return _playing && _currentClip != null && _currentClip.name == name;
-	}
-
 	// Plays the current clip again from its start, else the default clip.
 	public void Play()
 	{
 		Play(_currentClip ?? DefaultClip(), false);
-	}
-
-	public void Play(string name)
-	{
-		var clip = Array.Find(clips, c => c != null && c.name == name);
-		if (clip == null)
-		{
-			Debug.LogWarning("tk2dSpriteAnimator '" + this.name + "': no clip named '" + name + "'");
-			return;
-		}
-		Play(clip, false);
 	}
 
 	// As Play, on unscaled time, so that it runs while the game is paused.
