@@ -3,14 +3,6 @@ using System;
 
 namespace UnityEngine
 {
-	public enum RuntimePlatform
-	{
-		LinuxPlayer = 13,
-		Android = 11,
-		IPhonePlayer = 8,
-		WP8Player = 26
-	}
-
 	public static class Application
 	{
 		public static int targetFrameRate { get; set; } = -1;

@@ -5,12 +5,6 @@ using System.Linq;
 
 namespace UnityEngine
 {
-	public enum SendMessageOptions
-	{
-		RequireReceiver,
-		DontRequireReceiver
-	}
-
 	public sealed class GameObject : Object
 	{
 		internal readonly List<Component> _components = new List<Component>();
