@@ -190,29 +190,48 @@ public class SavesTests : EngineTest
 	public void AnEasyWinsReviewRequestShowsTheRatingWindowOnce()
 	{
 		var review = DYLReviewRequest.GetInstance();
-		review.RequestReview("Level_5_Kidney_Medium");
-		review.PreloadReview();
-		review.OnShowReviewRequest();
-		EngineHost.RunSeconds(1);
-		Assert.True(UIRating.IsNull);
+		var config = ConfigDebug.Asset;
+		var showRateUs = config.showRateUs;
+		try
+		{
+			config.showRateUs = false;
+			EngineHost.RegisterScene("UIMainMenu", () => ResourceManager.BuildPlain<MainMenuController>("MainMenuController"));
+			EngineHost.RegisterScene("UILevelSelect", () => ResourceManager.BuildPlain<UI.LevelSelect.LevelSelectController>("LevelSelectController"));
+			review.RequestReview("Level_5_Kidney_Hard");
+			MainMenuController.LoadMenu();
+			EngineHost.RunSeconds(12);
+			Assert.True(UIRating.IsNull);
 
-		review.RequestReview("Level_5_Kidney");
-		// Back in the menu: the rating scene loads with it, then shows once the loading screen hides.
-		review.PreloadReview();
-		EngineHost.Step(5);
-		Assert.False(UIRating.IsNull);
-		Assert.Equal(UIAnimatedWindowStatus.Hidden, UIRating.Instance.status);
-		review.OnShowReviewRequest();
-		EngineHost.RunSeconds(2);
-		Assert.Equal(UIAnimatedWindowStatus.Shown, UIRating.Instance.status);
-		Assert.Equal(GameStateController.State.RateGame, GameStateController.GetInstance().state);
+			// Back in the menu: the rating scene loads before it, outlives its load and shows once the loading screen hides.
+			review.RequestReview("Level_5_Kidney");
+			MainMenuController.LoadMenu();
+			EngineHost.RunSeconds(12);
+			Assert.Equal("UIMainMenu", Application.loadedLevelName);
+			Assert.Equal(UIAnimatedWindowStatus.Shown, UIRating.Instance.status);
+			Assert.Equal(GameStateController.State.RateGame, GameStateController.GetInstance().state);
 
-		UIRating.Instance.Hide();
-		EngineHost.RunSeconds(2);
-		review.OnShowReviewRequest();
-		EngineHost.RunSeconds(2);
-		Assert.Equal(UIAnimatedWindowStatus.Hidden, UIRating.Instance.status);
-		Assert.Empty(EngineHost.exceptions);
+			UIRating.Instance.Hide();
+			EngineHost.RunSeconds(2);
+			review.OnShowReviewRequest();
+			EngineHost.RunSeconds(2);
+			Assert.Equal(UIAnimatedWindowStatus.Hidden, UIRating.Instance.status);
+
+			// Back while the level select's loading screen is up loads the main menu again.
+			config.showRateUs = true;
+			UI.LevelSelect.LevelSelectController.LoadMenu();
+			EngineHost.RunSeconds(5);
+			Assert.True(LoadingController.GetInstance().shown);
+			EngineHost.SetKey(KeyCode.Escape, true);
+			EngineHost.Step();
+			EngineHost.SetKey(KeyCode.Escape, false);
+			EngineHost.RunSeconds(15);
+			Assert.Equal("UIMainMenu", Application.loadedLevelName);
+			Assert.Empty(EngineHost.exceptions);
+		}
+		finally
+		{
+			config.showRateUs = showRateUs;
+		}
 	}
 
 	[Fact]

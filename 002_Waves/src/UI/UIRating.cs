@@ -18,6 +18,7 @@ namespace UI
 		protected override void Awake()
 		{
 			base.Awake();
+			DontDestroyOnLoad(gameObject);
 			if (buttons != null)
 				foreach (var button in buttons)
 					if (button != null)
