@@ -200,6 +200,9 @@ public class AboutLevelHelpTests : EngineTest
 	[Fact]
 	public void LevelOneHelpStepsComeInTheirOrderOnTheirEvents()
 	{
+		// The mentor's window, tapped on its background as its scene holds it.
+		EngineHost.RegisterScene("UIGameAssistant", () => ResourceManager.BuildPlain(typeof(GameAssistant), "UIGameAssistant",
+			_window => ((GameAssistant)_window).background.gameObject.AddComponent<tk2dUIItem>()));
 		new GameObject("LevelConfig_1_Mouth").AddComponent<Waves.LevelConfig_1_Mouth>();
 		// The HUD's speed button, as the HUD scene holds it.
 		var speedGo = new GameObject("SpeedMultiplier");
@@ -229,10 +232,21 @@ public class AboutLevelHelpTests : EngineTest
 		Assert.Null(Shown());
 		GameController.Play();
 		EngineHost.RunSeconds(1f);
+		var mentor = GameAssistant.GetInstance();
+		void TapMentor()
+		{
+			mentor.background.GetComponent<tk2dUIItem>().Press();
+			EngineHost.RunSeconds(1f);
+		}
 		Assert.Equal("HP_Mentor_Level1_Welcome", Shown());
-		CloseMentor();
+		Assert.Equal("Welcome, doctor! Germs are coming. Stop them before they get through.", mentor.text.text);
+		// A tap passes the step; the mentor stays up with the next step's text, and hides after the step marked to hide.
+		TapMentor();
 		Assert.Equal("HP_Mentor_Level1_BuildBuildings", Shown());
-		CloseMentor();
+		Assert.Equal(UIAnimatedWindowStatus.Shown, mentor.status);
+		Assert.Equal("Build towers on the free places along the path.", mentor.text.text);
+		TapMentor();
+		Assert.Equal(UIAnimatedWindowStatus.Hidden, mentor.status);
 		Assert.Equal(new[] { "HP_ClickPlaceArrow" }, Lit());
 
 		// An event that a later step waits for is let go.

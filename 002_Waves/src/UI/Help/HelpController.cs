@@ -10,7 +10,8 @@ namespace UI.Help
 	/// The level's tutorial. It keeps the steps that the level config adds, in order, and starts once the HUD is in and
 	/// the game runs. The next step waits for its event (and, where it names a number, for the event's number to reach
 	/// it, e.g. the wave launched); then it shows: a Step shows the arrows named by its contentID until the step after
-	/// it comes, a GameAssistant step shows the mentor until the mentor is closed, a WaitForNextStep passes at once.
+	/// it comes, a GameAssistant step has the mentor say its contentID's text until the mentor is tapped or closed (a
+	/// tap hides the mentor only for a step marked to hide), a WaitForNextStep passes at once.
 	/// Passing a step runs its action and raises OnGameAssistantStepPassed or OnWaitForNextStep for the steps after it.
 	/// </summary>
 	public class HelpController : MonoSingleton<HelpController>
@@ -244,12 +245,23 @@ namespace UI.Help
 					}
 					_assistant.OnHidden -= OnAssistantHidden;
 					_assistant.OnHidden += OnAssistantHidden;
-					_assistant.Show();
+					_assistant.OnTapped = OnAssistantTapped;
+					_assistant.Show(_step.contentID);
 					break;
 				default:
 					Pass(_step);
 					break;
 			}
+		}
+
+		private void OnAssistantTapped()
+		{
+			if (shownStep == null || shownStep.type != HelpType.GameAssistant)
+				return;
+			if (shownStep.hideAssistant)
+				_assistant.Hide();
+			else
+				Pass(shownStep);
 		}
 
 		private void OnAssistantHidden()
