@@ -174,6 +174,9 @@ public class BuildingTests : EngineTest
 
 		// B costs 120, more than the 110 left: refused.
 		place.uiItem.Press();
+		var info = Button(place, "sb_upgrade_A_B", 1).infoTableContent;
+		Assert.Equal("sb_level_B", info.localizationID);
+		Assert.Equal(new[] { "description", "damage", "shootrate" }, info.infoData.Keys);
 		Assert.Equal(ControlButton.State.NotEnoughOxygen, Button(place, "sb_upgrade_A_B", 1).state);
 		Choose(place, "sb_upgrade_A_B", 1);
 		Assert.Equal(0, tower.level);
@@ -184,6 +187,29 @@ public class BuildingTests : EngineTest
 		Assert.Equal(110 + Global.Config.ShootingBuilding.Price.levelA, player.oxygen);
 		Assert.Equal(Global.Config.ShootingBuilding.Range.levelA, tower.radius);
 		Assert.Equal(-50 + Global.Config.ShootingBuilding.Price.levelA, place.totalCost);
+		Assert.Empty(EngineHost.exceptions);
+	}
+
+	[Fact]
+	public void TheUpgradeMenuHoldsTheArtilleryToTheLevelsCap()
+	{
+		// Level 7 caps the artillery at 2: B1 and B2, no B3.
+		Level<Waves.LevelConfig_7_Appendix>();
+		player.Set(20, 1000);
+		var place = Place(new Vector3(0f, 0.3f, 0f));
+		EngineHost.Step(1);
+		Choose(place, "basic_buy", 3);
+		Choose(place, "ab_upgrade_A1_B1", 1);
+		Choose(place, "ab_upgrade_to_B123", 0);
+		var artillery = Assert.IsType<ArtilleryBuilding>(place.building);
+		Assert.Equal(5, artillery.level);
+		int oxygen = player.oxygen;
+
+		place.uiItem.Press();
+		Assert.Equal(ControlButton.State.Disabled, Button(place, "ab_upgrade_to_B123", 0).state);
+		Choose(place, "ab_upgrade_to_B123", 0);
+		Assert.Equal(5, artillery.level);
+		Assert.Equal(oxygen, player.oxygen);
 		Assert.Empty(EngineHost.exceptions);
 	}
 

@@ -6,7 +6,8 @@ namespace Controls
 {
 	/// <summary>
 	/// One button of a menu level: its action (ControlContent), icon and price. It is enabled while the player has its
-	/// price; a pressed button hands its action to the controller, a held one shows its info table.
+	/// price and, for an upgrade, while its building can take one; a pressed button hands its action to the controller,
+	/// a held one shows its info table.
 	/// </summary>
 	public class ControlButton : MonoBehaviour
 	{
@@ -41,6 +42,9 @@ namespace Controls
 				if (_ended)
 					return State.End;
 				if (_disabled || content == null)
+					return State.Disabled;
+				var building = content.control.controller.building;
+				if (type == ControlType.UpgradeButton && building != null && !building.CanPerformAction())
 					return State.Disabled;
 				return Player.GetInstance().oxygen + content.price < 0 ? State.NotEnoughOxygen : State.Enabled;
 			}
