@@ -42,6 +42,7 @@ public class HeroesTests : EngineTest, IDisposable
 			cameraObject.tag = "MainCamera";
 			_camera = cameraObject.AddComponent<Camera>();
 			_camera.orthographicSize = 1.5f;
+			tk2dUIManager.RegisterCamera(cameraObject.AddComponent<tk2dUICamera>());
 			cameraObject.transform.position = new Vector3(0, 0, -10);
 			var path = new GameObject("Path0");
 			path.AddComponent<RawPath>();
@@ -126,9 +127,10 @@ public class HeroesTests : EngineTest, IDisposable
 		var hero = Hero();
 		var spot = (Vector2)hero.position;
 
-		// Unselected, a press on the path leaves it; selected, a press off the path too.
+		// Unselected, a press on the path leaves it; a press on the hero selects it; selected, a press off the path
+		// leaves it too.
 		Press(new Vector2(-1f, 0f));
-		hero.uiItem.Press();
+		Press(spot);
 		Assert.True(HeroesController.Instance.heroSelected);
 		Press(new Vector2(0f, 1f));
 		EngineHost.RunSeconds(1);

@@ -36,9 +36,11 @@ namespace NewUnits
 			return unit;
 		}
 
-		// The Nanobot shoots through its firebolt: an animated projectile sprite.
+		// A hero is tapped through its button's box; the Nanobot shoots through its firebolt: an animated projectile sprite.
 		private static void AddParts(Component _unit)
 		{
+			if (_unit is Hero)
+				((Hero)_unit).uiItem.gameObject.AddComponent<BoxCollider>();
 			var nanobot = _unit as Nanobot;
 			if (nanobot == null)
 				return;
