@@ -100,8 +100,6 @@ namespace Buildings
 				upgrade.SetPrice(PriceInLevel(level + 1));
 				if (level + 1 >= numLevels)
 					upgrade.SetEndUpgrade();
-				else if (!CanPerformAction())
-					upgrade.DisableUpgrade();
 			});
 			controls.SetLevelWithUpdate("be_upgrade");
 		}

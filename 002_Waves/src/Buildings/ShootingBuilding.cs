@@ -86,11 +86,6 @@ namespace Buildings
 					_info.SetColumn("damage", Global.Config.ShootingBuilding.Damage.levelB);
 					_info.SetColumnWithSpeedUnits("shootrate", Global.Config.ShootingBuilding.ShootRate.levelB);
 				});
-				if (!CanPerformAction())
-				{
-					upgradeA.DisableUpgrade();
-					upgradeB.DisableUpgrade();
-				}
 				_control.SetAction(ControlType.SellButton, 2, "Sell", "Sell");
 			});
 			controls.AddLevel("sb_sell", "SB_2", _control =>

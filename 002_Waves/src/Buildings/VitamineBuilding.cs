@@ -151,8 +151,6 @@ namespace Buildings
 			{
 				_info.SetColumnWithPercents(_column, Global.Config.VitamineBuilding.Bonus.upgrade);
 			});
-			if (!CanPerformAction())
-				upgrade.DisableUpgrade();
 		}
 
 		private void Strengthen()
