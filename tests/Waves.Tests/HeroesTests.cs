@@ -137,12 +137,14 @@ public class HeroesTests : EngineTest, IDisposable
 		Assert.Equal(spot, (Vector2)hero.position);
 		Assert.True(HeroesController.Instance.heroSelected);
 
-		Press(new Vector2(-1f, 0.02f));
+		// A press on the path 0.4 from the hero sends it there: the hero's button covers the hero alone.
+		var target = spot + new Vector2(-0.4f, 0.02f);
+		Press(target);
 		Assert.False(HeroesController.Instance.heroSelected);
 		EngineHost.RunSeconds(10);
 		Assert.Equal(UnitState.Idle, hero.state);
-		Assert.InRange(Vector2.Distance(hero.position, new Vector2(-1f, 0.02f)), 0f, 0.05f);
-		Assert.InRange(Vector2.Distance(new Vector2(-1f, 0.02f), HeroesController.Instance.GetLastClickedPosition("Hulk").Value), 0f, 0.001f);
+		Assert.InRange(Vector2.Distance(hero.position, target), 0f, 0.05f);
+		Assert.InRange(Vector2.Distance(target, HeroesController.Instance.GetLastClickedPosition("Hulk").Value), 0f, 0.001f);
 
 		// The hero panel and the key A select it too, Escape unselects it.
 		HeroPanel.Instance.uiItem.Press();

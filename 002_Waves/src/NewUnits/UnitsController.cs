@@ -36,11 +36,11 @@ namespace NewUnits
 			return unit;
 		}
 
-		// A hero is tapped through its button's box; the Nanobot shoots through its firebolt: an animated projectile sprite.
+		// A hero is tapped through its button's box, about the hero's size on the level's scale; the Nanobot shoots through its firebolt: an animated projectile sprite.
 		private static void AddParts(Component _unit)
 		{
 			if (_unit is Hero)
-				((Hero)_unit).uiItem.gameObject.AddComponent<BoxCollider>();
+				((Hero)_unit).uiItem.gameObject.AddComponent<BoxCollider>().size = new Vector3(0.2f, 0.2f, 1f);
 			var nanobot = _unit as Nanobot;
 			if (nanobot == null)
 				return;
