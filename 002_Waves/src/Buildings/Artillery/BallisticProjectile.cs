@@ -207,9 +207,9 @@ namespace Buildings.Artillery
 						_currPosition = GetTrajectoryPoint(spawn.position, _targetForce, _flightingTimer, Physics.gravity);
 						_currPosition.z = _projectileDepth;
 
-						// With flightTime 1.5 the flight ends at timer 45, which is 0.6 s of fixed
-						// time after launch.
-						if (_flightingTimer / 30.0f >= flightTime)
+						// With flightTime 1.5 and a 0.02 s step the flight ends at timer 75, where the
+						// trajectory reaches the target, which is 1 s of fixed time after launch.
+						if (_flightingTimer >= flightTime * Mathf.Ceil(1 / Time.fixedDeltaTime))
 						{
 							// The shell lands where its flight ends, not where the last frame drew it.
 							projectile.position = _currPosition;
