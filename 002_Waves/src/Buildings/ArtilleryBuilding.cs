@@ -245,6 +245,7 @@ namespace Buildings
 			{
 				Transform(_closestPoint);
 
+				if (_swampSprite == null) return;
 				_swampSprite.OnEnemyInRectangle = _unitInRectangle;
 				_swampSprite.OnEnemyOutRectangle = _unitOutRectangle;
 			}
