@@ -49,7 +49,7 @@ public class Projectile : Line {
 	
 	public virtual void Update() {		
 		if (isShooting) {
-			if (unitToAttack == null) { Deactivate(); return; }
+			if (unitToAttack == null && !_fadeOut) { Deactivate(); }
 			if (_flightTimer < flightTime) {
 				// Alpha ramps from 0 to 1 over flightTime.
 				SetAlpha (_flightTimer / flightTime);
