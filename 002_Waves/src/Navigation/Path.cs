@@ -203,7 +203,7 @@ namespace Navigation
                 _distanceFromBack += path[i].distanceToChild;
             }
 
-            if (_distanceFromTo > _distanceFromBack)
+            if (_distanceFromTo < _distanceFromBack)
             {
                 for (int i = _from - 1; i > _to; i--)
                 {
