@@ -23,10 +23,11 @@ namespace Spartial
 
         public void SetMinMax(Vector2 min, Vector2 max)
         {
-            // Only center and extents change here. Extents holds half the size, and min and max
-            // keep their earlier values.
-            extents = (max - min) * 0.5f;
-            center = min + extents;
+            // All four fields change here. Extents holds the full size, as in the constructor.
+            this.min = min;
+            this.max = max;
+            extents = max - min;
+            center = min + extents * 0.5f;
         }
 
         public bool Contains(Vector2 point)
