@@ -55,12 +55,6 @@ public class BaseAndMenusTests : EngineTest
 	public void BackInTheMainMenuAsksBeforeQuittingNoStaysYesQuits()
 	{
 		RegisterMenus();
-		// The alert's button labels take the texts it sets (no fallback label).
-		EngineHost.RegisterScene("UIAlertBox", () =>
-		{
-			var box = ResourceManager.BuildPlain<UIAlertBox>("UIAlertBox");
-			box.buttonLeftText.useFallbackText = box.buttonRightText.useFallbackText = false;
-		});
 		EngineHost.LoadScene("UIMainMenu");
 		EngineHost.Step(5);
 

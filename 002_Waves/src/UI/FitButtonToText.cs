@@ -130,6 +130,11 @@ namespace UI
 				text = string.Empty;
 			}
 
+			if (text != fallbackText && text != buttonText.text)
+			{
+				_localized = true;
+			}
+
 			if (uppercase)
 			{
 				text = text.ToUpper();
