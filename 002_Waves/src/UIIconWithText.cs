@@ -60,7 +60,7 @@ public class UIIconWithText : MonoBehaviourAG
 				_cachedMeshFilters = GetComponentsInChildren<MeshFilter>();
 			}
 			
-			v.center = position;
+			v.center = Vector3.zero;
 			v.extents = Vector3.zero;
 			
 			foreach (MeshFilter m in _cachedMeshFilters)
