@@ -18,8 +18,7 @@ public class UpgradeIndicator : MonoBehaviour {
 
     public void IncreaseLevel() {
         if (level < levels.Length) {
-            SetLevel(level);
-            ++level;
+            SetLevel(levels[level].activeSelf ? level + 1 : level);
         }
     }
 
