@@ -91,18 +91,18 @@ namespace WayPointPathNavigation
         public int smoothNodesCount { get; private set; }
 
         /// <summary>
-        /// Combines start, goal, endpoints and path id; each term is added with the same weight, so
-        /// swapping start and goal gives the same hash.
+        /// Combines start, goal, endpoints and path id; each term is weighted by its position, so
+        /// swapping start and goal normally gives a different hash.
         /// </summary>
         public override int GetHashCode()
         {
             int hash = 757602046;
 
-            hash = hash + 31 * start.GetHashCode();
-            hash = hash + 31 * goal.GetHashCode();
-            hash = hash + 31 * fromPosition.GetHashCode();
-            hash = hash + 31 * toPosition.GetHashCode();
-            hash = hash + 31 * pathId.GetHashCode();
+            hash = hash * 31 + start.GetHashCode();
+            hash = hash * 31 + goal.GetHashCode();
+            hash = hash * 31 + fromPosition.GetHashCode();
+            hash = hash * 31 + toPosition.GetHashCode();
+            hash = hash * 31 + pathId.GetHashCode();
 
             return hash;
         }
