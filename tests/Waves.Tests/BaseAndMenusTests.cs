@@ -5,7 +5,7 @@ using UI;
 using UnityEngine;
 using Xunit;
 
-// Issue 3: the start to the main menu, the Back key (Escape) and the auto-pause.
+// The start to the main menu, the Back key (Escape) and the auto-pause.
 public class BaseAndMenusTests : EngineTest
 {
 	private static GameStateController states

@@ -10,7 +10,7 @@ using Upgrades;
 using UnityEngine;
 using Xunit;
 
-// Issue 9: the electric-shock bonus, the HUD shop's health item, the upgrades menu, and the bought upgrades applied at
+// The electric-shock bonus, the HUD shop's health item, the upgrades menu, and the bought upgrades applied at
 // level load. The level is Level_4_Stomach: its scene holds two long paths and a place with a shooting building; the
 // HUD scene holds the bonus slots (1: electric shock, 3: shop) and the shop window with its health item.
 public class BonusesUpgradesTests : EngineTest, IDisposable

@@ -10,7 +10,7 @@ using UI.Heroes;
 using UnityEngine;
 using Xunit;
 
-// The bought hero in a level, the unit panel and targeting (issue 8). The level has one path, from (-2, 0) to (2, 0):
+// The bought hero in a level, the unit panel and targeting. The level has one path, from (-2, 0) to (2, 0):
 // enemies walk in at its start, the hero at its end.
 public class HeroesTests : EngineTest, IDisposable
 {

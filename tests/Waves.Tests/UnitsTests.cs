@@ -7,7 +7,7 @@ using NewUnits;
 using UnityEngine;
 using Xunit;
 
-// Enemies on a level's paths (issue 5): two paths built from points, units handed out by the recycler.
+// Enemies on a level's paths: two paths built from points, units handed out by the recycler.
 public class UnitsTests : EngineTest
 {
 	// Path 0 goes right, then up; path 1 goes left, further down.
