@@ -111,11 +111,11 @@ namespace UI
 
 			if (downSprite != null)
 			{
-				Bounds boundsUpSprite = downSprite.CurrentSprite.GetBounds();
+				Bounds boundsDownSprite = downSprite.CurrentSprite.GetBounds();
 
-				float x = boundsTextMesh.size.x + downSprite.borderLeft * boundsUpSprite.size.x + downSprite.borderRight * boundsUpSprite.size.x + 12;
+				float x = boundsTextMesh.size.x + downSprite.borderLeft * boundsDownSprite.size.x + downSprite.borderRight * boundsDownSprite.size.x + 12;
 
-				float y = boundsUpSprite.size.y;
+				float y = boundsDownSprite.size.y;
 
 				downSprite.dimensions = new Vector2(x, y);
 			}

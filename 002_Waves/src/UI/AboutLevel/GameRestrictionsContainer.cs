@@ -89,12 +89,12 @@ namespace UI.AboutLevel
 		public List<GameRestriction.BonusLimits> GetBonusesRestriction()
 		{
 			GameRestriction.BonusLimits limits = this.GetRestriction<GameRestriction.BonusLimits>(GameRestriction.Type.BonusLimits);
-			List<GameRestriction.BonusLimits> notAvailableBuildings = new List<GameRestriction.BonusLimits>();
+			List<GameRestriction.BonusLimits> notAvailableBonuses = new List<GameRestriction.BonusLimits>();
 			foreach (GameRestriction.BonusLimits limit in limits.GetIndividualFlags())
 			{
-				notAvailableBuildings.Add(limit);
+				notAvailableBonuses.Add(limit);
 			}
-			return notAvailableBuildings;
+			return notAvailableBonuses;
 		}
 	}
 }
