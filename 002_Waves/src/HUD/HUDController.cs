@@ -102,8 +102,7 @@ namespace HUD
 
         private void OnClick(tk2dUIItem _button)
         {
-            var name = _button.name;
-            switch (name)
+            switch (_button.name)
             {
                 case "Encyclopedia":
                     if (GameStateController.hasMoreThan512MBRAM)

@@ -68,7 +68,7 @@ namespace HUD
                     // If the prefab is missing, no markers are placed for the remaining waves.
                     return;
                 }
-                var percents = (float) _waveData.time/_waveConfig.lastWaveTime;
+                var percents = _waveData.time/_waveConfig.lastWaveTime;
                 thumb.transform.parent = thumbContainer;
                 // Marker x is the wave's time fraction times 0.5512398. A wave at the last wave
                 // time sits at 0.5512398.

@@ -62,13 +62,13 @@ namespace HUD
 
         public void ResetMultiplier()
         {
-            SetMultiplier((int)_minimumMultiplier);
+            SetMultiplier(_minimumMultiplier);
         }
 
         public void SetDefaultMultiplier()
         {
             // Ignores the level's minimum speed.
-            SetMultiplier((int)1);
+            SetMultiplier(1);
         }
 
         public void SetMultiplier(int _multiplier)

@@ -12,7 +12,7 @@ namespace UI.LevelSelect
         /// </summary>
         protected override void OnCountChanged(int _numPills)
         {
-            numberText.text = count + "/" + 45;
+            numberText.text = count + "/" + Global.ConfigBase.maxNumPills;
         }
 
     }
