@@ -22,11 +22,11 @@ namespace Buildings.Artillery
         public override void Charge(float _normalizedTime)
         {
             base.Charge(_normalizedTime);
-            Vector3 oldPos = spawn.position;
-            oldPos.y -= 0.07f * (1f - _normalizedTime);
+            Vector3 chargePos = spawn.position;
+            chargePos.y -= 0.07f * (1f - _normalizedTime);
 
             ClipSprite(1f - _normalizedTime);
-            projectile.position = oldPos;
+            projectile.position = chargePos;
             
         }
 

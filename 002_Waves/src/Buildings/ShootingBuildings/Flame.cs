@@ -13,9 +13,9 @@ public class Flame {
 	private float alpha;
 	private bool showing;
 	
-	private float beingUsedTimer;
+	private float idleTimer;
 	
-	private float showDelay = 15.0f;
+	private float fadeSpeed = 15.0f;
 	
 	public Flame(tk2dSprite _flame) {
 		// The flame sprite is required, and it starts hidden.
@@ -29,14 +29,14 @@ public class Flame {
 			if(showing) {
 				if(alpha < 1.0f) {
 					// At 15 per second, each fade takes about 1/15 s.
-					alpha += Time.deltaTime * showDelay;
+					alpha += Time.deltaTime * fadeSpeed;
 				} else {
 					alpha = 1.0f;
 					showing = false;
 				}
 			} else {
 				if(alpha > 0.0f) {
-					alpha -= Time.deltaTime * showDelay;
+					alpha -= Time.deltaTime * fadeSpeed;
 				} else {
 					alpha = 0.0f;
 					// Rearms the fade-in for the next shot.
@@ -45,12 +45,12 @@ public class Flame {
 				}
 			}
 			SetAlpha(alpha);
-			beingUsedTimer = 0;
+			idleTimer = 0;
 		} else {
-			beingUsedTimer += Time.deltaTime;
-			if(beingUsedTimer > 0.5f) {
+			idleTimer += Time.deltaTime;
+			if(idleTimer > 0.5f) {
 				SetActive(false);
-				beingUsedTimer = 0f;
+				idleTimer = 0f;
 			}
 		}
 	}
