@@ -13,8 +13,7 @@ namespace PelsaTia
             PropertyInfo[] propertieInfos = type.GetProperties();
 
             // Copies into a new list, so callers may change it freely.
-            List<PropertyInfo> propertie = new List<PropertyInfo>(propertieInfos);
-            return propertie;
+            return new List<PropertyInfo>(propertieInfos);
         }
     }
 

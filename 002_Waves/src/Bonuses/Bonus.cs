@@ -70,7 +70,7 @@ namespace Bonuses
 				tk2dUIItem _item = tk2dUIManager.Instance.PressedUIItem;
 				if (_item == null)
 					return true;
-				return _item.gameObject.layer == 14;
+				return _item.gameObject.layer == Global.ConfigBase.levelObjectsLayer;
 			}
 		}
 
@@ -139,9 +139,9 @@ namespace Bonuses
 					break;
 				case Bonus.State.Selected:
 				case Bonus.State.Set:
-					UnityEngine.Color _inactiveSpriteColor = (UnityEngine.Color)this.activeSprite.color;
-					_inactiveSpriteColor.a = this._fadeTimer.Loop(0, 1f, 5f);
-					this.activeSprite.color = _inactiveSpriteColor;
+					UnityEngine.Color _activeSpriteColor = this.activeSprite.color;
+					_activeSpriteColor.a = this._fadeTimer.Loop(0, 1f, 5f);
+					this.activeSprite.color = _activeSpriteColor;
 
 					this.UpdateInteractions();
 					break;

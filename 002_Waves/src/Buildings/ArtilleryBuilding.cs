@@ -229,7 +229,7 @@ namespace Buildings
 
 				// Without a precise position, the swamp snaps onto the path segment and lines up
 				// with it. With one, it sits exactly at the given point.
-				_swampSprite.transform.position = (Vector3)(!precisePosition
+				_swampSprite.transform.position = (!precisePosition
 					? Path.GetInstance().ClosestPtPointSegment(_closestPoint, prevPoint, ourPoint)
 					: _closestPoint);
 				var lp = _swampSprite.transform.localPosition;
@@ -1039,7 +1039,7 @@ namespace Buildings
 		private bool _swampStillFading;
 		private Vector2 UpdateCrosshairPosition()
 		{
-			var worldpos = (Vector2)MonoSingletonPersistent<MouseController>.Instance.worldPosition;
+			var worldpos = MonoSingletonPersistent<MouseController>.Instance.worldPosition;
 			SetCrosshairPosition(worldpos);
 			return worldpos;
 		}

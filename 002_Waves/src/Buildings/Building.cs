@@ -106,8 +106,7 @@ namespace Buildings
 			{
 				// The bonus is a fraction, not a percent. For example, (0.5, 0.35) with a bonus of
 				// 0.2 gives (0.6, 0.42).
-				Vector2 result = _radius + _radius * radiusBonusPercents;
-				return result; 
+				return _radius + _radius * radiusBonusPercents;
 			}
 			protected set 
 			{ 
@@ -123,8 +122,7 @@ namespace Buildings
 		{
 			get 
 			{ 
-				Vector2 result = _nextLevelRadius + _nextLevelRadius * radiusBonusPercents;
-				return result; 
+				return _nextLevelRadius + _nextLevelRadius * radiusBonusPercents;
 			}
 			private set 
 			{ 
@@ -170,7 +168,7 @@ namespace Buildings
 			{
 				// Capped to 0..0.7, so a summed bonus of 0.9 acts as 0.7 and a negative sum acts
 				// as 0.
-				return Mathf.Clamp(damageBonusPercents, 0, 0.7f);
+				return Mathf.Clamp(damageBonusPercents, 0, Global.ConfigBase.maxDamageBonus);
 			}
 		}
 		
@@ -180,7 +178,7 @@ namespace Buildings
 			get 
 			{
 				// Capped to 0..0.4, so stacked speed bonuses never exceed 40%.
-				return Mathf.Clamp(speedBonusPercents, 0, 0.4f);
+				return Mathf.Clamp(speedBonusPercents, 0, Global.ConfigBase.maxSpeedBonus);
 			}
 		}
 				
@@ -209,8 +207,7 @@ namespace Buildings
 				// A level outside the levels array yields null instead of throwing.
 				if(level < 0 || level >= levels.Length)
 					return null;
-				GameObject result = levels[level];
-				return result; 
+				return levels[level];
 			}
 		}
 		
@@ -224,8 +221,7 @@ namespace Buildings
 				GameObject curLevel = levels[level];
 				if(curLevel == null)
 					return null;
-				BuildingBounds result = curLevel.GetComponent<BuildingBounds>();
-				return result; 
+				return curLevel.GetComponent<BuildingBounds>();
 			}
 		}
 		
@@ -493,7 +489,7 @@ namespace Buildings
 			// Adds a new component on every call, so this should run once per building.
 			buildingRange = gameObject.AddComponent<EnemiesInBuildingRange>();
 			buildingRange.Setup(this);
-			buildingRange.AddTriggerLayer((int)GameLayer.Enemy);
+			buildingRange.AddTriggerLayer(GameLayer.Enemy);
 			buildingRange.OnEnemyInBuildingRadius += OnEnemyInBuildingRadius;
 			buildingRange.OnEnemyLeftBuildingRadius += OnEnemyLeftBuildingRadius;
 		}

@@ -73,8 +73,7 @@ namespace Buildings
 			if(prebuilt) {
 				_internalLevel = startingLevel;
 				for(int i = 1; i < _internalLevel; i++) {					
-					int price = PriceInLevel(i);					
-					placeController.totalCost += price;
+					placeController.totalCost += PriceInLevel(i);
 				}
 			}
 			base.Start();
@@ -319,8 +318,7 @@ namespace Buildings
 		/// </summary>
 		public override int PriceInLevel (int _level)
 		{
-			int num = _level;
-			switch (num) {
+			switch (_level) {
 			case 0:
 				return -50;
 			case 1:

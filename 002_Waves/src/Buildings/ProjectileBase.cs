@@ -61,7 +61,7 @@ namespace Buildings
 		{
 			Assert.IsAssigned(projectile);
 
-			SetLayer(20);
+			SetLayer(Global.ConfigBase.projectileLayer);
 			// The projectile stays hidden until Shoot activates it.
 			SetActive(false);
 		}

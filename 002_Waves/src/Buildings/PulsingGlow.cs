@@ -18,8 +18,7 @@ namespace Buildings
 				return;
 			}
 
-			float alpha = _loopTimer.Loop(0.0f, 1.0f, 0.5f);
-			sprite.SetAlpha(alpha);
+			sprite.SetAlpha(_loopTimer.Loop(0.0f, 1.0f, 0.5f));
 		}
 	}
 }

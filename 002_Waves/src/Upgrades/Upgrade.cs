@@ -94,8 +94,7 @@ namespace Upgrades {
             name = bonusID;
             bool setLevel = false;
             foreach (var level in Enum.GetValues(typeof(Level))) {
-                string prefsName = GetLevelKey((Level)level);
-                if (Storage.GetInt(prefsName, 0) == 1) {
+                if (Storage.GetInt(GetLevelKey((Level)level), 0) == 1) {
                     this.AddLevel((Level)level);
                     setLevel = true;
                 }
@@ -120,13 +119,11 @@ namespace Upgrades {
         public string GetLevelKey(Level level) {
             // The key is name + "." + the enum member name; for example, name "X" and LevelA1 give
             // "X.LevelA1".
-            string levelKey = this.name + "." + level;
-            return levelKey;
+            return this.name + "." + level;
         }
 
         public void AddLevel(string level) {
-            Level l = this.GetLevelFromString(level);
-            this.AddLevel(l);
+            this.AddLevel(this.GetLevelFromString(level));
         }
 
         public void AddLevel(Level level) {
@@ -144,8 +141,7 @@ namespace Upgrades {
         /// </summary>
         public void ReturnUpgrades() {
             foreach (var _level in _levels) {
-                string prefsName = GetLevelKey(_level);
-                Storage.DeleteKey(prefsName);
+                Storage.DeleteKey(GetLevelKey(_level));
             }
             this.Reset();
             this._levels.Clear();
@@ -159,8 +155,7 @@ namespace Upgrades {
                 if (l != _level) {
                     continue;
                 }
-                string prefsName = this.GetLevelKey(_level);
-                Storage.DeleteKey(prefsName);
+                Storage.DeleteKey(this.GetLevelKey(_level));
             }
             this.Reset();
             this._levels.Remove(l);

@@ -449,10 +449,8 @@ namespace Buildings.Artillery
 			// Ceil keeps a whole number of steps per second when 1/delta is fractional.
 			var updateInterval = Mathf.Ceil(1 / delta);        //Resolve how often the ballisitics update
 			var timeSteps = lob * updateInterval;       //Numbers of updates to yield specified time
-			var turningPoint = delta * delta * gravity;
-			var solution1 = targetPosition;
-			var solution2 = startingPosition;
-			var result = (solution2 + ((timeSteps * timeSteps) + timeSteps) * turningPoint / 2 - solution1) * -1 / timeSteps;
+			var stepGravity = delta * delta * gravity;
+			var result = (startingPosition + ((timeSteps * timeSteps) + timeSteps) * stepGravity / 2 - targetPosition) * -1 / timeSteps;
 			result /= delta;
 			return result;    //Calulcate and return the velocity vector
 		}
