@@ -71,7 +71,7 @@ namespace Levels
             // attempt being abandoned. levelTime is truncated to whole seconds, so 12.9 is
             // reported as 12.
             Playscape.Analytics.Report report = Playscape.Analytics.Report.Instance;
-            string levelId = LevelController.Instance.levelName;
+            string levelName = LevelController.Instance.levelName;
             Dictionary<string, double> parameters = new Dictionary<string, double>()
                     {
                         { "waveId", LevelController.Instance.currWave}, 
@@ -82,7 +82,7 @@ namespace Levels
                         { "heroLevel", HeroesController.Instance.heroLevel}
 
                     };
-            report.ReportLevelFailed(levelId, parameters);
+            report.ReportLevelFailed(levelName, parameters);
             AutoSerializedAsset<GaldaLin.Analytics.AGAnalytics>.Instance.PushEvent(new GaldaLin.Analytics.Implementation.AnalyticsEvent("userDefeat", 
                 new DeltaDNA.EventBuilder()
                     .AddParam("levelName", LevelController.Instance.levelName)

@@ -471,17 +471,17 @@ namespace NewUnits
 
             // The lowest distance wins. Null entries are skipped, and if all entries are null
             // attackerUnit keeps its previous value.
-            var _maxPriority = float.PositiveInfinity;
+            var _closestDistance = float.PositiveInfinity;
             foreach (var _unit in attackers)
             {
                 if (_unit == null)
                     continue;
 
-                var _priority = Vector2.Distance(_unit.position, position);
-                if (_priority < _maxPriority)
+                var _distance = Vector2.Distance(_unit.position, position);
+                if (_distance < _closestDistance)
                 {
                     attackerUnit = _unit;
-                    _maxPriority = _priority;
+                    _closestDistance = _distance;
                 }
             }
         }
@@ -616,7 +616,7 @@ namespace NewUnits
         }
         #endregion
 
-        #region Caspual attack logic
+        #region Critical hit logic
         public void OnCriticalHit()
         {
             // The bubble duration is scaled by timeScale.

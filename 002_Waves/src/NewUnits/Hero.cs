@@ -199,14 +199,14 @@ namespace NewUnits
         {
             // Dead or unavailable enemies, enemies this hero already attacks and enemies defensive
             // units cannot attack are skipped.
-            List<EnemyUnit> units = this.unitsInRadius.FindAll((EnemyUnit _closesEnemyUnit) => 
-                _closesEnemyUnit != null &&
-                _closesEnemyUnit != _ignoredUnit &&
-                IsInVisibleRadius(_closesEnemyUnit) &&
-                _closesEnemyUnit.state != UnitState.Dead && 
-                !(_closesEnemyUnit.IsAttackedByDefensiveUnit(this)) && 
-                _closesEnemyUnit.visibility == Visibility.VisibleAll && 
-                _closesEnemyUnit.attackState != Unit.AttackState.NotAtackableByDefensiveUnit
+            List<EnemyUnit> units = this.unitsInRadius.FindAll((EnemyUnit _enemyUnit) => 
+                _enemyUnit != null &&
+                _enemyUnit != _ignoredUnit &&
+                IsInVisibleRadius(_enemyUnit) &&
+                _enemyUnit.state != UnitState.Dead && 
+                !(_enemyUnit.IsAttackedByDefensiveUnit(this)) && 
+                _enemyUnit.visibility == Visibility.VisibleAll && 
+                _enemyUnit.attackState != Unit.AttackState.NotAtackableByDefensiveUnit
             );
             if (units == null || units.Count < 1)
             {
@@ -357,7 +357,7 @@ namespace NewUnits
             cornerPoints[1] = this.position + new Vector3(this.uiItemCollider.size.x * 0.5f, 0f, 0f);
             cornerPoints[2] = this.position + new Vector3(0f, this.uiItemCollider.size.y * 0.5f, 0f);
             cornerPoints[3] = this.position + new Vector3(this.uiItemCollider.size.x * 0.5f, this.uiItemCollider.size.y * 0.5f, 0f);
-            int visibleCornerPointsCount = 0;
+            int offScreenCornerPointsCount = 0;
             foreach (Vector3 cornerPoint in cornerPoints)
             {
                 Vector3 viewportPoint = Camera.main.WorldToViewportPoint(cornerPoint);
@@ -365,10 +365,10 @@ namespace NewUnits
                 {
                     // This counts points outside the 0..1 viewport range. Two or more outside send
                     // the hero back to its stored spot.
-                    visibleCornerPointsCount++;
+                    offScreenCornerPointsCount++;
                 }
             }
-            if (visibleCornerPointsCount >= 2)
+            if (offScreenCornerPointsCount >= 2)
             {
                 this.MoveTo(this.lastClickedPosition.Value);
             }
