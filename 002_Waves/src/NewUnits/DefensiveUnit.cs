@@ -49,9 +49,7 @@ namespace NewUnits
                     return true; 
                 }
 
-                var _distance = Vector2.Distance(attackedUnit.position.ToVector2(), position.ToVector2());
-
-                return _distance > (visibilityRadius + attackedUnit.visibilityRadius) / 2; 
+                return Vector2.Distance(attackedUnit.position.ToVector2(), position.ToVector2()) > (visibilityRadius + attackedUnit.visibilityRadius) / 2; 
             }
         }
         #endregion

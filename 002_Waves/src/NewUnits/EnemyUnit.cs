@@ -356,8 +356,7 @@ namespace NewUnits
             }
             else
             {
-                var wasRemoved = unitsInRadius.Remove(unit);
-                if (wasRemoved && _OnUnitOutRadius != null)
+                if (unitsInRadius.Remove(unit) && _OnUnitOutRadius != null)
                 {
                     _OnUnitOutRadius(unit);
                 }

@@ -119,8 +119,7 @@ namespace Levels.Level12
 
 					// Any collider within the enemy's fight radius counts, and such enemies are
 					// killed silently.
-					bool inArea = Physics.CheckSphere(enemy.position, enemy.fightRadius);
-					if(inArea)
+					if(Physics.CheckSphere(enemy.position, enemy.fightRadius))
 					{
 						enemy.KillSilently();
 					}
