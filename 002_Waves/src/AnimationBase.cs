@@ -15,8 +15,7 @@ public abstract class AnimationBase<T> where T : class
 	{
 		if (_animations.ContainsKey(_id))
 		{
-			T _anim = _animations[_id];
-			return _anim;
+			return _animations[_id];
 		}
 		
 		return null;

@@ -17,10 +17,10 @@ public class HashList<T> : List<T>
         if (item == null)
             return false;
 
-        bool exist = _cachedItems.Add(item);
-        if (exist)
+        bool added = _cachedItems.Add(item);
+        if (added)
             base.Add(item);
-        return exist;
+        return added;
     }
     /// <summary>
     /// Checks if item exists and removes it.

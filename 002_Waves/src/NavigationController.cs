@@ -73,8 +73,7 @@ public class NavigationController : MonoSingleton<NavigationController>
     {
         foreach (Path path in paths)
         {
-            bool clicked = path.Clicked();
-            if (clicked)
+            if (path.Clicked())
                 return true;
         }
         return false;
@@ -84,8 +83,7 @@ public class NavigationController : MonoSingleton<NavigationController>
     {
         foreach(Path path in paths)
         {
-            bool found = path.IsAtPath(_position);
-            if (found) return true;
+            if (path.IsAtPath(_position)) return true;
         }
 
         return false;

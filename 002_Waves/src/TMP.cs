@@ -11,7 +11,7 @@ public class TMP : MonoBehaviour
     /// </summary>
     private void OnDrawGizmos()
     {
-        var currentPosition = (Vector2)MonoSingletonPersistent<MouseController>.Instance.worldPosition;
+        var currentPosition = MonoSingletonPersistent<MouseController>.Instance.worldPosition;
         var res = IsOutOfScreen(currentPosition, extents, out var idx, out var finalPos);
 
         Gizmos.color = res ? Color.red : Color.blue;
@@ -24,23 +24,23 @@ public class TMP : MonoBehaviour
         var max = (Vector2)Camera.main.ViewportToWorldPoint(Vector2.one);
 
         var topLeft = new Vector2(min.x, max.y);
-        var bottomRight = max;
-        var bottomLeft = new Vector2(max.x, min.y);
-        var topRight = min;
+        var topRight = max;
+        var bottomRight = new Vector2(max.x, min.y);
+        var bottomLeft = min;
 
         Gizmos.color = Color.red;
         Gizmos.DrawWireCube(topLeft, Vector2.one * .1f);
         
         Gizmos.color = Color.green;
-        Gizmos.DrawWireCube(bottomRight, Vector2.one * .1f);
+        Gizmos.DrawWireCube(topRight, Vector2.one * .1f);
         
             
         Gizmos.color = Color.blue;
-        Gizmos.DrawWireCube(bottomLeft, Vector2.one * .1f);
+        Gizmos.DrawWireCube(bottomRight, Vector2.one * .1f);
         
             
         Gizmos.color = Color.white;
-        Gizmos.DrawWireCube(topRight, Vector2.one * .1f);
+        Gizmos.DrawWireCube(bottomLeft, Vector2.one * .1f);
     }
 
     /// <summary>
@@ -68,9 +68,9 @@ public class TMP : MonoBehaviour
         var max = Camera.main.ViewportToWorldPoint(Vector2.one);
 
         var topLeft = new Vector2(min.x, max.y);
-        var bottomRight = max;
-        var bottomLeft = new Vector2(max.x, min.y);
-        var topRight = min;
+        var topRight = max;
+        var bottomRight = new Vector2(max.x, min.y);
+        var bottomLeft = min;
         
         for (var i = 0; i < points.Length; i++)
         {
@@ -98,13 +98,13 @@ public class TMP : MonoBehaviour
             
             if (isRight)
             {
-                finalPosition.x += bottomRight.x - point.x;
+                finalPosition.x += topRight.x - point.x;
                 index = 2;
             }
 
             if (isBottom)
             {
-                finalPosition.y += bottomLeft.y - point.y;
+                finalPosition.y += bottomRight.y - point.y;
                 index = 3;
             }
 

@@ -14,12 +14,12 @@ public class UIPinchZoomController : MonoBehaviour
 			Touch t2 = Input.GetTouch(1);
 			
 			// Find the position in the previous frame of each touch.
-			Vector2 df = t1.position - t2.position;
-			Vector2 tp = t1.position - t1.deltaPosition - (t2.position - t2.deltaPosition);
+			Vector2 currentSpan = t1.position - t2.position;
+			Vector2 previousSpan = t1.position - t1.deltaPosition - (t2.position - t2.deltaPosition);
 
 			// Spreading the fingers gives a negative delta: a distance going from 300 to 320 px
 			// gives -20 / 200 = -0.1.
-			float z = -(df.magnitude - tp.magnitude) / 200;
+			float z = -(currentSpan.magnitude - previousSpan.magnitude) / 200;
 			
 			OnPinchZoom(z);
 		}

@@ -63,7 +63,7 @@ namespace Buildings {
 			foreach (var column in this.gridColumn) {
 				if (column != null) {
 					var bounds = column.bounds;
-					Gizmos.DrawWireCube ( bounds.center, column.bounds.extents );
+					Gizmos.DrawWireCube ( bounds.center, column.bounds.size );
 				}	
 			}
         }

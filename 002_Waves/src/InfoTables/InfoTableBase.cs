@@ -80,7 +80,7 @@ namespace InfoTables
 
                 if (item.units != null) {
                     // Turns the value into a string, such as 1.5 followed by the units text.
-                    value = string.Concat(value, (object)item.units);
+                    value = string.Concat(value, item.units);
                 }
 
                 item.finalValue = value;

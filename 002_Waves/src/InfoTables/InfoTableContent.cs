@@ -12,7 +12,7 @@ namespace InfoTables
     {
         #region Getters
         // Get Localization Manager
-        protected DYLLocalization localization { get { return (DYLLocalization)MonoSingletonPersistent<DYLLocalization>.GetInstance(); } }
+        protected DYLLocalization localization { get { return MonoSingletonPersistent<DYLLocalization>.GetInstance(); } }
 
         public string localizationID { get; private set; }
 
@@ -119,8 +119,7 @@ namespace InfoTables
             // The row is stored first and then mutated; SetUnits changes the same object held in
             // infoData.
             var finalItem = SetColumn(_key, _value);
-            var localizedUnits = (string)localization.GetValue(_unitsKey);
-            finalItem.SetUnits(localizedUnits);
+            finalItem.SetUnits(localization.GetValue(_unitsKey));
             return finalItem;
         }
 

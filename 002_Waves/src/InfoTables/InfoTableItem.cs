@@ -40,7 +40,7 @@ namespace InfoTables
         {
             // The localization singleton must exist before any item is built, since the label is
             // translated right away.
-            var localization = (DYLLocalization)MonoSingletonPersistent<DYLLocalization>.GetInstance();
+            var localization = MonoSingletonPersistent<DYLLocalization>.GetInstance();
 
             key = _key;
             // localizedKey holds the translated label, while key keeps the raw key used in the

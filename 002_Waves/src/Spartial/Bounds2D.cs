@@ -5,37 +5,35 @@ namespace Spartial
     public struct Bounds2D
     {
         public Vector2 center;
-        public Vector2 extents;
+        public Vector2 size;
         public Vector2 min;
         public Vector2 max;
 
         /// <summary>
-        /// This constructor treats extents as the full size. For example, center (0,0) and extents
-        /// (2,4) give min (-1,-2) and max (1,2).
+        /// For example, center (0,0) and size (2,4) give min (-1,-2) and max (1,2).
         /// </summary>
-        public Bounds2D(Vector2 center, Vector2 extents)
+        public Bounds2D(Vector2 center, Vector2 size)
         {
             this.center = center;
-            this.extents = extents;
-            max = this.center + this.extents * 0.5f;
-            min = this.center - this.extents * 0.5f;
+            this.size = size;
+            max = this.center + this.size * 0.5f;
+            min = this.center - this.size * 0.5f;
         }
 
         public void SetMinMax(Vector2 min, Vector2 max)
         {
-            // All four fields change here. Extents holds the full size, as in the constructor.
+            // All four fields change here.
             this.min = min;
             this.max = max;
-            extents = max - min;
-            center = min + extents * 0.5f;
+            size = max - min;
+            center = min + size * 0.5f;
         }
 
         public bool Contains(Vector2 point)
         {
             // The test is half-open: min is inclusive and max exclusive. A point on a shared edge
             // belongs to one box only.
-            bool ret = point.x >= min.x && point.x < max.x && point.y >= min.y && point.y < max.y;
-            return ret;
+            return point.x >= min.x && point.x < max.x && point.y >= min.y && point.y < max.y;
         }
 
         // Does another bounding box intersect with this bounding box?

@@ -8,7 +8,7 @@ namespace Tips {
 	public class TipContentBase : MonoBehaviourAG {
 		
 		// Access localization data.
-		protected DYLLocalization localization { get { return (DYLLocalization)Localization.GetInstance(); } }
+		protected DYLLocalization localization { get { return Localization.GetInstance(); } }
 
 
 		protected virtual void Awake() {

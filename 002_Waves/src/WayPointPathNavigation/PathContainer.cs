@@ -162,11 +162,11 @@ namespace WayPointPathNavigation
 
         private bool IsPointBetweenPoints(Vector2 a, Vector2 b, Vector2 c)
         {
-            Vector2 ac = a - b;
-            Vector2 ab = c - a;
+            Vector2 ba = a - b;
+            Vector2 ac = c - a;
 
-            float x = Vector2.Dot(ac, ab);
-            float magnitude = ac.sqrMagnitude;
+            float x = Vector2.Dot(ba, ac);
+            float magnitude = ba.sqrMagnitude;
             // True when the dot product is positive; the squared magnitude is not used.
             return x > 0;
         }
@@ -179,12 +179,12 @@ namespace WayPointPathNavigation
 
             for (int i = 0; i < smoothNodes.Count; i++)
             {
-                Vector2 dir = smoothNodes[i];
+                Vector2 node = smoothNodes[i];
                 // Squared distance is enough for comparing and avoids the square root.
-                float dist = MelleNex.Mathf.Vector2Fast.DistanceSqr(dir, _point);
+                float dist = MelleNex.Mathf.Vector2Fast.DistanceSqr(node, _point);
                 if (dist < _distance)
                 {
-                    _closestPos = dir;
+                    _closestPos = node;
                     _distance = dist;
                     // Stays false only when there are no smoothed points, and zero is returned
                     // then.
@@ -203,8 +203,8 @@ namespace WayPointPathNavigation
 
             for (int i = 0; i < smoothNodes.Count; i++)
             {
-                Vector2 dir = smoothNodes[i];
-                float dist = Vector2.Distance(dir, _point);
+                Vector2 node = smoothNodes[i];
+                float dist = Vector2.Distance(node, _point);
                 if (dist < _distance)
                 {
                     _index = i;
