@@ -476,16 +476,16 @@ namespace Waves
 			WaveData wave17 = new WaveData (0, m + r, false);
 			wave17.SetPathIndex(0);
 			wave17.SetTimeMove(0);
-			wave17.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, lineCount: 0, lineDistance: 3);
+			wave17.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, place: 0, interval: 3);
 			wave17.SetPathIndex(2);
 			wave17.SetTimeMove(2);
-			wave17.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 3, lineCount: 0, lineDistance: 3);
+			wave17.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 3, place: 0, interval: 3);
 			wave17.SetPathIndex(3);
 			wave17.SetTimeMove(0);
-			wave17.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, lineCount: 0, lineDistance: 3);
+			wave17.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, place: 0, interval: 3);
 			wave17.SetPathIndex(1);
 			wave17.SetTimeMove(2);
-			wave17.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 3, lineCount: 0, lineDistance: 3);
+			wave17.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 3, place: 0, interval: 3);
 			AddNewWave(wave17);
             r += 25;
 
@@ -494,34 +494,34 @@ namespace Waves
 			WaveData wave18 = new WaveData (0, m + r, true);
 			wave18.SetPathIndex(0);
 			wave18.SetTimeMove(0);
-			wave18.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, lineCount: 0, lineDistance: 2);
+			wave18.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, place: 0, interval: 2);
 			wave18.SetPathIndex(2);
 			wave18.SetTimeMove(0);
-			wave18.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, lineCount: 0, lineDistance: 2);
+			wave18.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, place: 0, interval: 2);
 			wave18.SetPathIndex(3);
 			// SetTimeMove accepts fractional values. In this wave path 3 uses 0.5, path 1 uses 2,
 			// and paths 0 and 2 use 0.
 			wave18.SetTimeMove(0.5f);
-			wave18.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 4, lineCount: 0, lineDistance: 2);
+			wave18.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 4, place: 0, interval: 2);
 			wave18.SetPathIndex(1);
 			wave18.SetTimeMove(2);
-			wave18.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, lineCount: 0, lineDistance: 2);
+			wave18.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, place: 0, interval: 2);
 			AddNewWave(wave18);
             r += 35;
 
 			WaveData wave19 = new WaveData (0, m + r, false);
 			wave19.SetPathIndex(0);
 			wave19.SetTimeMove(0);
-			wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, lineCount: 0, lineDistance: 3);
+			wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, place: 0, interval: 3);
 			wave19.SetPathIndex(2);
 			wave19.SetTimeMove(2);
-			wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 4, lineCount: 0, lineDistance: 3);
+			wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 4, place: 0, interval: 3);
 			wave19.SetPathIndex(3);
 			wave19.SetTimeMove(0);
-			wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, lineCount: 0, lineDistance: 3);
+			wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, place: 0, interval: 3);
 			wave19.SetPathIndex(1);
 			wave19.SetTimeMove(2);
-			wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 4, lineCount: 0, lineDistance: 3);
+			wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 4, place: 0, interval: 3);
 			AddNewWave(wave19);
             r += 40;
 
@@ -530,24 +530,24 @@ namespace Waves
 			WaveData wave20 = new WaveData (0, m + r, false);
 			wave20.SetPathIndex(0);
 			wave20.SetTimeMove(0);
-			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, lineCount: 0, lineDistance: 4);
+			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, place: 0, interval: 4);
 			wave20.SetTimeMove(2);
-			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 2, lineCount: 0, lineDistance: 4);
+			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 2, place: 0, interval: 4);
 			wave20.SetPathIndex(2);
 			wave20.SetTimeMove(0);
-			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, lineCount: 0, lineDistance: 4);
+			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, place: 0, interval: 4);
 			wave20.SetTimeMove(2);
-			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 2, lineCount: 0, lineDistance: 4);
+			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 2, place: 0, interval: 4);
 			wave20.SetPathIndex(3);
 			wave20.SetTimeMove(0);
-			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, lineCount: 0, lineDistance: 4);
+			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, place: 0, interval: 4);
 			wave20.SetTimeMove(2);
-			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 2, lineCount: 0, lineDistance: 4);
+			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 2, place: 0, interval: 4);
 			wave20.SetPathIndex(1);
 			wave20.SetTimeMove(0);
-			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, lineCount: 0, lineDistance: 4);
+			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 3, place: 0, interval: 4);
 			wave20.SetTimeMove(2);
-			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 2, lineCount: 0, lineDistance: 4);
+			wave20.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 2, place: 0, interval: 4);
 			AddNewWave(wave20);
             r += 40;
 
@@ -594,81 +594,81 @@ namespace Waves
 			WaveData wave22 = new WaveData (0, m + r, true);
 			wave22.SetPathIndex(0);
 			wave22.SetTimeMove(0);
-			wave22.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave22.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 			wave22.SetPathIndex(2);
 			wave22.SetTimeMove(0);
-			wave22.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave22.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 			wave22.SetPathIndex(3);
 			wave22.SetTimeMove(0);
-			wave22.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave22.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 			wave22.SetPathIndex(1);
 			wave22.SetTimeMove(0);
-			wave22.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave22.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 			AddNewWave(wave22);
             r += 40;
 
 			WaveData wave23 = new WaveData (0, m + r, false);
 			wave23.SetPathIndex(0);
 			wave23.SetTimeMove(0);
-			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave23.SetTimeMove(1.5f);
-			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 3, lineCount: 0, lineDistance: 3);
+			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 3, place: 0, interval: 3);
 			wave23.SetPathIndex(2);
 			wave23.SetTimeMove(0);
-			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave23.SetTimeMove(1.5f);
-			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 3, lineCount: 0, lineDistance: 3);
+			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 3, place: 0, interval: 3);
 			wave23.SetPathIndex(3);
 			wave23.SetTimeMove(0);
-			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave23.SetTimeMove(1.5f);
-			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 3, lineCount: 0, lineDistance: 3);
+			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 3, place: 0, interval: 3);
 			wave23.SetPathIndex(1);
 			wave23.SetTimeMove(0);
-			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave23.SetTimeMove(1.5f);
-			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 3, lineCount: 0, lineDistance: 3);
+			wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 3, place: 0, interval: 3);
 			AddNewWave(wave23);
             r += 40;
 
 			WaveData wave24 = new WaveData (0, m + r, false);
 			wave24.SetPathIndex(0);
 			wave24.SetTimeMove(0);
-			wave24.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave24.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 			wave24.SetPathIndex(2);
 			wave24.SetTimeMove(0);
-			wave24.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave24.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 			wave24.SetPathIndex(3);
 			wave24.SetTimeMove(0);
-			wave24.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave24.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 			wave24.SetPathIndex(1);
 			wave24.SetTimeMove(0);
-			wave24.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave24.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 			AddNewWave(wave24);
             r += 40;
 
 			WaveData wave25 = new WaveData (0, m + r, false);
 			wave25.SetPathIndex(0);
 			wave25.SetTimeMove(0);
-			wave25.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave25.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave25.SetTimeMove(15);
 			wave25.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 
 			wave25.SetPathIndex(2);
 			wave25.SetTimeMove(0);
-			wave25.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave25.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave25.SetTimeMove(15);
 			wave25.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 
 			wave25.SetPathIndex(3);
 			wave25.SetTimeMove(0);
-			wave25.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave25.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave25.SetTimeMove(15);
 			wave25.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 
 			wave25.SetPathIndex(1);
 			wave25.SetTimeMove(0);
-			wave25.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave25.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave25.SetTimeMove(15);
 			wave25.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 
@@ -716,44 +716,44 @@ namespace Waves
 			WaveData wave28 = new WaveData (0, m + r, false);
 			wave28.SetPathIndex(0);
 			wave28.SetTimeMove(0);
-			wave28.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave28.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 
 			wave28.SetPathIndex(2);
 			wave28.SetTimeMove(0);
-			wave28.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave28.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 
 			wave28.SetPathIndex(3);
 			wave28.SetTimeMove(0);
-			wave28.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave28.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 
 			wave28.SetPathIndex(1);
 			wave28.SetTimeMove(0);
-			wave28.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, lineCount: 0, lineDistance: 3);
+			wave28.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 4, place: 0, interval: 3);
 			AddNewWave(wave28);
             r += 40;
 
 			WaveData wave29 = new WaveData (0, m + r, false);
 			wave29.SetPathIndex(0);
 			wave29.SetTimeMove(0);
-			wave29.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave29.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave29.SetTimeMove(1.5f);
 			wave29.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 
 			wave29.SetPathIndex(2);
 			wave29.SetTimeMove(0);
-			wave29.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave29.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave29.SetTimeMove(1.5f);
 			wave29.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 
 			wave29.SetPathIndex(3);
 			wave29.SetTimeMove(0);
-			wave29.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave29.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave29.SetTimeMove(1.5f);
 			wave29.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 
 			wave29.SetPathIndex(1);
 			wave29.SetTimeMove(0);
-			wave29.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, lineCount: 0, lineDistance: 3);
+			wave29.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 3, place: 0, interval: 3);
 			wave29.SetTimeMove(1.5f);
 			wave29.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 
@@ -794,38 +794,38 @@ namespace Waves
 			wave31.SetTimeMove(0);
 			wave31.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			wave31.SetTimeMove(6);
-			wave31.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 2);
+			wave31.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 2);
 			wave31.SetPathIndex(2);
 			wave31.SetTimeMove(0);
 			wave31.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			wave31.SetTimeMove(6);
-			wave31.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 2);
+			wave31.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 2);
 			wave31.SetPathIndex(3);
 			wave31.SetTimeMove(0);
 			wave31.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			wave31.SetTimeMove(8);
-			wave31.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 2);
+			wave31.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 2);
 			wave31.SetPathIndex(1);
 			wave31.SetTimeMove(4);
 			wave31.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			wave31.SetTimeMove(8);
-			wave31.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 2);
+			wave31.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 2);
 			AddNewWave(wave31);
             r += 35;
 
 			WaveData wave32 = new WaveData (0, m + r, false);
 			wave32.SetPathIndex(0);
 			wave32.SetTimeMove(0);
-			wave32.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 4);
+			wave32.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 4);
 			wave32.SetPathIndex(2);
 			wave32.SetTimeMove(0);
-			wave32.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 4);
+			wave32.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 4);
 			wave32.SetPathIndex(3);
 			wave32.SetTimeMove(0);
-			wave32.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 4);
+			wave32.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 4);
 			wave32.SetPathIndex(1);
 			wave32.SetTimeMove(0);
-			wave32.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 4);
+			wave32.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 4);
 			AddNewWave(wave32);
             r += 35;
 
@@ -862,22 +862,22 @@ namespace Waves
 			wave34.SetTimeMove(0);
 			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rocky, 1);
 			wave34.SetTimeMove(15);
-			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineCount: 0, lineDistance: 2);
+			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, place: 0, interval: 2);
 			wave34.SetPathIndex(2);
 			wave34.SetTimeMove(0);
 			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rocky, 1);
 			wave34.SetTimeMove(15);
-			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineCount: 0, lineDistance: 2);
+			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, place: 0, interval: 2);
 			wave34.SetPathIndex(3);
 			wave34.SetTimeMove(0);
 			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rocky, 1);
 			wave34.SetTimeMove(15);
-			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineCount: 0, lineDistance: 2);
+			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, place: 0, interval: 2);
 			wave34.SetPathIndex(1);
 			wave34.SetTimeMove(0);
 			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rocky, 1);
 			wave34.SetTimeMove(15);
-			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineCount: 0, lineDistance: 2);
+			wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, place: 0, interval: 2);
 			AddNewWave(wave34);
             r += 40;
 
@@ -886,24 +886,24 @@ namespace Waves
 			WaveData wave35 = new WaveData (0, m + r, true);
 			wave35.SetPathIndex(0);
 			wave35.SetTimeMove(0);
-			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 6, lineCount: 0, lineDistance: 4);
+			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 6, place: 0, interval: 4);
 			wave35.SetTimeMove(2);
-			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 6, lineCount: 0, lineDistance: 4);
+			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 6, place: 0, interval: 4);
 			wave35.SetPathIndex(2);
 			wave35.SetTimeMove(0);
-			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, lineCount: 0, lineDistance: 4);
+			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, place: 0, interval: 4);
 			wave35.SetTimeMove(2);
-			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 4, lineCount: 0, lineDistance: 4);
+			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 4, place: 0, interval: 4);
 			wave35.SetPathIndex(3);
 			wave35.SetTimeMove(0);
-			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, lineCount: 0, lineDistance: 4);
+			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 4, place: 0, interval: 4);
 			wave35.SetTimeMove(2);
-			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 4, lineCount: 0, lineDistance: 4);
+			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 4, place: 0, interval: 4);
 			wave35.SetPathIndex(1);
 			wave35.SetTimeMove(0);
-			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 5, lineCount: 0, lineDistance: 4);
+			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 5, place: 0, interval: 4);
 			wave35.SetTimeMove(2);
-			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 5, lineCount: 0, lineDistance: 4);
+			wave35.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 5, place: 0, interval: 4);
 			AddNewWave(wave35);
             // The 75 here and the 80 after wave37 are the two largest increments. Between them,
             // wave36 and wave37 are only 20 apart (1361 and 1381).
@@ -933,25 +933,25 @@ namespace Waves
 			WaveData wave37 = new WaveData (0, m + r, true);
 			wave37.SetPathIndex(0);
 			wave37.SetTimeMove(0);
-			wave37.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 5, lineCount: 0, lineDistance: 3);
+			wave37.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 5, place: 0, interval: 3);
 			wave37.SetTimeMove(1.5f);
 			wave37.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro);
 
 			wave37.SetPathIndex(2);
 			wave37.SetTimeMove(0);
-			wave37.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 5, lineCount: 0, lineDistance: 3);
+			wave37.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 5, place: 0, interval: 3);
 			wave37.SetTimeMove(1.5f);
 			wave37.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro);
 
 			wave37.SetPathIndex(3);
 			wave37.SetTimeMove(0);
-			wave37.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 5, lineCount: 0, lineDistance: 3);
+			wave37.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 5, place: 0, interval: 3);
 			wave37.SetTimeMove(1.5f);
 			wave37.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro);
 
 			wave37.SetPathIndex(1);
 			wave37.SetTimeMove(0);
-			wave37.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 5, lineCount: 0, lineDistance: 3);
+			wave37.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 5, place: 0, interval: 3);
 			wave37.SetTimeMove(1.5f);
 			wave37.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro);
 
@@ -964,77 +964,77 @@ namespace Waves
 			WaveData wave38 = new WaveData (0, m + r, true);
 			wave38.SetPathIndex(0);
 			wave38.SetTimeMove(0);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineCount: 0, lineDistance: 2);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, place: 0, interval: 2);
 			wave38.SetTimeMove(7);
 			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1);
 			wave38.SetTimeMove(9);
 			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
 			
 			wave38.SetTimeMove(14);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 2);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 2);
 			
 			wave38.SetTimeMove(24);
 			wave38.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			
 			wave38.SetTimeMove(30);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineCount: 0, lineDistance: 1);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, place: 0, interval: 1);
 			wave38.SetTimeMove(38);
 			wave38.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			
 			wave38.SetPathIndex(2);
 			wave38.SetTimeMove(0);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineCount: 0, lineDistance: 2);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, place: 0, interval: 2);
 			wave38.SetTimeMove(7);
 			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1);
 			wave38.SetTimeMove(9);
 			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
 			
 			wave38.SetTimeMove(14);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 2);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 2);
 			
 			wave38.SetTimeMove(24);
 			wave38.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			
 			wave38.SetTimeMove(30);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineCount: 0, lineDistance: 1);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, place: 0, interval: 1);
 			wave38.SetTimeMove(38);
 			wave38.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			
 			wave38.SetPathIndex(3);
 			wave38.SetTimeMove(0);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineCount: 0, lineDistance: 2);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, place: 0, interval: 2);
 			wave38.SetTimeMove(7);
 			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1);
 			wave38.SetTimeMove(9);
 			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
 			
 			wave38.SetTimeMove(14);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 2);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 2);
 			
 			wave38.SetTimeMove(24);
 			wave38.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			
 			wave38.SetTimeMove(30);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineCount: 0, lineDistance: 1);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, place: 0, interval: 1);
 			wave38.SetTimeMove(38);
 			wave38.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			
 			wave38.SetPathIndex(1);
 			wave38.SetTimeMove(0);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineCount: 0, lineDistance: 2);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, place: 0, interval: 2);
 			wave38.SetTimeMove(7);
 			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1);
 			wave38.SetTimeMove(9);
 			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
 			
 			wave38.SetTimeMove(14);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, lineCount: 0, lineDistance: 2);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 2, place: 0, interval: 2);
 			
 			wave38.SetTimeMove(24);
 			wave38.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			
 			wave38.SetTimeMove(30);
-			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineCount: 0, lineDistance: 1);
+			wave38.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, place: 0, interval: 1);
 			wave38.SetTimeMove(38);
 			wave38.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
 			

@@ -48,21 +48,21 @@ namespace Waves
     }
 
     /// <summary>
-    /// This builds every wave in order. Each WaveData is created with a start value of len + time,
+    /// This builds every wave in order. Each WaveData is created with a start value of startDelay + time,
     /// filled path by path and handed to AddNewWave. The order of the AddNewWave calls is the order
     /// the waves are added, and the start values keep the same rising order.
     /// </summary>
     protected override void SetupWaves()
     {
-      // len is the fixed lead added to every wave's start value, and time is the running offset
+      // startDelay is the fixed lead added to every wave's start value, and time is the running offset
       // that only ever grows, so the values passed to WaveData rise strictly from wave to wave.
       // Wave 1 gets 16 + 0 = 16, wave 2 gets 16 + 25 = 41, and wave 3 gets 16 + 50 = 66. Changing
       // one "time +=" step moves every later wave by the same amount, so spacing is set by the
       // increment after the wave in front.
-      float len  = 16;
+      float startDelay  = 16;
       float time = 0;
       
-      WaveData wave1 = new WaveData(0, len + time);
+      WaveData wave1 = new WaveData(0, startDelay + time);
       // Inside a wave the calls form a small state machine. SetPathIndex picks the path,
       // SetTimeMove sets the offset on that path, and every SetWaveBlock call after them uses
       // both. SetPathIndex has to come before that path's SetTimeMove(0), or the reset would apply
@@ -83,7 +83,7 @@ namespace Waves
       // you must lengthen the step before it and shorten the step after it.
       time += 25.0f;
       
-      WaveData wave2 = new WaveData(0, len + time);
+      WaveData wave2 = new WaveData(0, startDelay + time);
       wave2.SetPathIndex(0); wave2.SetTimeMove(0);
         wave2.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro );
       wave2.SetPathIndex(1); wave2.SetTimeMove(0);
@@ -95,7 +95,7 @@ namespace Waves
       AddNewWave(wave2);
       time += 25.0f;
       
-      WaveData wave3 = new WaveData(0, len + time);
+      WaveData wave3 = new WaveData(0, startDelay + time);
       wave3.SetPathIndex(0); wave3.SetTimeMove(0);
         wave3.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro );
         // The second block on this path starts 5 after the first because of this SetTimeMove. The
@@ -118,7 +118,7 @@ namespace Waves
       AddNewWave(wave3);
       time += 35.0f;
       
-      WaveData wave4 = new WaveData(0, len + time);
+      WaveData wave4 = new WaveData(0, startDelay + time);
       wave4.SetPathIndex(0); wave4.SetTimeMove(0);
         wave4.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave4.SetTimeMove(5);
@@ -140,7 +140,7 @@ namespace Waves
       // 171, 206, 241, 276 and 311.
       time += 35.0f;
       
-      WaveData wave5 = new WaveData(0, len + time);
+      WaveData wave5 = new WaveData(0, startDelay + time);
       wave5.SetPathIndex(0); wave5.SetTimeMove(0);
         wave5.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
       wave5.SetPathIndex(1); wave5.SetTimeMove(0);
@@ -156,7 +156,7 @@ namespace Waves
       AddNewWave(wave5);
       time += 35.0f;
       
-      WaveData wave6 = new WaveData(0, len + time);
+      WaveData wave6 = new WaveData(0, startDelay + time);
       wave6.SetPathIndex(0); wave6.SetTimeMove(0);
         wave6.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave6.SetTimeMove(7);
@@ -176,7 +176,7 @@ namespace Waves
       AddNewWave(wave6);
       time += 35.0f;
       
-      WaveData wave7 = new WaveData(0, len + time);
+      WaveData wave7 = new WaveData(0, startDelay + time);
       wave7.SetPathIndex(0); wave7.SetTimeMove(0);
         wave7.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
       wave7.SetPathIndex(1); wave7.SetTimeMove(0);
@@ -192,7 +192,7 @@ namespace Waves
       AddNewWave(wave7);
       time += 35.0f;
       
-      WaveData wave8 = new WaveData(0, len + time);
+      WaveData wave8 = new WaveData(0, startDelay + time);
       wave8.SetPathIndex(0); wave8.SetTimeMove(0);
         wave8.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 2);
         wave8.SetTimeMove(2);
@@ -212,7 +212,7 @@ namespace Waves
       AddNewWave(wave8);
       time += 35.0f;
       
-      WaveData wave9 = new WaveData(0, len + time);
+      WaveData wave9 = new WaveData(0, startDelay + time);
       wave9.SetPathIndex(0); wave9.SetTimeMove(0);
         wave9.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave9.SetTimeMove(8);
@@ -232,7 +232,7 @@ namespace Waves
       AddNewWave(wave9);
       time += 35.0f;
       
-      WaveData wave10 = new WaveData(0, len + time);
+      WaveData wave10 = new WaveData(0, startDelay + time);
       wave10.SetPathIndex(0); wave10.SetTimeMove(0);
         wave10.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
       wave10.SetPathIndex(1); wave10.SetTimeMove(0);
@@ -248,7 +248,7 @@ namespace Waves
       AddNewWave(wave10);
       time += 35.0f;
       
-      WaveData wave11 = new WaveData(0, len + time);
+      WaveData wave11 = new WaveData(0, startDelay + time);
       wave11.SetPathIndex(0); wave11.SetTimeMove(0);
         wave11.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Nicotine_Pro, 1);
       wave11.SetPathIndex(1); wave11.SetTimeMove(0);
@@ -264,7 +264,7 @@ namespace Waves
       // starts at 16 + 360 = 376.
       time += 30.0f;
       
-      WaveData wave12 = new WaveData(0, len + time);
+      WaveData wave12 = new WaveData(0, startDelay + time);
       wave12.SetPathIndex(0); wave12.SetTimeMove(0);
         wave12.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave12.SetTimeMove(8);
@@ -286,7 +286,7 @@ namespace Waves
       AddNewWave(wave12);
       time += 35.0f;
       
-      WaveData wave13 = new WaveData(0, len + time);
+      WaveData wave13 = new WaveData(0, startDelay + time);
       wave13.SetPathIndex(0); wave13.SetTimeMove(0);
         wave13.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro );
         wave13.SetTimeMove(8);
@@ -316,7 +316,7 @@ namespace Waves
       // step so the last block has room before the next wave.
       time += 50.0f;
       
-      WaveData wave14 = new WaveData(0, len + time);
+      WaveData wave14 = new WaveData(0, startDelay + time);
       wave14.SetPathIndex(0); wave14.SetTimeMove(0);
         wave14.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro );
         wave14.SetTimeMove(8);
@@ -344,7 +344,7 @@ namespace Waves
       AddNewWave(wave14);
       time += 50.0f;
       
-      WaveData wave15 = new WaveData(0, len + time);
+      WaveData wave15 = new WaveData(0, startDelay + time);
       wave15.SetPathIndex(0); wave15.SetTimeMove(0);
         wave15.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Nicotine_Pro, 2);
       wave15.SetPathIndex(1); wave15.SetTimeMove(4);
@@ -358,7 +358,7 @@ namespace Waves
       // it behaves the same as 40.0f.
       time += 40;
       
-      WaveData wave16 = new WaveData(0, len + time);
+      WaveData wave16 = new WaveData(0, startDelay + time);
       wave16.SetPathIndex(0); wave16.SetTimeMove(0);
         wave16.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Nicotine_Pro, 3);
       wave16.SetPathIndex(1); wave16.SetTimeMove(6);
@@ -373,7 +373,7 @@ namespace Waves
       // This is the first wave built with the three-argument constructor, here passing true. The
       // same form with true is used for waves 17, 25, 32, 37 and the final wave, and with false
       // for waves 22 and 45. All other waves use the two-argument form.
-      WaveData wave17 = new WaveData(0, len + time, true);
+      WaveData wave17 = new WaveData(0, startDelay + time, true);
       wave17.SetPathIndex(0); wave17.SetTimeMove(0);
         wave17.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Nicotine_Pro, 2);
         wave17.SetTimeMove(13);
@@ -395,7 +395,7 @@ namespace Waves
       AddNewWave(wave17);
       time += 50.0f;
       
-      WaveData wave18 = new WaveData(0, len + time);
+      WaveData wave18 = new WaveData(0, startDelay + time);
       wave18.SetPathIndex(0); wave18.SetTimeMove(0);
         wave18.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro );
         wave18.SetTimeMove(8);
@@ -423,21 +423,21 @@ namespace Waves
       AddNewWave(wave18);
       time += 50;
       
-      WaveData wave19 = new WaveData(0, len + time);
+      WaveData wave19 = new WaveData(0, startDelay + time);
       wave19.SetPathIndex(0); wave19.SetTimeMove(0);
         // Each path here gets eight units with delay 1.0f. Paths 1 and 3 start 1 later than paths
         // 0 and 2, which staggers the two pairs of paths.
-        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 8, lineDistance: 1.0f );
+        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 8, interval: 1.0f );
       wave19.SetPathIndex(1); wave19.SetTimeMove(1);
-        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 8, lineDistance: 1.0f);
+        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholA, 8, interval: 1.0f);
       wave19.SetPathIndex(2); wave19.SetTimeMove(0);
-        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 8, lineDistance: 1.0f);
+        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 8, interval: 1.0f);
       wave19.SetPathIndex(3); wave19.SetTimeMove(1);
-        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 8, lineDistance: 1.0f);
+        wave19.SetWaveBlockDefenseTail(NewUnits.UnitTypes.AlcoholB, 8, interval: 1.0f);
       AddNewWave(wave19);
       time += 45;
       
-      WaveData wave20 = new WaveData(0, len + time);
+      WaveData wave20 = new WaveData(0, startDelay + time);
       wave20.SetPathIndex(0); wave20.SetTimeMove(0);
         wave20.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.AlcoholA, 6);
       wave20.SetPathIndex(1); wave20.SetTimeMove(7);
@@ -449,7 +449,7 @@ namespace Waves
       AddNewWave(wave20);
       time += 45;
 
-      WaveData wave21 = new WaveData(0, len + time);
+      WaveData wave21 = new WaveData(0, startDelay + time);
       wave21.SetPathIndex(0); wave21.SetTimeMove(0);
         wave21.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.AlcoholB, 8);
       wave21.SetPathIndex(1); wave21.SetTimeMove(7);
@@ -461,7 +461,7 @@ namespace Waves
       AddNewWave(wave21);
       time += 45;
       
-      WaveData wave22 = new WaveData(0, len + time, false);
+      WaveData wave22 = new WaveData(0, startDelay + time, false);
       wave22.SetPathIndex(0); wave22.SetTimeMove(0);
         wave22.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.AlcoholA );
         wave22.SetTimeMove(6);
@@ -489,7 +489,7 @@ namespace Waves
       AddNewWave(wave22);
       time += 45;
       
-      WaveData wave23 = new WaveData(0, len + time);
+      WaveData wave23 = new WaveData(0, startDelay + time);
       wave23.SetPathIndex(0); wave23.SetTimeMove(0);
         wave23.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rocky, 1 );
         wave23.SetTimeMove(5);
@@ -505,7 +505,7 @@ namespace Waves
       AddNewWave(wave23);
       time += 45;
       
-      WaveData wave24 = new WaveData(0, len + time);
+      WaveData wave24 = new WaveData(0, startDelay + time);
       wave24.SetPathIndex(0); wave24.SetTimeMove(0);
         // Spider blocks take two unit types. Every Spider block in this level pairs an Alcohol
         // type with Pneumococcus.
@@ -527,7 +527,7 @@ namespace Waves
       AddNewWave(wave24);
       time += 50;
       
-      WaveData wave25 = new WaveData(0, len + time, true);
+      WaveData wave25 = new WaveData(0, startDelay + time, true);
       wave25.SetPathIndex(0); wave25.SetTimeMove(0);
         wave25.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rocky, 1 );
         wave25.SetTimeMove(4);
@@ -554,7 +554,7 @@ namespace Waves
       time += 50;
       
       ///////////////////////////////////////////// Angina_Pro, Cold_Pro
-      WaveData wave26 = new WaveData(0, len + time);
+      WaveData wave26 = new WaveData(0, startDelay + time);
       wave26.SetPathIndex(0); wave26.SetTimeMove(0);
         wave26.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro );
         wave26.SetTimeMove(8);
@@ -583,7 +583,7 @@ namespace Waves
       time += 50;
       
       ///////////////////////////////////////////// Volt
-      WaveData wave27 = new WaveData(0, len + time);
+      WaveData wave27 = new WaveData(0, startDelay + time);
       // From this wave on, paths are often set in the order 2, 0, 3, 1 instead of 0 to 3. Blocks
       // are tied to the path selected by the call just before them, so the order of the calls does
       // not change which path gets which block.
@@ -598,7 +598,7 @@ namespace Waves
       AddNewWave(wave27);
       time += 30.0f;
       
-      WaveData wave28 = new WaveData(0, len + time);
+      WaveData wave28 = new WaveData(0, startDelay + time);
       wave28.SetPathIndex(2); wave28.SetTimeMove(0);
         wave28.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 6);
       wave28.SetPathIndex(0); wave28.SetTimeMove(0);
@@ -610,7 +610,7 @@ namespace Waves
       AddNewWave(wave28);
       time += 35.0f;
       
-      WaveData wave29 = new WaveData(0, len + time);
+      WaveData wave29 = new WaveData(0, startDelay + time);
       wave29.SetPathIndex(2); wave29.SetTimeMove(0);
         // Line blocks also take two unit types. Path 2 gets a second Line block at 14, while paths
         // 0 and 1 start at 4 with just one.
@@ -628,7 +628,7 @@ namespace Waves
       AddNewWave(wave29);
       time += 35.0f;
       
-      WaveData wave30 = new WaveData(0, len + time);
+      WaveData wave30 = new WaveData(0, startDelay + time);
       wave30.SetPathIndex(2); wave30.SetTimeMove(0);
         // Quad2 counts differ by path in this wave: paths 2 and 1 get 3, paths 0 and 3 get 4.
         wave30.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Volt, 3);
@@ -641,7 +641,7 @@ namespace Waves
       AddNewWave(wave30);
       time += 35.0f;
 
-      WaveData wave31 = new WaveData(0, len + time);
+      WaveData wave31 = new WaveData(0, startDelay + time);
       wave31.SetPathIndex(2); wave31.SetTimeMove(0);
         wave31.SetWaveBlockDefenseLine(NewUnits.UnitTypes.Volt, NewUnits.UnitTypes.Pneumococcus );
         wave31.SetTimeMove(8);
@@ -661,7 +661,7 @@ namespace Waves
       AddNewWave(wave31);
       time += 50;
 
-      WaveData wave32 = new WaveData(0, len + time, true);
+      WaveData wave32 = new WaveData(0, startDelay + time, true);
       wave32.SetPathIndex(2); wave32.SetTimeMove(0);
         wave32.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Volt, 6);
       wave32.SetPathIndex(0); wave32.SetTimeMove(6);
@@ -674,7 +674,7 @@ namespace Waves
       time += 45;
 
       ///////////////////////////////////////////// Angina_Pro, Cold_Pro
-      WaveData wave33 = new WaveData(0, len + time);
+      WaveData wave33 = new WaveData(0, startDelay + time);
       wave33.SetPathIndex(0); wave33.SetTimeMove(0);
         wave33.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro );
         wave33.SetTimeMove(8);
@@ -703,7 +703,7 @@ namespace Waves
       time += 50;
 
       ///////////////////////////////////////////// H1N1
-      WaveData wave34 = new WaveData(0, len + time);
+      WaveData wave34 = new WaveData(0, startDelay + time);
       // Tail counts differ by path in this wave: paths 2 and 1 get 3 H1N1, paths 0 and 3 get 2.
       wave34.SetPathIndex(2); wave34.SetTimeMove(0);
         wave34.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 3);
@@ -716,7 +716,7 @@ namespace Waves
       AddNewWave(wave34);
       time += 35.0f;
       
-      WaveData wave35 = new WaveData(0, len + time);
+      WaveData wave35 = new WaveData(0, startDelay + time);
       wave35.SetPathIndex(2); wave35.SetTimeMove(0);
         wave35.SetWaveBlockDefenseLine(NewUnits.UnitTypes.H1N1, NewUnits.UnitTypes.Pneumococcus );
         wave35.SetTimeMove(8);
@@ -732,7 +732,7 @@ namespace Waves
       AddNewWave(wave35);
       time += 40.0f;
       
-      WaveData wave36 = new WaveData(0, len + time);
+      WaveData wave36 = new WaveData(0, startDelay + time);
       wave36.SetPathIndex(2); wave36.SetTimeMove(0);
         wave36.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 4);
       wave36.SetPathIndex(0); wave36.SetTimeMove(4);
@@ -744,7 +744,7 @@ namespace Waves
       AddNewWave(wave36);
       time += 40.0f;
       
-      WaveData wave37 = new WaveData(0, len + time, true);
+      WaveData wave37 = new WaveData(0, startDelay + time, true);
       wave37.SetPathIndex(2); wave37.SetTimeMove(0);
         wave37.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 4);
       wave37.SetPathIndex(0); wave37.SetTimeMove(0);
@@ -757,7 +757,7 @@ namespace Waves
       time += 35.0f;
       
       ///////////////////////////////////////////// Tuberculosis, DunaWorm_Pro
-      WaveData wave38 = new WaveData(0, len + time);
+      WaveData wave38 = new WaveData(0, startDelay + time);
       wave38.SetPathIndex(0); wave38.SetTimeMove(0);
         wave38.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Tuberculosis );
         wave38.SetTimeMove(7);
@@ -779,7 +779,7 @@ namespace Waves
       // longest apart from the 90 before the boss. Their start values are 1501 and 1566.
       time += 65.0f;
       
-      WaveData wave39 = new WaveData(0, len + time);
+      WaveData wave39 = new WaveData(0, startDelay + time);
       wave39.SetPathIndex(0); wave39.SetTimeMove(0);
         wave39.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Tuberculosis );
         // On paths 0 and 3 the DunaWorm_Pro tail comes at 20 with two units. On paths 1 and 2 it
@@ -801,7 +801,7 @@ namespace Waves
       AddNewWave(wave39);
       time += 65.0f;
       
-      WaveData wave40 = new WaveData(0, len + time);
+      WaveData wave40 = new WaveData(0, startDelay + time);
       wave40.SetPathIndex(0); wave40.SetTimeMove(0);
         wave40.SetWaveBlockDefenseLine(NewUnits.UnitTypes.DunaWorm_Pro, NewUnits.UnitTypes.Pneumococcus );
       wave40.SetPathIndex(1); wave40.SetTimeMove(0);
@@ -815,33 +815,33 @@ namespace Waves
       
       // The start value for this wave is 16 + 1670 = 1686. Its 90 step afterward is the longest
       // gap in the level, and it comes right before the boss wave.
-      WaveData wave45 = new WaveData(0, len + time, false);
+      WaveData wave45 = new WaveData(0, startDelay + time, false);
       wave45.SetPathIndex(0); wave45.SetTimeMove(0);
-        // The optional lineDistance argument is passed only on some tail blocks in this level, as 1.0f or
+        // The optional interval argument is passed only on some tail blocks in this level, as 1.0f or
         // 2.0f. Tails without it use whatever default the method has.
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineDistance:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, interval:2.0f );
         wave45.SetTimeMove(7);
         // Paths 0 and 3 use a Quad2 Flu block at this point, while paths 1 and 2 use a single Flu
         // tail.
         wave45.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Flu, 1 );
         wave45.SetTimeMove(14);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineDistance:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, interval:2.0f );
         wave45.SetTimeMove(28);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave45.SetTimeMove(34);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineDistance:1.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, interval:1.0f );
         wave45.SetTimeMove(42);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
       wave45.SetPathIndex(1); wave45.SetTimeMove(0);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineDistance:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, interval:2.0f );
         wave45.SetTimeMove(7);
         wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1 );
         wave45.SetTimeMove(14);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineDistance:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, interval:2.0f );
         wave45.SetTimeMove(28);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave45.SetTimeMove(34);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineDistance:1.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, interval:1.0f );
         wave45.SetTimeMove(42);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         // Only paths 1 and 3 get the Rabies_Mini CikCak block at offset 60. Paths 0 and 2 end at
@@ -849,27 +849,27 @@ namespace Waves
         wave45.SetTimeMove(60);
         wave45.SetWaveBlockDefenseCikCak(NewUnits.UnitTypes.Rabies_Mini, 3 );
       wave45.SetPathIndex(2); wave45.SetTimeMove(0);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineDistance:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, interval:2.0f );
         wave45.SetTimeMove(7);
         wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1 );
         wave45.SetTimeMove(14);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineDistance:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, interval:2.0f );
         wave45.SetTimeMove(28);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave45.SetTimeMove(34);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineDistance:1.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, interval:1.0f );
         wave45.SetTimeMove(42);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
       wave45.SetPathIndex(3); wave45.SetTimeMove(0);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, lineDistance:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 2, interval:2.0f );
         wave45.SetTimeMove(7);
         wave45.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Flu, 1 );
         wave45.SetTimeMove(14);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, lineDistance:2.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.H1N1, 1, interval:2.0f );
         wave45.SetTimeMove(28);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave45.SetTimeMove(32);
-        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, lineDistance:1.0f );
+        wave45.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Volt, 1, interval:1.0f );
         wave45.SetTimeMove(42);
         wave45.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro );
         wave45.SetTimeMove(60);
@@ -878,7 +878,7 @@ namespace Waves
       time += 90;
       
       ///////////////////////////////////////////// CancerBoss
-      WaveData wave46 = new WaveData(0, len + time, true);
+      WaveData wave46 = new WaveData(0, startDelay + time, true);
       wave46.SetPathIndex(2); wave46.SetTimeMove(0);
         wave46.SetWaveBlockDefenseTail(NewUnits.UnitTypes.CancerBoss, 1);
       AddNewWave(wave46);

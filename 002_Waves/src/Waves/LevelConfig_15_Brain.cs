@@ -61,10 +61,10 @@ namespace Waves
 			
 			WaveData w;
 
-			// loop is the base unit count for several bands. loopEnd is the band width, which is
+			// baseCount is the base unit count for several bands. bandWidth is the band width, which is
 			// subtracted so each band restarts its count.
-			int loop = 4;
-			int loopEnd = 10;
+			int baseCount = 4;
+			int bandWidth = 10;
 			
 			// i runs to 179, but no branch matches i above 160, so the last wave added is i ==
 			// 160. Each wave starts at waveInitTime + waveMove, and waveMove grows by the gap
@@ -76,7 +76,7 @@ namespace Waves
 					w = new WaveData(0, waveInitTime + waveMove);
 					w.SetPathIndex(0);
 					w.SetTimeMove(0);
-					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, loop + i);
+					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, baseCount + i);
 					AddNewWave(w);
 					// Wave i = 1 has 5 units at time 10, then a gap of 9. Wave 2 has 6 units at
 					// time 19, then a gap of 10.
@@ -89,19 +89,19 @@ namespace Waves
 					w.SetTimeMove(0);
 					// i = 10 gives 4 + 10 - 10 = 4 units, and i = 19 gives 13. The gap afterwards
 					// is 8 to 17.
-					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Angina_Pro, loop + i  -1 * loopEnd);
+					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Angina_Pro, baseCount + i  -1 * bandWidth);
 					AddNewWave(w);
-					waveMove += 8 + i - loopEnd * 1;				
+					waveMove += 8 + i - bandWidth * 1;				
 				}
 				else if (i >= 20 && i < 30)
 				{
 					w = new WaveData(0, waveInitTime + waveMove);
 					w.SetPathIndex(0);
 					w.SetTimeMove(0);
-					// Flu starts at 6 units for i = 20 instead of loop.
-					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 6 + i -  2 * loopEnd);
+					// Flu starts at 6 units for i = 20 instead of baseCount.
+					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 6 + i -  2 * bandWidth);
 					AddNewWave(w);
-					waveMove += 8 + i - loopEnd * 2;				
+					waveMove += 8 + i - bandWidth * 2;				
 				}
 				else if (i >= 30 && i < 35)
 				{
@@ -109,7 +109,7 @@ namespace Waves
 					w.SetPathIndex(0);
 					w.SetTimeMove(0);
 					// i = 30 gives 4 + 1 + 30 - 30 = 5 units.
-					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, loop + 1 + i - loopEnd * 3);
+					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, baseCount + 1 + i - bandWidth * 3);
 					AddNewWave(w);
 					waveMove +=  7 + i- 30;			
 				}
@@ -118,9 +118,9 @@ namespace Waves
 					w = new WaveData(0, waveInitTime + waveMove);
 					w.SetPathIndex(0);
 					w.SetTimeMove(0);
-					// loopEnd * 3.5f makes this expression a float. It still comes out whole: i =
+					// bandWidth * 3.5f makes this expression a float. It still comes out whole: i =
 					// 35 gives 2 + 35 - 35 = 2 units.
-					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Nicotine_Pro, 2 + i - loopEnd * 3.5f);
+					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Nicotine_Pro, 2 + i - bandWidth * 3.5f);
 					AddNewWave(w);
 					waveMove +=  4 + i- 35;
 				}
@@ -130,7 +130,7 @@ namespace Waves
 					w = new WaveData(0, waveInitTime + waveMove);
 					w.SetPathIndex(0);
 					w.SetTimeMove(0);
-					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rabies_Mini, 2 + i - loopEnd * 4);
+					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rabies_Mini, 2 + i - bandWidth * 4);
 					AddNewWave(w);
 					waveMove +=  4 + i- 40;
 				}				
@@ -140,7 +140,7 @@ namespace Waves
 					w.SetPathIndex(0);
 					w.SetTimeMove(0);
 					// i = 45 gives 6 + 45 - 45 = 6 units.
-					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Alcohol, 6 + i - loopEnd * 4.5f);
+					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Alcohol, 6 + i - bandWidth * 4.5f);
 					AddNewWave(w);
 					waveMove +=  7 + i- 45;
 				}
@@ -151,7 +151,7 @@ namespace Waves
 					w.SetPathIndex(0);
 					w.SetTimeMove(0);
 					// This band is ten waves long, with 4 to 13 units and gaps of 5 to 14.
-					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Tuberculosis, 4 + i - loopEnd * 5);
+					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Tuberculosis, 4 + i - bandWidth * 5);
 					AddNewWave(w);
 					waveMove +=  5 + i - 50;
 				}
@@ -186,7 +186,7 @@ namespace Waves
 					w = new WaveData(0, waveInitTime + waveMove);
 					w.SetPathIndex(0);
 					w.SetTimeMove(0);
-					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rocky, loop + i  - 70 , 0, 2);
+					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rocky, baseCount + i  - 70 , 0, 2);
 					AddNewWave(w);
 					waveMove +=  8 + i - 70;				
 				}
@@ -216,8 +216,8 @@ namespace Waves
 					w.SetTimeMove(8);
 					w.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.DunaWorm);
 					AddNewWave(w);
-					// loopEnd * 7.6f equals 76, so the gaps are 12 to 15 for i = 76 to 79.
-					waveMove +=  12 + i - loopEnd * 7.6f;				
+					// bandWidth * 7.6f equals 76, so the gaps are 12 to 15 for i = 76 to 79.
+					waveMove +=  12 + i - bandWidth * 7.6f;				
 				}
 				
 				else if (i >= 80 && i < 85)
@@ -232,7 +232,7 @@ namespace Waves
 					w.SetWaveBlockDefensePlus(NewUnits.UnitTypes.DunaWorm);
 					AddNewWave(w);
 					// The gaps are 17 to 21 for i = 80 to 84.
-					waveMove +=  17 + i - loopEnd * 8;				
+					waveMove +=  17 + i - bandWidth * 8;				
 				}				
 				
 				else if (i >= 85 && i < 90)
@@ -246,7 +246,7 @@ namespace Waves
 					w.SetTimeMove(9);
 					w.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm_Pro, 3);
 					AddNewWave(w);
-					waveMove +=  14 + i - loopEnd * 8.5f;				
+					waveMove +=  14 + i - bandWidth * 8.5f;				
 				}	
 				
 				else if (i >= 90 && i < 95)
@@ -260,7 +260,7 @@ namespace Waves
 					w.SetTimeMove(12);
 					w.SetWaveBlockDefenseTriangleRPlus(NewUnits.UnitTypes.DunaWorm);
 					AddNewWave(w);
-					waveMove +=  18 + i - loopEnd * 9;				
+					waveMove +=  18 + i - bandWidth * 9;				
 				}	
 				
 				else if (i >= 95 && i < 100)
@@ -274,7 +274,7 @@ namespace Waves
 					w.SetTimeMove(12);
 					w.SetWaveBlockDefenseSpider(NewUnits.UnitTypes.Flu, NewUnits.UnitTypes.Pneumococcus);
 					AddNewWave(w);
-					waveMove +=  18 + i - loopEnd * 9.5f;				
+					waveMove +=  18 + i - bandWidth * 9.5f;				
 				}
 				
 				else if (i >= 100 && i < 105)

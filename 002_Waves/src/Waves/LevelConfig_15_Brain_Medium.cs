@@ -50,9 +50,9 @@ namespace Waves
 		{
 			float timer = 10;
 			float delay = 0;
-			// Only some bands use c and e; the others use literals, so changing either one alters
-			// just those bands. i - k * e is the index within the band that starts at k * e.
-			int c = 4, e = 10;
+			// Only some bands use baseCount and bandWidth; the others use literals, so changing either one alters
+			// just those bands. i - k * bandWidth is the index within the band that starts at k * bandWidth.
+			int baseCount = 4, bandWidth = 10;
 			
 			WaveData wave;
 			
@@ -62,7 +62,7 @@ namespace Waves
 				{
 				// The count runs from 5 at i = 1 to 13 at i = 9, and the gap that follows runs
 				// from 9 to 17.
-				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, c + i);		AddNewWave(wave);
+				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, baseCount + i);		AddNewWave(wave);
 				
 				delay += 8 + i;
 				}
@@ -70,51 +70,51 @@ namespace Waves
 				else if (i >= 10 && i < 20)
 				{
 				// The count runs from 4 to 13 and the gap from 8 to 17.
-				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Angina_Pro, c + i - 1 * e);		AddNewWave(wave);
+				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Angina_Pro, baseCount + i - 1 * bandWidth);		AddNewWave(wave);
 				
-				delay += 8 + i - e*1;
+				delay += 8 + i - bandWidth*1;
 				}
 				
 				else if (i >= 20 && i < 30)
 				{
-				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 6 + i - 2 * e);		AddNewWave(wave);
+				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 6 + i - 2 * bandWidth);		AddNewWave(wave);
 				
-				delay += 8 + i - e*2;
+				delay += 8 + i - bandWidth*2;
 				}
 				
 				else if (i >= 30 && i < 35)
 				{
-				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 5 + i - 3 * e);		AddNewWave(wave);
+				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 5 + i - 3 * bandWidth);		AddNewWave(wave);
 				
 				delay += 7 + i - 30;
 				}
 				
 				else if (i >= 35 && i < 40)
 				{
-				// 3.5f * e is 35, so the count runs from 2 to 6 but the expression is a float, not
+				// 3.5f * bandWidth is 35, so the count runs from 2 to 6 but the expression is a float, not
 				// an int.
-				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Nicotine_Pro, 2 + i - 3.5f * e);		AddNewWave(wave);
+				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Nicotine_Pro, 2 + i - 3.5f * bandWidth);		AddNewWave(wave);
 				
 				delay += 4 + i - 35;
 				}
 
 				else if (i >= 40 && i < 45)
 				{
-				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rabies_Mini, 2 + i - 4 * e);		AddNewWave(wave);
+				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rabies_Mini, 2 + i - 4 * bandWidth);		AddNewWave(wave);
 				
 				delay += 4 + i - 40;
 				}
 
 				else if (i >= 45 && i < 50)
 				{
-				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Alcohol, 6 + i - 4.5f * e);		AddNewWave(wave);
+				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Alcohol, 6 + i - 4.5f * bandWidth);		AddNewWave(wave);
 				
 				delay += 7 + i - 45;
 				}
 
 				else if (i >= 50 && i < 60)
 				{
-				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Tuberculosis, 4 + i - 5 * e);		AddNewWave(wave);
+				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Tuberculosis, 4 + i - 5 * bandWidth);		AddNewWave(wave);
 				
 				delay += 5 + i - 50;
 				}
@@ -141,7 +141,7 @@ namespace Waves
 
 				else if (i >= 70 && i < 75)
 				{
-				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rocky, c + i - 70, 0, 2f);		AddNewWave(wave);
+				wave = new WaveData(0, timer + delay);		wave.SetPathIndex(0);		wave.SetTimeMove(0);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Rocky, baseCount + i - 70, 0, 2f);		AddNewWave(wave);
 				
 				delay += 8 + i - 70;
 				}
@@ -161,8 +161,8 @@ namespace Waves
 				wave.SetTimeMove(4);		wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Flu);
 				wave.SetTimeMove(8);		wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.DunaWorm);		AddNewWave(wave);
 				
-				// e * 7.6f is 76, so the gaps run from 12 to 15 across i = 76..79.
-				delay += 12 + i - e*7.6f;
+				// bandWidth * 7.6f is 76, so the gaps run from 12 to 15 across i = 76..79.
+				delay += 12 + i - bandWidth*7.6f;
 				}
 
 				else if (i >= 80 && i < 85)
@@ -171,8 +171,8 @@ namespace Waves
 				wave.SetTimeMove(5);		wave.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Flu);
 				wave.SetTimeMove(10);		wave.SetWaveBlockDefensePlus(NewUnits.UnitTypes.DunaWorm);		AddNewWave(wave);
 				
-				// e * 8 is 80, so the gaps run from 17 to 21.
-				delay += 17 + i - e*8;
+				// bandWidth * 8 is 80, so the gaps run from 17 to 21.
+				delay += 17 + i - bandWidth*8;
 				}
 
 				else if (i >= 85 && i < 90)
@@ -181,8 +181,8 @@ namespace Waves
 				wave.SetTimeMove(3);		wave.SetWaveBlockDefenseKoso(NewUnits.UnitTypes.H1N1);
 				wave.SetTimeMove(9);		wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm_Pro, 3);		AddNewWave(wave);
 				
-				// e * 8.5f is 85, so the gaps run from 14 to 18.
-				delay += 14 + i - e*8.5f;
+				// bandWidth * 8.5f is 85, so the gaps run from 14 to 18.
+				delay += 14 + i - bandWidth*8.5f;
 				}
 
 				else if (i >= 90 && i < 95)
@@ -191,7 +191,7 @@ namespace Waves
 				wave.SetTimeMove(6);		wave.SetWaveBlockDefenseKoso(NewUnits.UnitTypes.H1N1);
 				wave.SetTimeMove(12);		wave.SetWaveBlockDefenseTriangleRPlus(NewUnits.UnitTypes.DunaWorm);		AddNewWave(wave);
 				
-				delay += 18 + i - e*9;
+				delay += 18 + i - bandWidth*9;
 				}
 
 				else if (i >= 95 && i < 100)
@@ -200,8 +200,8 @@ namespace Waves
 				wave.SetTimeMove(6);		wave.SetWaveBlockDefenseSpider(NewUnits.UnitTypes.DunaWorm, NewUnits.UnitTypes.Pneumococcus);
 				wave.SetTimeMove(12);		wave.SetWaveBlockDefenseSpider(NewUnits.UnitTypes.Flu, NewUnits.UnitTypes.Pneumococcus);		AddNewWave(wave);
 				
-				// e * 9.5f is 95, so the gaps run from 18 to 22.
-				delay += 18 + i - e*9.5f;
+				// bandWidth * 9.5f is 95, so the gaps run from 18 to 22.
+				delay += 18 + i - bandWidth*9.5f;
 				}
 
 				else if (i >= 100 && i < 105)

@@ -50,17 +50,17 @@ namespace Waves
 		/// </summary>
 		protected override void SetupWaves()
 		{
-			// WAVE is the delay before the first wave. Each wave starts at WAVE + offset, and
+			// firstWaveDelay is the delay before the first wave. Each wave starts at firstWaveDelay + offset, and
 			// offset grows after each AddNewWave. With these steps the waves start at 10, 35, 60,
 			// 80, 100, 130, 180 and so on, up to 960 for the last one.
-			float WAVE = 10;
+			float firstWaveDelay = 10;
 			float offset = 0;
 			
 			// The block calls take no path or time, so each one uses the path index and time set
 			// just before it. Moving a SetPathIndex or SetTimeMove call moves the units that
 			// follow it. The third argument is true only for the waves starting at 180, 570 and
 			// 610.
-			var w = new WaveData(0, WAVE + offset, false); 	w.SetPathIndex(0);
+			var w = new WaveData(0, firstWaveDelay + offset, false); 	w.SetPathIndex(0);
 																
 				w.SetTimeMove(0);
 					w.SetWaveBlockDefenseTail(		UnitTypes.Angina_Pro, 5);
@@ -73,7 +73,7 @@ namespace Waves
 			offset += 25;
 			
 			// Both paths get the same three blocks at the same times, 0, 5 and 9.
-			w = new WaveData(0, WAVE + offset, false); w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false); w.SetPathIndex(0);
 			w.SetPathIndex(0);
 			
 				w.SetTimeMove(0);
@@ -94,7 +94,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 25;
 		
-			w = new WaveData(0, WAVE + offset, false); w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false); w.SetPathIndex(0);
 			w.SetPathIndex(0);
 			
 				w.SetTimeMove(0);
@@ -113,7 +113,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 20;
 		
-			w = new WaveData(0, WAVE + offset, false); 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false); 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 			
 				w.SetTimeMove(0);
@@ -127,7 +127,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 20;
 
-			w = new WaveData(0, WAVE + offset, false); 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false); 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 			
 				w.SetTimeMove(0);
@@ -141,7 +141,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 30;
 			
-			w = new WaveData(0, WAVE + offset, false); 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false); 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 			
 				w.SetTimeMove(0);
@@ -151,7 +151,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 50;								
 																
-			w = new WaveData(0, WAVE + offset, true); 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, true); 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 			
 				w.SetTimeMove(0);
@@ -168,7 +168,7 @@ namespace Waves
 													
 			// Path 1 blocks are timed at 16 and 24, after path 0's 0 and 8. Earlier waves start
 			// both paths again at 0.
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetTimeMove(0);
 				w.SetWaveBlockDefenseQuad(	UnitTypes.AlcoholA, 1);	
 				w.SetTimeMove(8);								
@@ -181,7 +181,7 @@ namespace Waves
 										
 			AddNewWave(w);
 			offset += 40;			
-			w = new WaveData(0, WAVE + offset, false); 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false); 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 				w.SetTimeMove(0);
 					w.SetWaveBlockDefenseCikCak(	UnitTypes.Angina_Pro, 9);	
@@ -190,7 +190,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 50;			
 							
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetTimeMove(0);
 				w.SetWaveBlockDefenseQuad(	UnitTypes.AlcoholA, 1);		
 				w.SetTimeMove(8);								
@@ -204,7 +204,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;
 											
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetTimeMove(0);
 				// Each quad is followed by a one-unit tail at the next time value (0 then 1, 8
 				// then 9), and path 1 repeats the pattern at 16/17 and 24/25.
@@ -222,7 +222,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;
 											
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetTimeMove(0);
 				w.SetWaveBlockDefenseKoso(	UnitTypes.AlcoholA, UnitTypes.AlcoholA);	
 				w.SetTimeMove(6);								
@@ -236,7 +236,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;						
 			
-			w = new WaveData(0, WAVE + offset, false); 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false); 	w.SetPathIndex(0);
 			w.SetPathIndex(0);	
 				w.SetTimeMove(0);
 					w.SetWaveBlockDefenseCikCak(	UnitTypes.Angina_Pro, 9);	
@@ -245,7 +245,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 50;													
 													
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetTimeMove(0);
 				w.SetWaveBlockDefenseQuad(	UnitTypes.AlcoholA, 3);	
 				w.SetTimeMove(6);								
@@ -259,7 +259,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;	
 			
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetTimeMove(0);
 				w.SetWaveBlockDefenseQuad(	UnitTypes.AlcoholA, 4);	
 				w.SetTimeMove(10);								
@@ -273,7 +273,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;
 										
-			w = new WaveData(0, WAVE + offset, true)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, true)  	; 	w.SetPathIndex(0);
 			w.SetTimeMove(0);
 				w.SetWaveBlockDefenseQuad(	UnitTypes.AlcoholA, 5);	
 				w.SetTimeMove(10);								
@@ -287,7 +287,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;	
 				
-			w = new WaveData(0, WAVE + offset, true)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, true)  	; 	w.SetPathIndex(0);
 			w.SetTimeMove(0);
 				w.SetWaveBlockDefenseQuad(	UnitTypes.AlcoholA, 3);	
 				w.SetTimeMove(10);								
@@ -305,7 +305,7 @@ namespace Waves
 			offset += 40;					
 	
 	
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 				w.SetTimeMove(0);
 					w.SetWaveBlockDefenseLine(	UnitTypes.Flu, 		UnitTypes.Pneumococcus); 	
@@ -319,7 +319,7 @@ namespace Waves
 				
 			AddNewWave(w);
 			offset += 40;										
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 				w.SetTimeMove(0);
 					w.SetWaveBlockDefenseLine(	UnitTypes.Flu, 		UnitTypes.Pneumococcus); 	
@@ -334,7 +334,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;
 													
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 				w.SetTimeMove(0);
 					w.SetWaveBlockDefenseLine(	UnitTypes.Flu, 		UnitTypes.Pneumococcus); 	
@@ -351,7 +351,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;
 													
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 				w.SetTimeMove(0);
 					w.SetWaveBlockDefenseLine(	UnitTypes.Volt, 	UnitTypes.Pneumococcus); 	
@@ -368,7 +368,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;
 				
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 				w.SetTimeMove(0);
 					w.SetWaveBlockDefenseKoso(	UnitTypes.Volt, 	UnitTypes.Pneumococcus); 	
@@ -385,7 +385,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;
 													
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 				w.SetTimeMove(0);
 					w.SetWaveBlockDefenseKoso(	UnitTypes.Volt, 	UnitTypes.Volt); 	
@@ -402,7 +402,7 @@ namespace Waves
 			AddNewWave(w);
 			offset += 40;
 
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 					w.SetTimeMove(0);
 					w.SetWaveBlockDefenseTail(	UnitTypes.Nicotine_Pro, 3);	w.SetTimeMove(8); 
@@ -416,7 +416,7 @@ namespace Waves
 		
 			AddNewWave(w); offset += 40;
 			
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetPathIndex(0);
 					w.SetTimeMove(0);
 					w.SetWaveBlockDefenseTail(	UnitTypes.Rocky, 1);	w.SetTimeMove(5); 
@@ -434,7 +434,7 @@ namespace Waves
 			
 			// Last wave: one TetanusBoss on path 0 at time 0, a second on path 1 at 16, then
 			// Pneumococcus on path 1 at 25.
-			w = new WaveData(0, WAVE + offset, false)  	; 	w.SetPathIndex(0);
+			w = new WaveData(0, firstWaveDelay + offset, false)  	; 	w.SetPathIndex(0);
 			w.SetTimeMove(0);
 					w.SetWaveBlockDefenseTail(	UnitTypes.TetanusBoss, 1);	
 			w.SetPathIndex(1);

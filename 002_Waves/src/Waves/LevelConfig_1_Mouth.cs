@@ -40,95 +40,95 @@ namespace Waves
 
 		protected override void SetupWaves()
 		{
-			int unitPoolIndex = 0;
+			int waveType = 0;
 			// Base time shared by all waves. Each AddWave adds its own fixed offset to it rather
 			// than a running total, so the waves start at 26, 41, 58, 81, 97 and 121.
 			float timeFor1Wave = 16f;
 
 			//1 wave
-			AddWave(new WaveData(unitPoolIndex, timeFor1Wave + 10, 
-				(WaveData _unitData) =>
+			AddWave(new WaveData(waveType, timeFor1Wave + 10, 
+				(WaveData _waveData) =>
 				{ 
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
 				
 				}, false));
 	
 			//2 wave
-			AddWave(new WaveData(unitPoolIndex, timeFor1Wave + 25, 
-			(WaveData _unitData) =>
+			AddWave(new WaveData(waveType, timeFor1Wave + 25, 
+			(WaveData _waveData) =>
 				{ 
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
 
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 3f, 0));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 3f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 1));
 				
 				}, false));
 
 			//3 wave
-			AddWave(new WaveData(unitPoolIndex, timeFor1Wave + 42, 
-			(WaveData _unitData) =>
+			AddWave(new WaveData(waveType, timeFor1Wave + 42, 
+			(WaveData _waveData) =>
 				{ 
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
 
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 3f, 0));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 3f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 1));
 
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 5f, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 5f, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 5f, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 5f, 1));
 				
 				}, false));
 
 			//4 wave
-			AddWave(new WaveData(unitPoolIndex, timeFor1Wave + 65, 
-			(WaveData _unitData) =>
+			AddWave(new WaveData(waveType, timeFor1Wave + 65, 
+			(WaveData _waveData) =>
 				{ 
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
 
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Cold, 3f, 0));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Cold, 3f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 4f, 1));
 
-					_unitData.AddUnit(new UnitData(UnitTypes.Cold, 6f, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Cold, 6f, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Cold, 6f, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Cold, 6f, 1));
 				
 				}, false));
 
 			//5 wave
-			AddWave(new WaveData(unitPoolIndex, timeFor1Wave + 81, 
-			(WaveData _unitData) =>
+			AddWave(new WaveData(waveType, timeFor1Wave + 81, 
+			(WaveData _waveData) =>
 				{ 
-					_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
-					_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
 				
 				}, false));
 
 			//6 wave
-			AddWave(new WaveData(unitPoolIndex, timeFor1Wave + 105, 
-			(WaveData _unitData) =>
+			AddWave(new WaveData(waveType, timeFor1Wave + 105, 
+			(WaveData _waveData) =>
 				{ 
 					// This last wave is the only one in the level built with true.
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 1f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
 
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 3f, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 3f, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 3f, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 3f, 1));
 
-					_unitData.AddUnit(new UnitData(UnitTypes.Cold, 6f, 2));
-					_unitData.AddUnit(new UnitData(UnitTypes.Angina, 5f, 0));
-					_unitData.AddUnit(new UnitData(UnitTypes.Cold, 6f, 1));
-					_unitData.AddUnit(new UnitData(UnitTypes.Cold, 9f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Cold, 6f, 2));
+					_waveData.AddUnit(new UnitData(UnitTypes.Angina, 5f, 0));
+					_waveData.AddUnit(new UnitData(UnitTypes.Cold, 6f, 1));
+					_waveData.AddUnit(new UnitData(UnitTypes.Cold, 9f, 0));
 				
 				}, true));
 		}

@@ -62,42 +62,42 @@ namespace Waves
 			// have left it at 0.5 steps, 12 or 5.5. Any new wave that uses it must reset it the
 			// same way.
 			float timeMove = 0f;
-			int wave = 0;
+			int waveType = 0;
 
 			// The opening wave adds three Angina and then three Cold, each group spread over 0 to
 			// 3 in the second UnitData argument.
-			AddWave(new WaveData(wave, startTime + 10,  delegate( WaveData _unitData) 
+			AddWave(new WaveData(waveType, startTime + 10,  delegate( WaveData _waveData) 
 			                             	{
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Angina, 1, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 2));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Angina, 1, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Angina, 0, 1));
 			                             		
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Cold, 3, 2));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Cold, 2, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Cold, 3, 1));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Cold, 3, 2));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Cold, 2, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Cold, 3, 1));
 			                             	}));
-			AddWave(new WaveData(wave, startTime + 35,  delegate( WaveData _unitData) {
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
+			AddWave(new WaveData(waveType, startTime + 35,  delegate( WaveData _waveData) {
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 3, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 2, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 3, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 3, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 2, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 3, 1));
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 6, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 6, 0));
 			                             }));
-			AddWave(new WaveData(wave, startTime + 60,  delegate( WaveData _unitData) {
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 2, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 4, 0));
+			AddWave(new WaveData(waveType, startTime + 60,  delegate( WaveData _waveData) {
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 2, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 4, 0));
 									
-	                                   _unitData.AddUnit(new UnitData(UnitTypes.Cold, 8, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 7, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 8, 1));
+	                                   _waveData.AddUnit(new UnitData(UnitTypes.Cold, 8, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 7, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 8, 1));
 			                             }));
-			AddWave(new WaveData(wave, startTime + 80,  delegate( WaveData _unitData) {
+			AddWave(new WaveData(waveType, startTime + 80,  delegate( WaveData _waveData) {
 			                             	// Reset because timeMove is shared with the other
 			                             	// delegates.
 			                             	timeMove = 0f;
@@ -108,44 +108,44 @@ namespace Waves
 			                             	// Angina on 1 and one on 2, 16 units in all.
 			                             	for(float i = 0; i < 8; i++) 
 			                             	{
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Angina, timeMove + i, 1));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Angina, timeMove + i, 2));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Angina, timeMove + i, 1));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Angina, timeMove + i, 2));
 			                             		timeMove += 0.5f;
 			                             	}
 			                             }));
-			AddWave(new WaveData(wave, startTime + 115,  delegate( WaveData _unitData) {
+			AddWave(new WaveData(waveType, startTime + 115,  delegate( WaveData _waveData) {
 			                             	timeMove = 0f;
 			                             	
 			                             	// Runs once, with i = 0, so both Flu get 0 as their
 			                             	// second argument.
 			                             	for(float i = 0; i < 1; i++) 
 			                             	{
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 1));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 2));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 1));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 2));
 			                             		if(i % 3 == 0)
 			                             			timeMove += 12f;
 			                             	}
 			                             }));
-			AddWave(new WaveData(wave, startTime + 150f, delegate(WaveData _unitData){
+			AddWave(new WaveData(waveType, startTime + 150f, delegate(WaveData _waveData){
 				timeMove = 0f;
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Flu, timeMove, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Flu, timeMove, 0));
 			                             }));
-			AddWave(new WaveData(wave, startTime + 180f, delegate(WaveData _unitData){
+			AddWave(new WaveData(waveType, startTime + 180f, delegate(WaveData _waveData){
 				timeMove = 0f;
 				
-				_unitData.AddUnit(new UnitData(UnitTypes.Cold, timeMove, 0));
-				_unitData.AddUnit(new UnitData(UnitTypes.Cold, timeMove + 1, 0));
-				_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, timeMove + 5, 0));
-				_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, timeMove + 6, 0));
+				_waveData.AddUnit(new UnitData(UnitTypes.Cold, timeMove, 0));
+				_waveData.AddUnit(new UnitData(UnitTypes.Cold, timeMove + 1, 0));
+				_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, timeMove + 5, 0));
+				_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, timeMove + 6, 0));
 			}));
-			AddWave(new WaveData(wave, startTime + 210,  delegate( WaveData _unitData) {
+			AddWave(new WaveData(waveType, startTime + 210,  delegate( WaveData _waveData) {
 			                             	timeMove = 0f;
 			                             	
 			                             	// Runs once, with i = 0, so both Flu get 0.
 			                             	for(float i = 0; i < 1; i++) 
 			                             	{
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 1));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 1));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 0));
 			                             		timeMove = timeMove      ;
 			                             	}
 			                             	
@@ -156,170 +156,170 @@ namespace Waves
 			                             	// 14, this wave holds 9 units.
 			                             	for(float i = 0; i < 2; i++) 
 			                             	{
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Cold, timeMove + i, 1));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Cold, timeMove + i, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Cold, timeMove + i, 2));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Cold, timeMove + i, 1));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Cold, timeMove + i, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Cold, timeMove + i, 2));
 			                             		timeMove = timeMove      ;
 			                             	}
 			                             	
 			                             	timeMove = 14;
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, timeMove, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, timeMove, 0));
 			                             }));
-			AddWave(new WaveData(wave, startTime + 240,  delegate( WaveData _unitData) {
+			AddWave(new WaveData(waveType, startTime + 240,  delegate( WaveData _waveData) {
 			                             	timeMove = 0f;
 			                             	
 			                             	// Runs once, with i = 0, so both Flu get 0 as their
 			                             	// second argument.
 			                             	for(float i = 0; i < 1; i++) 
 			                             	{
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 1));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 2));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 1));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Flu, timeMove + i, 2));
 			                             		timeMove += 5.5f;
 			                             	}
 			                             }));
-			AddWave(new WaveData(wave, startTime + 275,  delegate( WaveData _unitData) {
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 1, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 2, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 3, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 4, 0));
+			AddWave(new WaveData(waveType, startTime + 275,  delegate( WaveData _waveData) {
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 1, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 2, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 3, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 4, 0));
 			                             }));
 
 
 
 
-			AddWave(new WaveData(wave, startTime + 295,  delegate( WaveData _unitData) 
+			AddWave(new WaveData(waveType, startTime + 295,  delegate( WaveData _waveData) 
 			                             	{
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Flu, 0, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Flu, 0, 2));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Flu, 0, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Flu, 0, 2));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
 			                             		
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 1, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 2, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 3, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 4, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 5, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 1, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 2, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 3, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 4, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 5, 0));
 			                             	}));
-			AddWave(new WaveData(wave, startTime + 330,  delegate( WaveData _unitData) {
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 0, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
+			AddWave(new WaveData(waveType, startTime + 330,  delegate( WaveData _waveData) {
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 0, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 5, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 5, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 6, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 5, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 5, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 6, 0));
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 10, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 10, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 11, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 10, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 10, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 11, 0));
 			                             }));
 			// Starts only 5 after the previous wave, where most gaps are 20 to 50. It and the wave
 			// at 515 are the only ones that pass true as the last WaveData argument.
-			AddWave(new WaveData(wave, startTime + 365,  delegate( WaveData _unitData) {
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 0));
+			AddWave(new WaveData(waveType, startTime + 365,  delegate( WaveData _waveData) {
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 0));
 									
-									_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 2, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 3, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 4, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 2, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 3, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 4, 0));
 									
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Cold, 8, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Cold, 12, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Cold, 8, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Cold, 12, 0));
 			                             		
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 9, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 10, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 11, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 12, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 13, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 9, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 10, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 11, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 12, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 13, 0));
 			                             		
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Angina, 14, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Angina, 12, 0));
-			                             		_unitData.AddUnit(new UnitData(UnitTypes.Angina, 13, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Angina, 14, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Angina, 12, 0));
+			                             		_waveData.AddUnit(new UnitData(UnitTypes.Angina, 13, 0));
 			                             }, true));
-			AddWave(new WaveData(wave, startTime + 370,  delegate( WaveData _unitData) {
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 0, 0));
+			AddWave(new WaveData(waveType, startTime + 370,  delegate( WaveData _waveData) {
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 0, 0));
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 2, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 3, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 4, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 3, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 4, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 5, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 6, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 2, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 3, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 4, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 3, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 4, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 5, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 6, 0));
 			                             }));
-			AddWave(new WaveData(wave, startTime + 400,  delegate( WaveData _unitData) {
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 2, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 3, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 4, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 5, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 6, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 7, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 8, 1));
+			AddWave(new WaveData(waveType, startTime + 400,  delegate( WaveData _waveData) {
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 2, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 3, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 4, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 5, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 6, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 7, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 8, 1));
 			                             }));
-			AddWave(new WaveData(wave, startTime + 430,  delegate( WaveData _unitData) {
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 2, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 3, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 4, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 5, 0));
+			AddWave(new WaveData(waveType, startTime + 430,  delegate( WaveData _waveData) {
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 2, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 3, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 4, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 5, 0));
 			                             	
-									_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 10, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 11, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 12, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 13, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 13, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 14, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 14, 2));
+									_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 10, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 11, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 12, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 13, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 13, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 14, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 14, 2));
 			                             }));
-			AddWave(new WaveData(wave, startTime + 465,  delegate( WaveData _unitData) {
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 1, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 2, 1));
+			AddWave(new WaveData(waveType, startTime + 465,  delegate( WaveData _waveData) {
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 1, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 2, 1));
 			                             
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 1, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 2, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 1, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 2, 2));
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 5, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 6, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 7, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 5, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 6, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 7, 0));
 			                             }));
 			// The last wave, 50 after the one before it. Like the wave at 365, it passes true as
 			// the last WaveData argument.
-			AddWave(new WaveData(wave, startTime + 515, delegate( WaveData _unitData) {
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 0, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 2, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 3, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 4, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 5, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 6, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 7, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 8, 0));
-									_unitData.AddUnit(new UnitData(UnitTypes.Cold, 9, 0));
+			AddWave(new WaveData(waveType, startTime + 515, delegate( WaveData _waveData) {
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 0, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 1, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 2, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 3, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 4, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 5, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 6, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 7, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 8, 0));
+									_waveData.AddUnit(new UnitData(UnitTypes.Cold, 9, 0));
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 3, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 3, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 6, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 6, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 14, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 3, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 3, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 6, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 6, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 14, 0));
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 14, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 16, 1));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 16, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Cold, 16, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Nicotine, 18, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 18, 2));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 21, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 14, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 16, 1));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 16, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Cold, 16, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Nicotine, 18, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 18, 2));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 21, 2));
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 22, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 22, 0));
 			                             	
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 28, 0));
-			                             	_unitData.AddUnit(new UnitData(UnitTypes.Flu, 29, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 28, 0));
+			                             	_waveData.AddUnit(new UnitData(UnitTypes.Flu, 29, 0));
 			                             }, true));
 		}
 		

@@ -49,17 +49,17 @@ namespace Waves
         {
             // A delay of zero for every wave means start times come only from the second
             // constructor argument.
-            const int delay0 = 0;
+            const int waveType = 0;
             const float delay1 = 0;
             const float time1stWaveMove = 16;
 
             // Running offset added to the 16 s base, so each wave's start time is cumulative. The
             // resulting starts are 16, 41, 66, 96, 131, 166, 201 (boss), 281, 301, 321, 341 and
             // 371 s. Changing one increment shifts every later wave by the same amount.
-            float deltaTimeHardCoef = 0;
+            float waveOffset = 0;
 
             //W1
-            WaveData wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            WaveData wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             // The time moves inside a wave are offsets that rise between the blocks that follow
             // them. Here the Flu blocks come at 0, 6 and 12.
             wd.SetTimeMove(delay1);
@@ -73,10 +73,10 @@ namespace Waves
             AddNewWave(wd);
             // Each increment sets the gap to the next wave, not this one. W1 starts at 16 s and W2
             // at 16 + 25 = 41 s.
-            deltaTimeHardCoef += 25;
+            waveOffset += 25;
 
             //W2
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             wd.SetPathIndex(0);
             wd.SetPathIndex(1);
             wd.SetTimeMove(0);
@@ -86,10 +86,10 @@ namespace Waves
             wd.SetTimeMove(14);
             wd.SetWaveBlockDefenseTail(UnitTypes.DunaWorm, 1);
             AddNewWave(wd);
-            deltaTimeHardCoef += 25;
+            waveOffset += 25;
 
             //W3
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             wd.SetPathIndex(0);
             wd.SetPathIndex(1);
             wd.SetTimeMove(0);
@@ -101,10 +101,10 @@ namespace Waves
             wd.SetTimeMove(20);
             wd.SetWaveBlockDefenseTail(UnitTypes.Flu, 1);
             AddNewWave(wd);
-            deltaTimeHardCoef += 30;
+            waveOffset += 30;
 
             //W4
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             wd.SetPathIndex(0);
             wd.SetPathIndex(1);
             wd.SetTimeMove(0);
@@ -116,10 +116,10 @@ namespace Waves
             wd.SetTimeMove(15);
             wd.SetWaveBlockDefenseTail(UnitTypes.Flu, 1);
             AddNewWave(wd);
-            deltaTimeHardCoef += 35;
+            waveOffset += 35;
 
             //W5
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             wd.SetPathIndex(0);
             wd.SetPathIndex(1);
             wd.SetTimeMove(0);
@@ -131,10 +131,10 @@ namespace Waves
             wd.SetTimeMove(18);
             wd.SetWaveBlockDefenseTail(UnitTypes.DunaWorm, 1);
             AddNewWave(wd);
-            deltaTimeHardCoef += 35;
+            waveOffset += 35;
 
             //W6
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             wd.SetPathIndex(0);
             wd.SetPathIndex(1);
             wd.SetTimeMove(0);
@@ -148,10 +148,10 @@ namespace Waves
             wd.SetTimeMove(16);
             wd.SetWaveBlockDefenseTail(UnitTypes.Flu, 1);
             AddNewWave(wd);
-            deltaTimeHardCoef += 35;
+            waveOffset += 35;
 
             //W7 - boss
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, true);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, true);
             wd.SetPathIndex(0);
             wd.SetPathIndex(1);
             wd.SetTimeMove(0);
@@ -165,32 +165,31 @@ namespace Waves
             wd.SetTimeMove(24);
             wd.SetWaveBlockDefenseTail(UnitTypes.DunaWorm, 1);
             AddNewWave(wd);
-            // The boss wave gets the largest gap, 80 s, so W8 starts at 16 + 280 = 296 s…
-            // correction: the increments before this one total 185, so W8 starts at 16 + 265 = 281
-            // s.
-            deltaTimeHardCoef += 80;
+            // The boss wave gets the largest gap, 80 s. The increments before this one total 185, so
+            // W8 starts at 16 + 265 = 281 s.
+            waveOffset += 80;
 
 
             //W8
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             wd.SetPathIndex(0);
             wd.SetTimeMove(0);
             wd.SetWaveBlockDefenseQuad2(UnitTypes.Flu, 1);
             AddNewWave(wd);
-            deltaTimeHardCoef += 20;
+            waveOffset += 20;
 
             //W9
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             wd.SetPathIndex(0);
             wd.SetTimeMove(0);
             wd.SetWaveBlockDefenseQuad2(UnitTypes.Flu, 1);
             wd.SetTimeMove(6);
             wd.SetWaveBlockDefenseQuad2(UnitTypes.Cold, 3);
             AddNewWave(wd);
-            deltaTimeHardCoef += 20;
+            waveOffset += 20;
 
             //W10
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             wd.SetPathIndex(0);
             wd.SetTimeMove(0);
             wd.SetWaveBlockDefenseQuad2(UnitTypes.Flu, 1);
@@ -199,10 +198,10 @@ namespace Waves
             wd.SetTimeMove(10);
             wd.SetWaveBlockDefenseQuad2(UnitTypes.Cold, 3);
             AddNewWave(wd);
-            deltaTimeHardCoef += 20;
+            waveOffset += 20;
 
             //W11
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             wd.SetPathIndex(0);
             wd.SetTimeMove(0);
             wd.SetWaveBlockDefenseQuad2(UnitTypes.Flu, 1);
@@ -213,10 +212,10 @@ namespace Waves
             wd.SetTimeMove(15);
             wd.SetWaveBlockDefenseQuad(UnitTypes.Cold, 6);
             AddNewWave(wd);
-            deltaTimeHardCoef += 30;
+            waveOffset += 30;
 
             //W12
-            wd = new WaveData(delay0, time1stWaveMove + deltaTimeHardCoef, false);
+            wd = new WaveData(waveType, time1stWaveMove + waveOffset, false);
             wd.SetPathIndex(0);
             wd.SetTimeMove(0);
             wd.SetWaveBlockDefenseQuad2(UnitTypes.Flu, 2);
@@ -225,7 +224,7 @@ namespace Waves
             wd.SetTimeMove(18);
             wd.SetWaveBlockDefenseQuad(UnitTypes.Cold, 8);
             AddNewWave(wd);
-            deltaTimeHardCoef += 40;
+            waveOffset += 40;
         }
 
 

@@ -39,7 +39,7 @@ namespace Waves
             float startTime = 16;
             float relativeTime = 0;
             float absoluteTime = 0;
-            int waveNumber = 0;
+            int waveType = 0;
             float currentTime = 0;
 
             // One new WaveData is built per wave and filled before AddNewWave. The variable is
@@ -51,7 +51,7 @@ namespace Waves
             // A wave starts at startTime + currentTime, here 16 + 0 = 16. currentTime only grows,
             // so the next waves start at 31, 51, 71, 101 and so on. Changing one gap shifts every
             // wave after it.
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             // Each block is added under the path and offset set last before it, so SetPathIndex
             // and SetTimeMove must come before the block they apply to. Offsets drop back to a
             // small value after each path switch, so they count from the wave start, not from the
@@ -66,7 +66,7 @@ namespace Waves
             // not overlap the next wave's start.
             currentTime += 15;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina);
@@ -77,7 +77,7 @@ namespace Waves
 
             // Path 1 runs in parallel with path 0, using mixed Angina and Cold blocks at the same
             // offsets 0 and 4.
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
 			data.SetTimeMove(0);
 			data.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina);
@@ -92,7 +92,7 @@ namespace Waves
             AddNewWave(data);
             currentTime += 20;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Angina);
@@ -112,7 +112,7 @@ namespace Waves
             currentTime += 30;
 
             // Path 1 starts at offset 4 instead of 0, so path 0's first block leads on its own.
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Angina);
@@ -129,7 +129,7 @@ namespace Waves
             AddNewWave(data);
             currentTime += 30;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Angina);
@@ -152,7 +152,7 @@ namespace Waves
 
             // This wave has the same blocks, paths and offsets as the previous one. Only the start
             // time differs: 161 against 131.
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Angina);
@@ -175,7 +175,7 @@ namespace Waves
 
             // Both paths start together at offset 0 with the same CikCakUltra block of 13. In the
             // neighbouring waves, path 1 starts later than path 0.
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseCikCakUltra(NewUnits.UnitTypes.Angina, 13);
@@ -186,7 +186,7 @@ namespace Waves
             AddNewWave(data);
             currentTime += 30;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseOne(NewUnits.UnitTypes.Flu);
@@ -207,7 +207,7 @@ namespace Waves
             AddNewWave(data);
             currentTime += 25;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseOne(NewUnits.UnitTypes.DunaWorm);
@@ -228,7 +228,7 @@ namespace Waves
             AddNewWave(data);
             currentTime += 35;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1);
@@ -251,7 +251,7 @@ namespace Waves
             AddNewWave(data);
             currentTime += 40;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Flu, 1);
@@ -273,7 +273,7 @@ namespace Waves
             currentTime += 40;
 
             // Nicotine first appears in this wave, at 16 + 345 = 361, on both paths at offset 0.
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Nicotine, 1);
@@ -292,7 +292,7 @@ namespace Waves
             AddNewWave(data);
             currentTime += 35;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Nicotine, 1);
@@ -319,7 +319,7 @@ namespace Waves
             AddNewWave(data);
             currentTime += 43;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Nicotine, 1);
@@ -344,7 +344,7 @@ namespace Waves
 
             // Only this wave and the final one pass true as the third argument. It starts at 16 +
             // 453 = 469.
-            data = new WaveData(waveNumber, startTime + currentTime, true);
+            data = new WaveData(waveType, startTime + currentTime, true);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1);
@@ -373,7 +373,7 @@ namespace Waves
             AddNewWave(data);
             currentTime += 45;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Nicotine, 1);
@@ -396,7 +396,7 @@ namespace Waves
             AddNewWave(data);
             currentTime += 40;
 
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Flu, 1);
@@ -425,7 +425,7 @@ namespace Waves
 
             // Path 1 stays one step behind path 0 throughout (1, 3, 6, 8 against 0, 2, 5, 7). This
             // keeps the alternating DunaWorm and Flu tails on the two paths out of step.
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
@@ -450,7 +450,7 @@ namespace Waves
 
             // Path 0 and path 1 differ here. Path 0 ends with Angina and Cold plus blocks at 6 and
             // 12, while path 1 has only two tails, at 1 and 4.
-            data = new WaveData(waveNumber, startTime + currentTime);
+            data = new WaveData(waveType, startTime + currentTime);
             data.SetPathIndex(0);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
@@ -470,7 +470,7 @@ namespace Waves
             // This is the final wave, starting at 16 + 668 = 684. It is the only wave that uses
             // path index 2, for the single RockyBoss tail. No currentTime step follows because
             // nothing is scheduled after it.
-            data = new WaveData(waveNumber, startTime + currentTime, true);
+            data = new WaveData(waveType, startTime + currentTime, true);
             data.SetPathIndex(2);
             data.SetTimeMove(0);
             data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.RockyBoss, 1);

@@ -62,7 +62,7 @@ namespace Waves
             float waveOffset = 16f;
 
             // This flag is never reassigned, so every wave that passes it passes false.
-            bool hasLongWindigo = false;
+            bool isMainWave = false;
             float sum = 0f;
 
             WaveData data;
@@ -70,7 +70,7 @@ namespace Waves
             sum += 0f;
             // The gap is added to sum before the WaveData is built, so the start time already
             // includes it. Here the gap is zero, so the first wave starts at 16 seconds.
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             // SetPathIndex chooses the path for the blocks added after it, until the next
             // SetPathIndex call. Blocks must therefore follow the path call they belong to.
             data.SetPathIndex(0);
@@ -83,7 +83,7 @@ namespace Waves
 
             
             sum += 20f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina);
             data.SetTimeMove(4f); data.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina);
@@ -96,7 +96,7 @@ namespace Waves
             AddNewWave(data);
 
             sum += 20f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Angina);
             data.SetTimeMove(4f); data.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Angina);
@@ -109,7 +109,7 @@ namespace Waves
 
             
             sum += 30f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Angina);
             data.SetTimeMove(4f); data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Angina, 6f);
@@ -120,7 +120,7 @@ namespace Waves
             AddNewWave(data);
 
             sum += 30f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Angina);
             data.SetTimeMove(4f); data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold, 6f);
@@ -134,7 +134,7 @@ namespace Waves
 
             sum += 30f;
             // This wave repeats the block layout of the one before it, 30 seconds later.
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Angina);
             data.SetTimeMove(4f); data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold, 6f);
@@ -147,7 +147,7 @@ namespace Waves
             AddNewWave(data);
 
             sum += 30f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             // Both paths get the same block at time 0 with the same parameter, so both paths start
             // together.
@@ -157,7 +157,7 @@ namespace Waves
             AddNewWave(data);
 
             sum += 30f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefenseOne(NewUnits.UnitTypes.Flu);
             data.SetTimeMove(8f); data.SetWaveBlockDefenseTeR(NewUnits.UnitTypes.Angina);
@@ -170,7 +170,7 @@ namespace Waves
             AddNewWave(data);
 
             sum += 25f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefenseOne(NewUnits.UnitTypes.DunaWorm);
             data.SetTimeMove(8f); data.SetWaveBlockDefenseTeR(NewUnits.UnitTypes.Angina);
@@ -183,7 +183,7 @@ namespace Waves
             AddNewWave(data);
 
             sum += 35f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             // From here on, the Tail and Quad2 calls pass small whole numbers instead of the float
             // spacings used earlier. The numbers differ from path to path.
@@ -202,7 +202,7 @@ namespace Waves
 
 
             sum += 40f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Flu, 1);
             data.SetTimeMove(6f); data.SetWaveBlockDefenseTeR(NewUnits.UnitTypes.Cold);
@@ -217,7 +217,7 @@ namespace Waves
             AddNewWave(data);
 
             sum += 40f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             // Nicotine first appears in this wave. Its configured hiddenTime was set in
             // SetupLevel.
@@ -231,7 +231,7 @@ namespace Waves
             AddNewWave(data);
 
             sum += 35f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Nicotine, 1);
             data.SetTimeMove(6f); data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Cold, 3);
@@ -249,7 +249,7 @@ namespace Waves
             // The 43-second gap before this wave is not a multiple of five, so this wave and every
             // later one start at 424 seconds and after.
             sum += 43f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Nicotine, 1);
             data.SetTimeMove(6f); data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Cold, 2);
@@ -265,7 +265,7 @@ namespace Waves
 
             sum += 30f;
             // This is the only wave that passes true for the third WaveData argument. Every other
-            // wave passes hasLongWindigo, which stays false for the whole method. Writing the
+            // wave passes isMainWave, which stays false for the whole method. Writing the
             // literal here keeps the flag from carrying over to later waves.
             data = new WaveData(0, waveOffset + sum, true);
             data.SetPathIndex(0);
@@ -289,7 +289,7 @@ namespace Waves
             sum += 45f;
             // This is the longest gap so far, 45 seconds. It follows the wave that passes true for
             // the third WaveData argument.
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Nicotine, 1);
             data.SetTimeMove(6f); data.SetWaveBlockDefenseSpecQuad(NewUnits.UnitTypes.Angina, NewUnits.UnitTypes.Nicotine, 4f);
@@ -305,7 +305,7 @@ namespace Waves
             AddNewWave(data);
 
             sum += 40f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Flu, 1);
             data.SetTimeMove(8f); data.SetWaveBlockDefenseSpecQuad(NewUnits.UnitTypes.Cold, NewUnits.UnitTypes.Nicotine, 2f);
@@ -324,7 +324,7 @@ namespace Waves
             sum += 50f;
             // This wave has only Tail blocks. The blocks on the two paths are offset by about a
             // second, so the paths alternate their spawns.
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
             data.SetTimeMove(2f); data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1);
@@ -338,7 +338,7 @@ namespace Waves
             AddNewWave(data);
 
             sum += 40f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             data.SetPathIndex(0);
             data.SetTimeMove(0f); data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
             data.SetTimeMove(2f); data.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 2);
@@ -351,7 +351,7 @@ namespace Waves
 
             // The final gap is 25 seconds. The boss wave starts at 654 seconds.
             sum += 25f;
-            data = new WaveData(0, waveOffset + sum, hasLongWindigo);
+            data = new WaveData(0, waveOffset + sum, isMainWave);
             // Path index 2 is used only by this last wave. The two paths used earlier are not
             // given blocks here.
             data.SetPathIndex(2);

@@ -92,7 +92,7 @@ namespace Waves
 			WaveData waveData;
 
 			//	Запускаем 3 улитки кулачком вверх
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			// On every path, Angina comes in a tail formation with no delay. The second argument
 			// is a float here and an int in later calls, so it goes to a different overload.
 			waveData.SetPathIndex(0); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTail(UnitTypes.Angina, 3.0f);
@@ -104,7 +104,7 @@ namespace Waves
 			timeCounter += 15.0f;
 
 			//	Frienction треугольничком вершиной в начало пути
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			waveData.SetPathIndex(0); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Angina);
 			waveData.SetPathIndex(1); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Angina);
 			waveData.SetPathIndex(2); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Angina);
@@ -113,7 +113,7 @@ namespace Waves
 			timeCounter += 15.0f;
 
 			//	Холод треугольничком
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			waveData.SetPathIndex(0); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Cold);
 			waveData.SetPathIndex(1); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Cold);
 			waveData.SetPathIndex(2); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Cold);
@@ -122,7 +122,7 @@ namespace Waves
 			timeCounter += 25.0f;
 
 			//	Холод и грипп треугольничком
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			// On each path, Cold triangles go out at 0 s and 5 s, then Flu at 10 s. The time move
 			// stays in effect until it is set again.
 			waveData.SetPathIndex(0); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Cold); waveData.SetTimeMove(5.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Cold);
@@ -137,7 +137,7 @@ namespace Waves
 			timeCounter += 45.0f;
 
 			//	Холод и грипп квадратиком
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			// Cold squares go out at 0 s and 8 s, then Flu at 16 s, so the spacing here is wider
 			// than in the previous wave.
 			waveData.SetPathIndex(0); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseQuad(UnitTypes.Cold, 1.0f); waveData.SetTimeMove(8.0f); waveData.SetWaveBlockDefenseQuad(UnitTypes.Cold, 1.0f);
@@ -152,7 +152,7 @@ namespace Waves
 			timeCounter += 45.0f;
 
 			//	Грипп всем
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			// The extra arguments pass to the tail overload for Flu, with 12 seconds given as the
 			// last value.
 			waveData.SetPathIndex(0); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTail(UnitTypes.Flu, 2, 0, 12.0f);
@@ -163,7 +163,7 @@ namespace Waves
 			timeCounter += 35.0f;
 
 			//	Angina хвостиком
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			waveData.SetPathIndex(0);
 			waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTail(UnitTypes.Angina, 6.0f);
 			waveData.SetPathIndex(1);
@@ -176,7 +176,7 @@ namespace Waves
 			timeCounter += 20.0f;
 
 			//	Холод хвостиком
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			waveData.SetPathIndex(0);
 			waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTail(UnitTypes.Cold, 6.0f); waveData.SetTimeMove(8.0f); waveData.SetWaveBlockDefenseTail(UnitTypes.Cold, 6.0f);
 			waveData.SetPathIndex(1);
@@ -190,7 +190,7 @@ namespace Waves
 
 			//	Холод + Дюна хвостиком
 			//	Холод
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			waveData.SetPathIndex(0);
 			// Paths 0 and 1 get a DunaWorm 15 s after their Cold tail. Paths 2 and 3 get a second
 			// Cold tail at that time instead.
@@ -205,7 +205,7 @@ namespace Waves
 			timeCounter += 25.0f;
 
 			//	Холод & Dura квадратиком
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			waveData.SetPathIndex(0);
 			// Paths 0 and 1 start at 0 s with Cold squares. Paths 2 and 3 start 5 s later with
 			// Angina squares, so the two pairs are staggered.
@@ -220,7 +220,7 @@ namespace Waves
 			timeCounter += 45.0f;
 
 			//	Холод & Angina треугольничком
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			// The path stays on 0 while the time moves to 10 s, so the triangle on the next line
 			// also goes to path 0.
 			waveData.SetPathIndex(0); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTail(UnitTypes.Cold, 3); waveData.SetTimeMove(10.0f);
@@ -236,7 +236,7 @@ namespace Waves
 			timeCounter += 25.0f;
 
 			//	Холод & Angina треугольничком + Холод хвостиком пустой, Dura выкусывает Holod
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			// Path 1's blocks are added last, after paths 2 and 3. Blocks are keyed by path and
 			// time, not by the order they are added.
 			waveData.SetPathIndex(0); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Cold);
@@ -251,7 +251,7 @@ namespace Waves
 			timeCounter += 25.0f;
 
 			//	 Холод & Холод треугольничком + Холод хвостиком пустой, Dura выкусывает Holod
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			// Path 0 gets a Cold triangle at 0 s and another at 10 s, then a DunaWorm at 15 s.
 			waveData.SetPathIndex(0); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Cold); waveData.SetTimeMove(10.0f);
 			waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Cold); waveData.SetTimeMove(15.0f); waveData.SetWaveBlockDefenseTail(UnitTypes.DunaWorm, 1);
@@ -265,7 +265,7 @@ namespace Waves
 			timeCounter += 25.0f;
 
 			//	 Холод & Холод треугольничком + Холод хвостиком пустой, Dura и Flu выкусывает Holod
-			waveData = new WaveData(0, falseStart + timeCounter, health_Boss: false);
+			waveData = new WaveData(0, falseStart + timeCounter, isMainWave: false);
 			// Path 0 alternates Cold triangles and DunaWorms every 5 s, with Flu at 20 s and a
 			// last DunaWorm at 24 s.
 			waveData.SetPathIndex(0); waveData.SetTimeMove(0.0f); waveData.SetWaveBlockDefenseTriangleR(UnitTypes.Cold); waveData.SetTimeMove(5.0f);

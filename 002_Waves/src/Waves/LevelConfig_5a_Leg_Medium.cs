@@ -48,7 +48,7 @@ namespace Waves
 			Global.Config.Upgrades.Adrenaline.rechargingTime = 1f;
 
 
-			SetDiamonds(firstStarScore: 100, secondStarScore: 100);
+			SetDiamonds(minDiamonds: 100, maxDiamonds: 100);
 			// There are three score values, 5, 3 and 1, given from highest to lowest.
 			SetScore(new int[] { 5, 3, 1 });
 
@@ -76,7 +76,7 @@ namespace Waves
             // The offset is added before each wave is built, so an increment sets the gap for the
             // wave just below it. Adding zero here gives the first wave the base 16.
             offsetWaveCloud += 0f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             // SetPathIndex and SetTimeMove act as a cursor. Each following block call uses the
             // last path and time set, so every block must come after the path and time it belongs
             // to.
@@ -85,7 +85,7 @@ namespace Waves
             AddNewWave(wave);
 
             offsetWaveCloud += 15f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold);
             // The path index is not reset here, so this block and the next one still spawn on path
             // 0.
@@ -97,7 +97,7 @@ namespace Waves
             AddNewWave(wave);
 
             offsetWaveCloud += 30f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseQuad(NewUnits.UnitTypes.Cold, 1);
             wave.SetTimeMove(8f); wave.SetWaveBlockDefenseQuad(NewUnits.UnitTypes.Cold, 1);
             wave.SetTimeMove(16f); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 1);
@@ -107,7 +107,7 @@ namespace Waves
             AddNewWave(wave);
 
             offsetWaveCloud += 35f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             // The two trailing arguments, 0 and 6f, are passed only here in the level; every other
             // Tail call gives just the unit type and the count.
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Flu, 2, 0, 6f);
@@ -116,7 +116,7 @@ namespace Waves
 
 
             offsetWaveCloud += 35f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold, 6);
             wave.SetTimeMove(8f); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold, 6);
 
@@ -134,7 +134,7 @@ namespace Waves
 
 
             offsetWaveCloud += 40f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold, 6);
             wave.SetTimeMove(8f); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold, 6);
             wave.SetTimeMove(15f); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
@@ -151,7 +151,7 @@ namespace Waves
             AddNewWave(wave);
 
             offsetWaveCloud += 35f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             // The trailing 1f is passed in all four Quad calls of this wave, while the Quad calls
             // in the third wave leave it out.
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseQuad(NewUnits.UnitTypes.Cold, 3, 1f);
@@ -163,7 +163,7 @@ namespace Waves
 
 
             offsetWaveCloud += 45f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold, 3);
             wave.SetTimeMove(10f); wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold);
             wave.SetPathIndex(1); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold, 3);
@@ -176,7 +176,7 @@ namespace Waves
             AddNewWave(wave);
 
             offsetWaveCloud += 25f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold);
             // Passing the integer 10 has the same effect as 10f, because the int converts to float
             // implicitly.
@@ -196,7 +196,7 @@ namespace Waves
 
 
             offsetWaveCloud += 45f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold);
             wave.SetTimeMove(5); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
             wave.SetTimeMove(10); wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold);
@@ -211,7 +211,7 @@ namespace Waves
 
 
             offsetWaveCloud += 25f;
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: false);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: false);
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold);
             wave.SetTimeMove(5); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
             wave.SetTimeMove(10); wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold);
@@ -226,9 +226,9 @@ namespace Waves
 
 
             offsetWaveCloud += 40f;
-            // Only this twelfth wave passes health_Boss as true; all the earlier waves pass
+            // Only this twelfth wave passes isMainWave as true; all the earlier waves pass
             // false.
-            wave = new WaveData(damageBlockID: 0, waveLaunchTime: timeTotal + offsetWaveCloud, health_Boss: true);
+            wave = new WaveData(waveType: 0, waveLaunchTime: timeTotal + offsetWaveCloud, isMainWave: true);
             wave.SetPathIndex(0); wave.SetTimeMove(0f); wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold);
             wave.SetTimeMove(5); wave.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1);
             wave.SetTimeMove(10); wave.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold);

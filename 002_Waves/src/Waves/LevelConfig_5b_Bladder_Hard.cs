@@ -49,8 +49,8 @@ namespace Waves
 			ArtilleryBuilding.maxLevel = 2;
 
 			this.SetDiamonds(
-				firstStarScore: 130,
-				secondStarScore: 150
+				minDiamonds: 130,
+				maxDiamonds: 150
 				);
 
 			this.SetScore(new int[3]{1,1,1});
@@ -86,9 +86,9 @@ namespace Waves
 			WaveData data;
 			
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			// SetPathIndex chooses the path for every block added after it, up to the next
@@ -96,13 +96,13 @@ namespace Waves
 			// that follow it.
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			// Path 1 starts 2 after path 0, so the two groups do not enter at the same moment.
 			data.SetTimeMove (2.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			
 			this.AddNewWave(data);
 			
@@ -112,32 +112,32 @@ namespace Waves
 			// next. A wave's length does not push back the one after it.
 			currentTimeWayve += 15.0f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			data.SetTimeMove (6.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			data.SetTimeMove (6.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 
 			this.AddNewWave(data);
 			
 			
 			currentTimeWayve += 25.0f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
@@ -154,50 +154,50 @@ namespace Waves
 			
 			currentTimeWayve += 25.0f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.Flu, count: 1.0f);
 			data.SetTimeMove (10.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.Flu, count: 1.0f);
 			data.SetTimeMove (10.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			
 			this.AddNewWave(data);
 			
 			
 			currentTimeWayve += 40f;
-			// The only wave in this level with health_Boss set. It launches at 16 + 15 + 25 + 25 +
+			// The only wave in this level with isMainWave set. It launches at 16 + 15 + 25 + 25 +
 			// 40 = 121.
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: true
+				isMainWave: true
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.Flu, count: 1.0f);
 			data.SetTimeMove (12.0f);
-			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			data.SetTimeMove (20.0f);
 			data.SetWaveBlockDefenseCikCak (UnitTypes.Flu, 1f);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.Flu, count: 1.0f);
 			data.SetTimeMove (12.0f);
-			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseQuad2 ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			data.SetTimeMove (20.0f);
 			data.SetWaveBlockDefenseCikCak (UnitTypes.Flu, 1f);
 			
@@ -206,21 +206,21 @@ namespace Waves
 			
 			currentTimeWayve += 50.0f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			// Only these two tails pass lineCount and lineDistance. Every other tail here
+			// Only these two tails pass place and interval. Every other tail here
 			// leaves them at the method's defaults.
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f, lineCount: 0, lineDistance: 6.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f, place: 0, interval: 6.0f);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f, lineCount: 0, lineDistance: 6.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f, place: 0, interval: 6.0f);
 			
 			
 			this.AddNewWave(data);
@@ -228,23 +228,23 @@ namespace Waves
 			
 			currentTimeWayve += 25.0f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			data.SetTimeMove (7.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			data.SetTimeMove (7.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			
 			
 			this.AddNewWave(data);
@@ -253,23 +253,23 @@ namespace Waves
 			
 			currentTimeWayve += 35.0f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			data.SetTimeMove (5.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			data.SetTimeMove (5.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			
 			
 			this.AddNewWave(data);
@@ -277,21 +277,21 @@ namespace Waves
 			
 			currentTimeWayve += 25.0f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			// From this wave (launch 256) paths 2 and 3 come into use. This wave and the next use
 			// only those two; from the wave at 306 all four paths are used.
 			data.SetPathIndex (2);  // crossed Path
 			
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			
 			
 			data.SetPathIndex (3);  // crossed Path
 			data.SetTimeMove (8.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 3.0f);
 
 			
 			this.AddNewWave(data);
@@ -301,21 +301,21 @@ namespace Waves
 			
 			currentTimeWayve += 25.0f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (2);  // crossed Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 3.0f);
 			data.SetTimeMove (5.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			
 			
 			data.SetPathIndex (3);  // crossed Path
 			data.SetTimeMove (5.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			
 			
 			
@@ -324,37 +324,37 @@ namespace Waves
 			
 			currentTimeWayve += 25.0f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			// All four paths carry blocks in this wave. Paths 0 and 3 each follow their worm tail
 			// with a TriangleR group, after 17 and 22 respectively.
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			data.SetTimeMove (17.0f);
 			data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Flu);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (5.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			
 			
 			data.SetPathIndex (2);  // crossed Path
 			data.SetTimeMove (5.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			
 			
 			data.SetPathIndex (3);  // crossed Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			data.SetTimeMove (22.0f);
 			data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Flu);
 			
@@ -365,32 +365,32 @@ namespace Waves
 			
 			currentTimeWayve += 40f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			data.SetTimeMove (10.0f);
 			data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Flu);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			data.SetTimeMove (6.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			
 			
 			data.SetPathIndex (2);  // crossed Path
 			data.SetTimeMove (5.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);				
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);				
 
 			data.SetPathIndex (3);  // crossed Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			
 			
 			this.AddNewWave(data);
@@ -398,33 +398,33 @@ namespace Waves
 			
 			currentTimeWayve += 30f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			data.SetTimeMove (10.0f);
 			data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Flu);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 3.0f);
 			data.SetTimeMove (6.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 2.0f);
 			
 			
 			data.SetPathIndex (2);  // crossed Path
 			data.SetTimeMove (5.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 2.0f);
 			
 			
 			data.SetPathIndex (3);  // crossed Path
 			data.SetTimeMove ( 0.0f );
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 			data.SetTimeMove (10.0f);
 			data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Flu);
 			
@@ -433,34 +433,34 @@ namespace Waves
 			
 			currentTimeWayve += 35.0f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			data.SetTimeMove (10.0f);
 			data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.DunaWorm);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			data.SetTimeMove (6.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 2.0f);
 			
 			
 			data.SetPathIndex (2);  // crossed Path
 			data.SetTimeMove (5.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 2.0f);
 			
 			
 			data.SetPathIndex (3);  // crossed Path
 			data.SetTimeMove ( 0.0f );
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			data.SetTimeMove (10.0f);
 			data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Flu);
 			
@@ -469,79 +469,79 @@ namespace Waves
 			
 			currentTimeWayve += 40f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 2.0f);
 			data.SetTimeMove (10.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 2.0f);
 			data.SetTimeMove (18.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 2.0f);
 			
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			data.SetTimeMove (6.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 2.0f);
 			
 			
 			data.SetPathIndex (2);  // crossed Path
 			data.SetTimeMove (5.0f);
 			
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 2.0f);
 			
 			
 			data.SetPathIndex (3);  // crossed Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 1.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 1.0f);
 			data.SetTimeMove (10.0f);
 			data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Flu); 
 			data.SetTimeMove (18.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 2.0f);
 			this.AddNewWave(data);
 			
 			
 			currentTimeWayve += 50f;
 			data = new WaveData (
-				damageBlockID: 0,
+				waveType: 0,
 				waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-				health_Boss: false
+				isMainWave: false
 				);
 			
 			data.SetPathIndex (0);  // first Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			data.SetTimeMove (10.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 2.0f);
 			data.SetTimeMove (18.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 2.0f);
 			
 			
 			data.SetPathIndex (1);  // second Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			data.SetTimeMove (10.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 2.0f);
 			
 			
 			data.SetPathIndex (2);  // crossed Path
 			data.SetTimeMove (5.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 2.0f);
 			
 			
 			data.SetPathIndex (3);  // crossed Path
 			data.SetTimeMove (0.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 2.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 2.0f);
 			data.SetTimeMove (15.0f);
 			data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Flu);
 			data.SetTimeMove (25.0f);
-			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 3.0f);
+			data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 3.0f);
 			this.AddNewWave(data);
 			
 			currentTimeWayve += 45f;

@@ -51,8 +51,8 @@ namespace Waves
 			recommendedPillForLevel = 21;
 			
 			this.SetDiamonds(
-				firstStarScore: 150,
-				secondStarScore: 170
+				minDiamonds: 150,
+				maxDiamonds: 170
 				);
 			
 			this.SetScore(new int[]{1,1,1});
@@ -89,23 +89,23 @@ namespace Waves
 		protected override void SetupWaves()
 		{
 			float initTimeForWaves = 10.0f;
-			// Never changed, so every wave in this level is created with the same damageBlockID,
+			// Never changed, so every wave in this level is created with the same waveType,
 			// 0.
-			int uniqueDamage = 0;
+			int waveType = 0;
 			float currentTimeWayve = 0.0f;
 			WaveData data;
 			
 			{
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
 				
 				data.SetTimeMove (0.0f);
-				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Angina_Pro, spawnDelay: 2.0f);
+				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Angina_Pro, count: 2.0f);
 				data.SetTimeMove (4.0f);
 				data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Cold_Pro);
 				
@@ -114,9 +114,9 @@ namespace Waves
 				
 				currentTimeWayve += 25.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
@@ -131,9 +131,9 @@ namespace Waves
 				
 				currentTimeWayve += 25.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
@@ -148,9 +148,9 @@ namespace Waves
 				
 				currentTimeWayve += 25.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
@@ -169,9 +169,9 @@ namespace Waves
 				
 				currentTimeWayve += 30.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
@@ -181,7 +181,7 @@ namespace Waves
 				data.SetTimeMove (5.0f);
 				data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Cold_Pro);
 				data.SetTimeMove (9.0f);
-				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, spawnDelay: 1.0f);
+				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Flu, count: 1.0f);
 				data.SetTimeMove (14.0f);
 				data.SetWaveBlockDefenseKoso (unitType: UnitTypes.Cold_Pro);
 				data.SetTimeMove (22.0f);
@@ -192,9 +192,9 @@ namespace Waves
 				
 				currentTimeWayve += 35.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
@@ -216,9 +216,9 @@ namespace Waves
 				
 				currentTimeWayve += 40.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
@@ -226,16 +226,16 @@ namespace Waves
 				data.SetTimeMove (0.0f);
 				data.SetWaveBlockDefenseCikCak (unitType: UnitTypes.Angina_Pro, amount: 12f);
 				data.SetTimeMove (20.0f);
-				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Rabies_Mini, spawnDelay: 3.0f);
+				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Rabies_Mini, count: 3.0f);
 				
 				this.AddNewWave(data);
 
 				
 				currentTimeWayve += 30.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
@@ -247,24 +247,24 @@ namespace Waves
 				data.SetTimeMove (10.0f);
 				data.SetWaveBlockDefenseTriangleR (unitType: UnitTypes.Angina_Pro);
 				data.SetTimeMove (20.0f);
-				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Rabies_Mini, spawnDelay: 3.0f);
+				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Rabies_Mini, count: 3.0f);
 				
 				this.AddNewWave(data);
 				
 				
 				currentTimeWayve += 35.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
 				
 				data.SetTimeMove (0.0f);
-				data.SetWaveBlockDefenseQuad ( unitType: UnitTypes.Angina_Pro, spawnDelay: 6.0f);
+				data.SetWaveBlockDefenseQuad ( unitType: UnitTypes.Angina_Pro, count: 6.0f);
 				data.SetTimeMove (10.0f);
-				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Angina_Pro, spawnDelay: 8.0f);
+				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Angina_Pro, count: 8.0f);
 				
 				// First wave to use path 1. Every earlier wave uses path 0 only.
 				data.SetPathIndex (1);  // second Path
@@ -288,9 +288,9 @@ namespace Waves
 				
 				currentTimeWayve += 40.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
@@ -298,7 +298,7 @@ namespace Waves
 				data.SetTimeMove (0.0f);
 				data.SetWaveBlockDefenseCikCakUltra ( unitType: UnitTypes.Angina_Pro, amount: 16.0f);
 				data.SetTimeMove (20.0f);
-				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Rabies_Mini, spawnDelay: 3.0f);
+				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Rabies_Mini, count: 3.0f);
 				
 				data.SetPathIndex (1);  // second Path
 				data.SetTimeMove (0.0f);
@@ -311,9 +311,9 @@ namespace Waves
 				// First of the two boss waves, launching at 325. It is the first wave after the
 				// reveal where path 1 carries a mix of unit types.
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: true
+					isMainWave: true
 					);
 				
 				// boss
@@ -343,15 +343,15 @@ namespace Waves
 				
 				currentTimeWayve += 40.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
 				
 				data.SetTimeMove (0.0f);
-				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 4.0f);
+				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 4.0f);
 				data.SetTimeMove (8f);
 				data.SetWaveBlockDefenseSpiderPlus ( UnitTypes.Cold_Pro);
 				data.SetTimeMove (14f);
@@ -373,15 +373,15 @@ namespace Waves
 				
 				currentTimeWayve += 50.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: false
+					isMainWave: false
 					);
 				
 				data.SetPathIndex (0);  // first Path
 				
 				data.SetTimeMove (0.0f);
-				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, spawnDelay: 4.0f);
+				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.DunaWorm, count: 4.0f);
 				data.SetTimeMove (10f);
 				data.SetWaveBlockDefenseSpiderPlus ( UnitTypes.Cold_Pro);
 				data.SetTimeMove (16f);
@@ -397,7 +397,7 @@ namespace Waves
 				data.SetTimeMove (0.0f);
 				data.SetWaveBlockDefenseSpiderPlus ( UnitTypes.Cold_Pro);
 				data.SetTimeMove (8f);
-				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Angina_Pro, spawnDelay: 4.0f);
+				data.SetWaveBlockDefenseTail ( unitType: UnitTypes.Angina_Pro, count: 4.0f);
 
 				data.SetTimeMove (20f);
 				data.SetWaveBlockDefenseTeR (UnitTypes.Flu);
@@ -407,9 +407,9 @@ namespace Waves
 				
 				currentTimeWayve += 55.0f;
 				data = new WaveData (
-					damageBlockID: uniqueDamage,
+					waveType: waveType,
 					waveLaunchTime: (initTimeForWaves + currentTimeWayve),
-					health_Boss: true
+					isMainWave: true
 					);
 				
 				// boss
@@ -417,9 +417,9 @@ namespace Waves
 				data.SetPathIndex(0);
 				
 				data.SetTimeMove(0f);
-				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.Flu, spawnDelay: 2f);
+				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.Flu, count: 2f);
 				data.SetTimeMove(6f);
-				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.DunaWorm, spawnDelay: 3f);
+				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.DunaWorm, count: 3f);
 				data.SetTimeMove(9f);
 				data.SetWaveBlockDefenseTail (UnitTypes.Rabies_Mini, 4f);
 				
@@ -436,15 +436,15 @@ namespace Waves
 				data.SetWaveBlockDefenseTeR (UnitTypes.Nicotine);
 				
 				data.SetTimeMove(38f);
-				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.Flu, spawnDelay: 4f);
+				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.Flu, count: 4f);
 				data.SetTimeMove(42f);
-				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.Rabies_Mini, spawnDelay: 2f);
+				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.Rabies_Mini, count: 2f);
 				
 				data.SetPathIndex(1);
 				data.SetTimeMove(0f);
-				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.Flu, spawnDelay: 1f);
+				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.Flu, count: 1f);
 				data.SetTimeMove(6f);
-				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.DunaWorm, spawnDelay: 1f);
+				data.SetWaveBlockDefenseQuad2 (unitType: UnitTypes.DunaWorm, count: 1f);
 				data.SetTimeMove(14f);
 				data.SetWaveBlockDefenseTail (UnitTypes.Rabies_Mini, 2f);
 				

@@ -59,16 +59,16 @@ namespace Waves
 		//------------------------------------------------------------------------------------------
 		protected override void SetupWaves()
 		{
-			// The waves are timed from a running total. Each wave gets delay + delayBetweenWaves,
+			// The waves are timed from a running total. Each wave gets delay + firstWaveDelay,
 			// and delay only grows, so changing one step shifts every later wave. Waves 1 to 13
 			// get 10, 35, 60, 85, 115, 155, 185, 220, 260, 290, 320, 355 and 410.
-			float delayBetweenWaves	= 10f;  
-			// count is never changed and is passed as 0 to every WaveData in this level.
-			int count				= 0;
+			float firstWaveDelay	= 10f;  
+			// waveType is never changed and is passed as 0 to every WaveData in this level.
+			int waveType				= 0;
 			float delay				= 0f;
 
 			//-- 1 wave
-			WaveData wave1 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave1 = new WaveData(waveType, delay+firstWaveDelay);
 			// Every block follows a SetTimeMove, and each path's blocks follow a SetPathIndex.
 			// Keep that call order when adding or moving blocks.
 			wave1.SetPathIndex(0);
@@ -82,7 +82,7 @@ namespace Waves
 			
 			//-- 2 wave
 			delay += 25;
-			WaveData wave2 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave2 = new WaveData(waveType, delay+firstWaveDelay);
 			wave2.SetPathIndex(0);
 			wave2.SetTimeMove(0f);
 			wave2.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 3f);
@@ -95,7 +95,7 @@ namespace Waves
 			
 			//-- 3 wave
 			delay += 25;
-			WaveData wave3 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave3 = new WaveData(waveType, delay+firstWaveDelay);
 			wave3.SetPathIndex(0);
 			wave3.SetTimeMove(0f);
 			wave3.SetWaveBlockDefensePlus(NewUnits.UnitTypes.Angina_Pro);
@@ -106,7 +106,7 @@ namespace Waves
 
 			//-- 4 wave
 			delay += 25;
-			WaveData wave4 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave4 = new WaveData(waveType, delay+firstWaveDelay);
 			wave4.SetPathIndex(0);
 			wave4.SetTimeMove(0f);
 			wave4.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
@@ -121,7 +121,7 @@ namespace Waves
 			
 			//-- 5 wave
 			delay += 30;
-			WaveData wave5 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave5 = new WaveData(waveType, delay+firstWaveDelay);
 			wave5.SetPathIndex(0);
 			wave5.SetTimeMove(0f);
 			wave5.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
@@ -138,7 +138,7 @@ namespace Waves
 			
 			//-- 6 wave
 			delay += 40;
-			WaveData wave6 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave6 = new WaveData(waveType, delay+firstWaveDelay);
 			wave6.SetPathIndex(0);
 			wave6.SetTimeMove(0f);
 			wave6.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Cold_Pro);
@@ -155,7 +155,7 @@ namespace Waves
 
 			//-- 7 wave
 			delay += 30;
-			WaveData wave7 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave7 = new WaveData(waveType, delay+firstWaveDelay);
 			// Waves 1 to 6 use only path 0. Wave 7 is the first to send units down path 1.
 			wave7.SetPathIndex(0);
 			wave7.SetTimeMove(0f);
@@ -188,7 +188,7 @@ namespace Waves
 			
 			//-- 8 wave
 			delay += 35;
-			WaveData wave8 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave8 = new WaveData(waveType, delay+firstWaveDelay);
 			wave8.SetPathIndex(0);
 			wave8.SetTimeMove(0f);
 			wave8.SetWaveBlockDefenseQuad(NewUnits.UnitTypes.Angina_Pro, 6f);
@@ -207,7 +207,7 @@ namespace Waves
 			//-- 9 wave
 			delay += 40;
 			// This is the only wave in this level that passes true as the third argument.
-			WaveData wave9 = new WaveData(count, delay+delayBetweenWaves, true);
+			WaveData wave9 = new WaveData(waveType, delay+firstWaveDelay, true);
 			wave9.SetPathIndex(0);
 			wave9.SetTimeMove(0f);
 			wave9.SetWaveBlockDefenseQuad(NewUnits.UnitTypes.Angina_Pro, 3f);
@@ -223,7 +223,7 @@ namespace Waves
 
 			//-- 10 wave
 			delay += 30;
-			WaveData wave10 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave10 = new WaveData(waveType, delay+firstWaveDelay);
 			wave10.SetPathIndex(0);
 			wave10.SetTimeMove(0f);
 			wave10.SetWaveBlockDefenseCikCakUltra(NewUnits.UnitTypes.Angina_Pro, 16f);
@@ -238,7 +238,7 @@ namespace Waves
 			
 			//-- 11 wave
 			delay += 30;
-			WaveData wave11 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave11 = new WaveData(waveType, delay+firstWaveDelay);
 			wave11.SetPathIndex(0);
 			wave11.SetTimeMove(0f);
 			wave11.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 4f);
@@ -259,7 +259,7 @@ namespace Waves
 			
 			//-- 12 wave
 			delay += 35;
-			WaveData wave12 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave12 = new WaveData(waveType, delay+firstWaveDelay);
 			wave12.SetPathIndex(0);
 			wave12.SetTimeMove(0f);
 			wave12.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 4f);
@@ -284,7 +284,7 @@ namespace Waves
 			
 			//-- 13 wave
 			delay += 55;
-			WaveData wave13 = new WaveData(count, delay+delayBetweenWaves);
+			WaveData wave13 = new WaveData(waveType, delay+firstWaveDelay);
 			wave13.SetPathIndex(0);
 			wave13.SetTimeMove(0f);
 			wave13.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Flu, 1f);

@@ -58,10 +58,10 @@ namespace Waves
 
         protected override void SetupWaves()
         {
-            // Each wave starts at distance plus the running offset, and every amount added to
+            // Each wave starts at startDelay plus the running offset, and every amount added to
             // offset shifts all later waves. With the gaps below, the fourteen waves sit at 16,
             // 41, 76, 116, 161, 206, 241, 296, 356, 391, 441, 491, 541 and 586.
-            var distance = 16f;
+            var startDelay = 16f;
             var offset = 0f;
 
              
@@ -69,7 +69,7 @@ namespace Waves
                 {
                     // The second argument is where this wave starts; later waves reuse the same
                     // pattern with a larger offset.
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset);
 
                     // Path and time act like a cursor. Each block call lands on the path and at
                     // the time set by the last SetPathIndex and SetTimeMove before it, so
@@ -102,7 +102,7 @@ namespace Waves
 
                 //wave 2
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -135,7 +135,7 @@ namespace Waves
 
                 //wave 3
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -166,7 +166,7 @@ namespace Waves
 
                 //wave 4
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -198,7 +198,7 @@ namespace Waves
 
                  //wave
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset, true);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset, true);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -218,7 +218,7 @@ namespace Waves
 
                  //wave
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -244,7 +244,7 @@ namespace Waves
 
                   //wave
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -282,7 +282,7 @@ namespace Waves
 
                  //wave
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset, true);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset, true);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -352,7 +352,7 @@ namespace Waves
 
                 //wave
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -376,7 +376,7 @@ namespace Waves
 
                 //wave
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal ,distance + offset);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal ,startDelay + offset);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -414,7 +414,7 @@ namespace Waves
 
                 //wave
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -453,7 +453,7 @@ namespace Waves
 
                   //wave
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset, true);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset, true);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -488,7 +488,7 @@ namespace Waves
 
                 //wave
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset, true);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset, true);
 
                     wave.SetPathIndex(0);
                     wave.SetTimeMove(0);
@@ -526,7 +526,7 @@ namespace Waves
 
                 //wave
                 {
-                    var wave = new WaveData(NewUnits.WaveTypes.Normal, distance + offset, true);
+                    var wave = new WaveData(NewUnits.WaveTypes.Normal, startDelay + offset, true);
 
                     // This wave sends nothing along the first path. Its blocks start on the second
                     // path at time 0 and on the third path at time 1.

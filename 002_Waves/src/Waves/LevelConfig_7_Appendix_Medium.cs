@@ -57,13 +57,13 @@ namespace Waves
         //------------------------------------------------------------------------------------------
         protected override void SetupWaves()
         {
-            // Each wave gets delay + delayBetweenWaves. Waves 1 to 15 get 16, 41, 66, 101, 141,
+            // Each wave gets delay + firstWaveDelay. Waves 1 to 15 get 16, 41, 66, 101, 141,
             // 181, 226, 261, 296, 331, 371, 421, 466, 501 and 551.
-            float delayBetweenWaves	= 16f;  
+            float firstWaveDelay	= 16f;  
             float delay				= 0f;
 
             //-- 1 wave
-            WaveData wave1 = new WaveData(0, delay+delayBetweenWaves);
+            WaveData wave1 = new WaveData(0, delay+firstWaveDelay);
             wave1.SetPathIndex(0);
             wave1.SetTimeMove(0f);
             wave1.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Pneumococcus, 1f);
@@ -81,7 +81,7 @@ namespace Waves
 			delay += 25f;
 
             //---------------------------------------
-            WaveData wave2 = new WaveData(0, delay+delayBetweenWaves);
+            WaveData wave2 = new WaveData(0, delay+firstWaveDelay);
             wave2.SetPathIndex(0);
             // Path 0 is listed first, but its blocks start at 12 and 15, after path 1's block at
             // 0.
@@ -99,7 +99,7 @@ namespace Waves
             delay += 25f;
             
             //---------------------------------------
-            WaveData wave3 = new WaveData(0, delay+delayBetweenWaves);
+            WaveData wave3 = new WaveData(0, delay+firstWaveDelay);
             wave3.SetPathIndex(0);
             wave3.SetTimeMove(12f);
             wave3.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Angina_Pro, 2f);
@@ -117,7 +117,7 @@ namespace Waves
 			delay += 35f;
 
 			//---------------------------------------
-			WaveData wave4 = new WaveData(0, delay+delayBetweenWaves);
+			WaveData wave4 = new WaveData(0, delay+firstWaveDelay);
 			wave4.SetPathIndex(0);
 			wave4.SetTimeMove(0f);
 			wave4.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Angina_Pro, 3f);
@@ -135,7 +135,7 @@ namespace Waves
 			delay += 40f;
 
 			//---------------------------------------
-			WaveData wave5 = new WaveData(0, delay+delayBetweenWaves);
+			WaveData wave5 = new WaveData(0, delay+firstWaveDelay);
 			wave5.SetPathIndex(0);
 			wave5.SetTimeMove(0f);
 			wave5.SetWaveBlockDefenseTriangleR(NewUnits.UnitTypes.Angina_Pro);
@@ -153,7 +153,7 @@ namespace Waves
 			delay += 40f;
 
 			//---------------------------------------
-			WaveData wave6 = new WaveData(0, delay+delayBetweenWaves, true);
+			WaveData wave6 = new WaveData(0, delay+firstWaveDelay, true);
 			// Only waves 6 and 15 pass true as the third argument in this level.
 			wave6.SetPathIndex(0);
 			wave6.SetTimeMove(0f);
@@ -172,7 +172,7 @@ namespace Waves
 			delay += 45f;
 
 			//---------------------------------------
-			WaveData wave7 = new WaveData(0, delay+delayBetweenWaves);
+			WaveData wave7 = new WaveData(0, delay+firstWaveDelay);
 			wave7.SetPathIndex(0);
 			wave7.SetTimeMove(0f);
 			wave7.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1f);
@@ -188,7 +188,7 @@ namespace Waves
 			delay += 35f;
 
 			//---------------------------------------
-			WaveData wave8 = new WaveData(0, delay+delayBetweenWaves);
+			WaveData wave8 = new WaveData(0, delay+firstWaveDelay);
 			wave8.SetPathIndex(0);
 			wave8.SetTimeMove(0f);
 			wave8.SetWaveBlockDefenseSpider(NewUnits.UnitTypes.Cold_Pro);
@@ -210,7 +210,7 @@ namespace Waves
 			delay += 35f;
 
 			//---------------------------------------
-			WaveData wave9 = new WaveData(0, delay+delayBetweenWaves);
+			WaveData wave9 = new WaveData(0, delay+firstWaveDelay);
 			wave9.SetPathIndex(0);
 			wave9.SetTimeMove(0f);
 			wave9.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1f);
@@ -230,7 +230,7 @@ namespace Waves
 			delay += 35f;
 
 			//---------------------------------------
-			WaveData wave10 = new WaveData(0, delay+delayBetweenWaves);
+			WaveData wave10 = new WaveData(0, delay+firstWaveDelay);
 			wave10.SetTimeMove(0f);
 			wave10.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1f);
 			wave10.SetTimeMove(1f);
@@ -249,7 +249,7 @@ namespace Waves
 			delay += 40f;
 			
 			//---------------------------------------
-			WaveData wave11 = new WaveData(0, delay+delayBetweenWaves);
+			WaveData wave11 = new WaveData(0, delay+firstWaveDelay);
 			wave11.SetTimeMove(0f);
 			wave11.SetWaveBlockDefenseQuad2(NewUnits.UnitTypes.Flu, 1f);
 			wave11.SetTimeMove(1f);
@@ -270,7 +270,7 @@ namespace Waves
 			delay += 50f;
 			
 			//---------------------------------------
-			WaveData wave12 = new WaveData(0, delay+delayBetweenWaves);
+			WaveData wave12 = new WaveData(0, delay+firstWaveDelay);
 			wave12.SetTimeMove(0f);
 			wave12.SetWaveBlockDefenseTail(NewUnits.UnitTypes.DunaWorm, 1f);
 			wave12.SetTimeMove(1f);
@@ -289,7 +289,7 @@ namespace Waves
 			delay += 45f;
 
 			//---------------------------------------
-			WaveData wave13 = new WaveData(0, delay+delayBetweenWaves);
+			WaveData wave13 = new WaveData(0, delay+firstWaveDelay);
 			wave13.SetPathIndex(0);
 			wave13.SetTimeMove(0f);
 			wave13.SetWaveBlockDefense666(NewUnits.UnitTypes.Cold_Pro, NewUnits.UnitTypes.Pneumococcus);
@@ -309,7 +309,7 @@ namespace Waves
 			delay += 35f;
 
 			//---------------------------------------
-			WaveData wave14 = new WaveData(0, delay+delayBetweenWaves);
+			WaveData wave14 = new WaveData(0, delay+firstWaveDelay);
 			wave14.SetPathIndex(0);
 			wave14.SetTimeMove(0f);
 			wave14.SetWaveBlockDefenseTail(NewUnits.UnitTypes.Cold_Pro, 5f);
@@ -331,7 +331,7 @@ namespace Waves
 			delay += 50f;
 
 			//---------------------------------------
-			WaveData wave15 = new WaveData(0, delay+delayBetweenWaves, true);
+			WaveData wave15 = new WaveData(0, delay+firstWaveDelay, true);
 			// Wave 15 is the last wave, and its blocks on path 0 are spaced 1 to 3 apart, the
 			// tightest in this level.
 			wave15.SetPathIndex(0);

@@ -220,9 +220,9 @@ namespace Waves
 		/// <summary>
 		/// The least and the most diamonds that the level pays.
 		/// </summary>
-		public void SetDiamonds(int firstStarScore, int secondStarScore)
+		public void SetDiamonds(int minDiamonds, int maxDiamonds)
 		{
-			diamondsRange = Tuple.Create(firstStarScore, secondStarScore);
+			diamondsRange = Tuple.Create(minDiamonds, maxDiamonds);
 		}
 
 		public void SetScore(params int[] _scores)

@@ -30,20 +30,20 @@ namespace Waves
 		private float _timeMove;
 
 		/// <summary>
-		/// damageBlockID is the wave's kind (WaveTypes), waveLaunchTime its time in level time; health_Boss marks a main
+		/// waveType is the wave's kind (WaveTypes), waveLaunchTime its time in level time; isMainWave marks a main
 		/// wave, one of the big ones that the HUD's time bar shows.
 		/// </summary>
-		public WaveData(int damageBlockID, float waveLaunchTime, bool health_Boss = false)
+		public WaveData(int waveType, float waveLaunchTime, bool isMainWave = false)
 		{
-			type = damageBlockID;
+			type = waveType;
 			time = waveLaunchTime;
-			mainWave = health_Boss;
+			mainWave = isMainWave;
 		}
 
 		/// <summary>
 		/// _setup adds the wave's units at once.
 		/// </summary>
-		public WaveData(int damageBlockID, float waveLaunchTime, Action<WaveData> _setup, bool health_Boss = false) : this(damageBlockID, waveLaunchTime, health_Boss)
+		public WaveData(int waveType, float waveLaunchTime, Action<WaveData> _setup, bool isMainWave = false) : this(waveType, waveLaunchTime, isMainWave)
 		{
 			if (_setup != null)
 				_setup(this);
@@ -111,11 +111,11 @@ namespace Waves
 		}
 
 		/// <summary>
-		/// spawnDelay units one behind the other in the place lineCount, lineDistance seconds apart.
+		/// count units one behind the other in the place, interval seconds apart.
 		/// </summary>
-		public void SetWaveBlockDefenseTail(UnitTypes unitType, float spawnDelay = 1f, float lineCount = 0f, float lineDistance = 1f)
+		public void SetWaveBlockDefenseTail(UnitTypes unitType, float count = 1f, float place = 0f, float interval = _rowTime)
 		{
-			AddRows(unitType, spawnDelay, 1, lineDistance, (int)lineCount);
+			AddRows(unitType, count, 1, interval, (int)place);
 		}
 
 		/// <summary>
@@ -127,19 +127,19 @@ namespace Waves
 		}
 
 		/// <summary>
-		/// spawnDelay units in squares, two abreast, rows _interval seconds apart.
+		/// count units in squares, two abreast, rows _interval seconds apart.
 		/// </summary>
-		public void SetWaveBlockDefenseQuad(UnitTypes unitType, float spawnDelay = 4f, float _interval = _rowTime)
+		public void SetWaveBlockDefenseQuad(UnitTypes unitType, float count = 4f, float _interval = _rowTime)
 		{
-			AddRows(unitType, spawnDelay, 2, _interval, 1, 2);
+			AddRows(unitType, count, 2, _interval, 1, 2);
 		}
 
 		/// <summary>
-		/// spawnDelay units in staggered squares: left and right in turn, half of _interval apart.
+		/// count units in staggered squares: left and right in turn, half of _interval apart.
 		/// </summary>
-		public void SetWaveBlockDefenseQuad2(UnitTypes unitType, float spawnDelay = 4f, float _interval = _rowTime)
+		public void SetWaveBlockDefenseQuad2(UnitTypes unitType, float count = 4f, float _interval = _rowTime)
 		{
-			AddRows(unitType, spawnDelay, 1, _interval * 0.5f, 1, 2);
+			AddRows(unitType, count, 1, _interval * 0.5f, 1, 2);
 		}
 
 		/// <summary>
