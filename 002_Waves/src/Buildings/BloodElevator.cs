@@ -158,22 +158,6 @@ namespace Buildings
 			this._slowdown = _slowdown;
 		}
 
-		/// <summary>
-		/// The enemy the player picked, if it is in range; else the first one that came into range and is seen.
-		/// </summary>
-		private EnemyUnit FindTarget()
-		{
-			var target = targetedUnit as EnemyUnit;
-			if (target != null || unitsInRadius == null)
-				return target;
-			foreach (var unit in unitsInRadius)
-			{
-				if (unit is EnemyUnit && unit.state != UnitState.Dead && IsValidUnitForTarget(unit))
-					return (EnemyUnit)unit;
-			}
-			return null;
-		}
-
 		private void Attack(EnemyUnit _unit)
 		{
 			var ray = currentLevel != null ? currentLevel.GetComponentInChildren<SlowingRay>(true) : null;

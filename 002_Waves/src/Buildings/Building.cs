@@ -854,5 +854,21 @@ namespace Buildings
 		{
 			targetedUnit = enemyUnit;
 		}
+
+		/// <summary>
+		/// The enemy the player picked, if it is in range; else the first one that came into range and is seen.
+		/// </summary>
+		protected EnemyUnit FindTarget()
+		{
+			var target = targetedUnit as EnemyUnit;
+			if (target != null || unitsInRadius == null)
+				return target;
+			foreach (var unit in unitsInRadius)
+			{
+				if (unit is EnemyUnit && unit.state != UnitState.Dead && IsValidUnitForTarget(unit))
+					return (EnemyUnit)unit;
+			}
+			return null;
+		}
 	}
 }

@@ -169,22 +169,6 @@ namespace Buildings
 		}
 
 		/// <summary>
-		/// The enemy the player picked, if it is in range; else the first one that came into range and is seen.
-		/// </summary>
-		private EnemyUnit FindTarget()
-		{
-			var target = targetedUnit as EnemyUnit;
-			if (target != null || unitsInRadius == null)
-				return target;
-			foreach (var unit in unitsInRadius)
-			{
-				if (unit is EnemyUnit && unit.state != UnitState.Dead && IsValidUnitForTarget(unit))
-					return (EnemyUnit)unit;
-			}
-			return null;
-		}
-
-		/// <summary>
 		/// The barrels turn to the enemy and fire (their shots hurt it at once); at level B the flash hurts it.
 		/// </summary>
 		private void Shoot(EnemyUnit _unit)
