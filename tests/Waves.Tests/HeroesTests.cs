@@ -137,8 +137,10 @@ public class HeroesTests : EngineTest, IDisposable
 		Assert.Equal(spot, (Vector2)hero.position);
 		Assert.True(HeroesController.Instance.heroSelected);
 
-		// A press on the path 0.4 from the hero sends it there: the hero's button covers the hero alone.
-		var target = spot + new Vector2(-0.4f, 0.02f);
+		// A press by the path's node about 0.4 from the hero sends it there: the hero's button covers the hero alone,
+		// and the path takes presses within its node radius of a node. The hero's spot is drawn at random.
+		var target = NavigationController.Instance.GetPath(0).path.Select(n => (Vector2)n.position)
+			.OrderBy(p => Vector2.Distance(p, spot + new Vector2(-0.4f, 0f))).First() + new Vector2(0f, 0.02f);
 		Press(target);
 		Assert.False(HeroesController.Instance.heroSelected);
 		EngineHost.RunSeconds(10);
