@@ -139,8 +139,8 @@ public class HeroesTests : EngineTest, IDisposable
 
 		// A press by the path's node about 0.4 from the hero sends it there: the hero's button covers the hero alone,
 		// and the path takes presses within its node radius of a node. The hero's spot is drawn at random.
-		var target = NavigationController.Instance.GetPath(0).path.Select(n => (Vector2)n.position)
-			.OrderBy(p => Vector2.Distance(p, spot + new Vector2(-0.4f, 0f))).First() + new Vector2(0f, 0.02f);
+		var target = (Vector2)NavigationController.Instance.GetPath(0).GetClosestPoint(spot + new Vector2(-0.4f, 0f), out _)
+			+ new Vector2(0f, 0.02f);
 		Press(target);
 		Assert.False(HeroesController.Instance.heroSelected);
 		EngineHost.RunSeconds(10);
