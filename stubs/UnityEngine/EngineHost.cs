@@ -116,6 +116,7 @@ namespace UnityEngine
 			Application.loadedLevel = 0;
 			Application.targetFrameRate = -1;
 			QualitySettings.vSyncCount = 1;
+			Screen.dpi = 160f;
 			Application.systemLanguage = SystemLanguage.English;
 			_prefsPath = null;
 			PlayerPrefs.Forget();

@@ -226,8 +226,13 @@ public class BuildingTests : EngineTest
 		var tower = place.building;
 		Assert.Equal(150, player.oxygen);
 
+		// The place's click area is widened by the screen's density once, when it wakes (this box comes later): a sale
+		// leaves it as it is.
+		Screen.dpi = 320f;
+		var box = place.gameObject.AddComponent<BoxCollider>();
 		// The place has no sell particles: the building goes at once.
 		Choose(place, "sb_sell", 0);
+		Assert.Equal(Vector3.one, box.size);
 		Assert.Equal(150 + 75, player.oxygen);
 		Assert.Null(place.building);
 		Assert.True(tower == null);

@@ -81,6 +81,7 @@ namespace Buildings
 			loadingBuilding = false;
 			uiItem = GetComponent<tk2dUIItem>();
 			uiItem.OnClickUIItem += OnClick;
+			ScaleColliderByDPI();
 			SetControls();
 			SetBuildingRadiusActive(false, null);
 			vitamineBonusRadius.SetActive(false);
@@ -119,7 +120,6 @@ namespace Buildings
 		/// </summary>
 		private void SetControls()
 		{
-			ScaleColliderByDPI();
 			controls.OnHidden += OnControlsHidden;
 			controls.OnShow += OnControlsShow;
 			controls.OnShown += OnControlsShown;
