@@ -251,9 +251,18 @@ public class BuildingTests : EngineTest
 		player.Set(20, 50);
 		var place = Place(new Vector3(0f, 0.3f, 0f), AllowedBuildingType.OxygenBuildingOnly);
 		EngineHost.Step(1);
-		Choose(place, "basic_buy", 0);
-		Assert.IsType<OxygenBuilding>(place.building);
+		place.uiItem.Press();
+		Button(place, "basic_buy", 0).uiItem.Press();
+		var building = Assert.IsType<OxygenBuilding>(place.building);
 		Assert.Equal(0, player.oxygen);
+
+		// A range bonus given in the frame it is bought, before its Start (as a vitamine building's Update may), counts
+		// once on its 0.5 × 0.35 range, and goes with the bonus.
+		building.AddUpgradeRadius(0.2f);
+		EngineHost.Step(10);
+		Assert.Equal(0.6f, building.radius.x, 4);
+		building.RemoveRadiusUpgrade(0.2f);
+		Assert.Equal(0.5f, building.radius.x, 4);
 
 		EngineHost.RunSeconds(12f);
 		Assert.Equal(0, player.oxygen);

@@ -296,7 +296,7 @@ namespace Buildings
 
 			// Routing the radius through the setter gives the range sprite its scale. The sprite
 			// is then hidden until the tower is selected.
-			SetRangeRadius(radius);
+			SetRangeRadius(_radius);
 			SetRangeRadiusActive(false);
 			SetControls();
 			Upgrade(level);
